@@ -1,0 +1,81 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public partial class sykkii3 : MonoBehaviour
+{
+	public void Start()
+	{
+	}
+
+	public void sykkiiny()
+	{
+		sykkiii = 1;
+	}
+
+	public void eisyki()
+	{
+		sykkiii = 0;
+		mytime = 0;
+		suunta = 1;
+		int num = 1;
+		// Only x and y are reset to 1; z is left unchanged.
+		Vector3 localScale = base.transform.localScale;
+		localScale.x = (float)num;
+		base.transform.localScale = localScale;
+		int num2 = 1;
+		localScale = base.transform.localScale;
+		localScale.y = (float)num2;
+		base.transform.localScale = localScale;
+	}
+
+	public void Update()
+	{
+		if (sykkiii == 1)
+		{
+			if (suunta == 1)
+			{
+				// Grow phase runs 51 frames (mytime 1..51) before the check below flips direction,
+				// adding 0.01 per frame: scale 1 goes to about 1.51.
+				mytime++;
+				float num = base.transform.localScale.x + 0.01f;
+				Vector3 localScale = base.transform.localScale;
+				localScale.x = num;
+				base.transform.localScale = localScale;
+				float num2 = base.transform.localScale.y + 0.01f;
+				localScale = base.transform.localScale;
+				localScale.y = num2;
+				base.transform.localScale = localScale;
+			}
+			if (mytime > 50 && suunta == 1)
+			{
+				suunta = 2;
+				mytime = 0;
+			}
+			if (suunta == 2)
+			{
+				mytime++;
+				// Shrink phase also runs 51 frames, so one full pulse returns scale to its start;
+				// drift from float rounding can build up over many cycles.
+				float num3 = base.transform.localScale.x - 0.01f;
+				Vector3 localScale = base.transform.localScale;
+				localScale.x = num3;
+				base.transform.localScale = localScale;
+				float num4 = base.transform.localScale.y - 0.01f;
+				localScale = base.transform.localScale;
+				localScale.y = num4;
+				base.transform.localScale = localScale;
+				if (mytime > 50 && suunta == 2)
+				{
+					mytime = 0;
+					suunta = 1;
+				}
+			}
+		}
+	}
+
+	public sykkii3()
+	{
+		this.suunta = 1;
+	}
+}
