@@ -4,6 +4,10 @@ using UnityEngine;
 [Serializable]
 public partial class sykkii3 : MonoBehaviour
 {
+	public int sykkiii;
+	public int mytime;
+	public int suunta;
+
 	public void Start()
 	{
 	}
