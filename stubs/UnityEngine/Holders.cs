@@ -152,6 +152,7 @@ namespace UnityEngine
 	{
 		bool playing;
 		public Color startColor = Color.white;
+		public bool enableEmission = true;
 
 		public bool isPlaying { get { return playing; } }
 
@@ -218,6 +219,14 @@ namespace UnityEngine
 		public float maxAngularVelocity = 7;
 		public RigidbodyConstraints constraints;
 		public CollisionDetectionMode collisionDetectionMode;
+
+		public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
+
+		public void MoveRotation(Quaternion rot) { transform.rotation = rot; }
+
+		public void AddForce(float x, float y, float z) { AddForce(new Vector3(x, y, z)); }
+
+		public void AddTorque(float x, float y, float z) { AddTorque(new Vector3(x, y, z)); }
 
 		public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
 

@@ -100,7 +100,7 @@ namespace UnityEngine
 	public class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component>();
-		internal bool active = true;
+		internal bool isActive = true;
 		internal bool keepOnLoad;
 		public string tag = "Untagged";
 		public int layer;
@@ -120,18 +120,21 @@ namespace UnityEngine
 
 		public GameObject gameObject { get { return this; } }
 
-		public bool activeSelf { get { return active; } }
+		public bool activeSelf { get { return isActive; } }
+
+		[Obsolete("Use activeSelf or SetActive.")]
+		public bool active { get { return isActive; } set { SetActive(value); } }
 
 		public bool activeInHierarchy
 		{
-			get { return !destroyed && active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
+			get { return !destroyed && isActive && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
 		}
 
 		public void SetActive(bool value)
 		{
-			if (active == value) return;
+			if (isActive == value) return;
 			bool was = activeInHierarchy;
-			active = value;
+			isActive = value;
 			if (!was && activeInHierarchy) Engine.Activated(this);
 			if (was && !activeInHierarchy) Engine.Deactivated(this);
 		}
@@ -298,7 +301,7 @@ namespace UnityEngine
 
 		static GameObject Copy(GameObject original, Transform parent, Dictionary<Object, Object> map)
 		{
-			GameObject g = new GameObject(original.name, true) { tag = original.tag, layer = original.layer, active = original.active };
+			GameObject g = new GameObject(original.name, true) { tag = original.tag, layer = original.layer, isActive = original.isActive };
 			map[original] = g;
 			foreach (Component c in original.components)
 			{
