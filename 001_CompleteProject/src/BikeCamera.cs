@@ -1,3 +1,4 @@
+using System.Collections;
 using UnityEngine;
 
 /// <summary>
@@ -27,6 +28,16 @@ public class BikeCamera : MonoBehaviour
 	{
 		target = GameObject.Find("mopo").transform;
 		ready = 1;
+	}
+
+	/// <summary>
+	/// Sent by bikespawn.restartmopo: the old bike goes only at the end of that frame, so the new
+	/// one is found a second later.
+	/// </summary>
+	public IEnumerator findparts2()
+	{
+		yield return new WaitForSeconds(1);
+		newtarget();
 	}
 
 	void LateUpdate()

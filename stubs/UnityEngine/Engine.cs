@@ -45,10 +45,14 @@ namespace UnityEngine
 			SceneManager.sceneLoaded = null;
 		}
 
-		/// <summary>Takes a hierarchy out of the world so that it serves only as a prefab to clone.</summary>
+		/// <summary>
+		/// Takes a hierarchy out of the world so that it serves only as a prefab to clone, as a prefab
+		/// asset does. Build it with its root inactive so that no Awake runs; the root comes back active.
+		/// </summary>
 		public static GameObject Prefab(GameObject g)
 		{
 			foreach (Transform t in g.GetComponentsInChildren<Transform>()) objects.Remove(t.gameObject);
+			g.isActive = true;
 			return g;
 		}
 
@@ -74,10 +78,10 @@ namespace UnityEngine
 				fixedClock -= Time.fixedDeltaTime;
 				float dt = Time.deltaTime;
 				Time.deltaTime = Time.fixedDeltaTime;
-				foreach (MonoBehaviour m in Live()) Call(m, "FixedUpdate");
+				foreach (MonoBehaviour m in Live()) if (m.life.started) Call(m, "FixedUpdate");
 				Time.deltaTime = dt;
 			}
-			foreach (MonoBehaviour m in Live()) Call(m, "Update");
+			foreach (MonoBehaviour m in Live()) if (m.life.started) Call(m, "Update");
 			foreach (Timer t in timers.Where(t => Time.time >= t.due).ToArray())
 			{
 				timers.Remove(t);
@@ -94,8 +98,8 @@ namespace UnityEngine
 				foreach (Coroutine c in m.life.routines.ToArray()) c.Tick();
 				m.life.routines.RemoveAll(c => c.done);
 			}
-			foreach (MonoBehaviour m in Live()) Call(m, "LateUpdate");
-			foreach (MonoBehaviour m in Live()) Call(m, "OnGUI");
+			foreach (MonoBehaviour m in Live()) if (m.life.started) Call(m, "LateUpdate");
+			foreach (MonoBehaviour m in Live()) if (m.life.started) Call(m, "OnGUI");
 			EndOfFrame();
 		}
 
@@ -117,6 +121,14 @@ namespace UnityEngine
 			SceneManager.sceneLoaded?.Invoke(SceneManager.active, LoadSceneMode.Single);
 		}
 
+		/// <summary>An exception in one line: what it was and where in the scripts it was thrown.</summary>
+		internal static string Describe(Exception e)
+		{
+			var frame = new System.Diagnostics.StackTrace(e, true).GetFrames().FirstOrDefault(f => f.GetFileName() != null && !f.GetFileName().Contains("stubs"));
+			string where = frame == null ? "" : " at " + frame.GetMethod().DeclaringType?.Name + "." + frame.GetMethod().Name + " (" + System.IO.Path.GetFileName(frame.GetFileName()) + ":" + frame.GetFileLineNumber() + ")";
+			return e.GetType().Name + ": " + e.Message + where;
+		}
+
 		internal static void LoadScene(int index) { pendingScene = index; }
 
 		internal static void Later(float delay, Action action) { timers.Add(new Timer { action = action, due = Time.time + delay }); }
@@ -132,13 +144,27 @@ namespace UnityEngine
 			m.life.started = true;
 			MethodInfo start = FindMethod(m.GetType(), "Start", null);
 			if (start == null) return;
-			object result = start.Invoke(m, null);
+			object result = Invoke(start, m, null);
 			if (result is System.Collections.IEnumerator routine) m.StartCoroutine(routine);
+		}
+
+		/// <summary>Calls a script's method; an exception is logged and the frame goes on, as in Unity.</summary>
+		internal static object Invoke(MethodInfo method, object target, object[] args)
+		{
+			try
+			{
+				return method.Invoke(target, args);
+			}
+			catch (TargetInvocationException e)
+			{
+				Debug.LogError(Describe(e.InnerException));
+				return null;
+			}
 		}
 
 		internal static void Awaken(MonoBehaviour m)
 		{
-			if (m.life.awoken) return;
+			if (m.life.awoken || !objects.Contains(m.gameObject)) return;
 			m.life.awoken = true;
 			Call(m, "Awake");
 		}
@@ -182,7 +208,7 @@ namespace UnityEngine
 		internal static void Call(MonoBehaviour m, string message)
 		{
 			MethodInfo method = FindMethod(m.GetType(), message, null);
-			if (method != null && method.GetParameters().Length == 0) method.Invoke(m, null);
+			if (method != null && method.GetParameters().Length == 0) Invoke(method, m, null);
 		}
 
 		static readonly Dictionary<(Type, string, bool), MethodInfo> methods = new Dictionary<(Type, string, bool), MethodInfo>();

@@ -230,8 +230,8 @@ namespace UnityEngine
 
 		public void AddForce(Vector3 force) { AddForce(force, ForceMode.Force); }
 
-		/// <summary>Stores the push as a change of velocity; nothing moves the body from it.</summary>
-		public void AddForce(Vector3 force, ForceMode mode) { velocity += Push(force, mode); }
+		/// <summary>Nothing is simulated here: a push changes neither velocity nor position.</summary>
+		public void AddForce(Vector3 force, ForceMode mode) { }
 
 		public void AddRelativeForce(float x, float y, float z) { AddRelativeForce(new Vector3(x, y, z)); }
 
@@ -241,24 +241,13 @@ namespace UnityEngine
 
 		public void AddRelativeForce(Vector3 force, ForceMode mode) { AddForce(transform.rotation * force, mode); }
 
-		public void AddTorque(Vector3 torque) { angularVelocity += Push(torque, ForceMode.Force); }
+		public void AddTorque(Vector3 torque) { }
 
-		public void AddTorque(Vector3 torque, ForceMode mode) { angularVelocity += Push(torque, mode); }
+		public void AddTorque(Vector3 torque, ForceMode mode) { }
 
 		public void AddRelativeTorque(Vector3 torque) { AddTorque(transform.rotation * torque); }
 
 		public void AddRelativeTorque(Vector3 torque, ForceMode mode) { AddTorque(transform.rotation * torque, mode); }
-
-		Vector3 Push(Vector3 f, ForceMode mode)
-		{
-			switch (mode)
-			{
-				case ForceMode.Force: return f * (Time.fixedDeltaTime / mass);
-				case ForceMode.Acceleration: return f * Time.fixedDeltaTime;
-				case ForceMode.Impulse: return f / mass;
-				default: return f;
-			}
-		}
 	}
 
 	public class Rigidbody2D : Component

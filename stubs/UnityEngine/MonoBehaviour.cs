@@ -103,7 +103,18 @@ namespace UnityEngine
 			{
 				if (owner.destroyed || !owner.gameObject.activeInHierarchy) { done = true; return; }
 				IEnumerator top = stack.Peek();
-				if (!top.MoveNext())
+				bool more;
+				try
+				{
+					more = top.MoveNext();
+				}
+				catch (Exception e)
+				{
+					Debug.LogError(Engine.Describe(e));
+					done = true;
+					return;
+				}
+				if (!more)
 				{
 					stack.Pop();
 					if (stack.Count == 0) done = true;

@@ -201,7 +201,7 @@ namespace UnityEngine
 				if (method == null) continue;
 				received = true;
 				object[] args = method.GetParameters().Length == 0 ? null : new[] { value };
-				object result = method.Invoke(c, args);
+				object result = Engine.Invoke(method, c, args);
 				if (result is IEnumerator routine) m.StartCoroutine(routine);
 			}
 			return received;
@@ -319,24 +319,48 @@ namespace UnityEngine
 			return g;
 		}
 
+		static readonly MethodInfo memberwiseClone = typeof(object).GetMethod("MemberwiseClone", BindingFlags.Instance | BindingFlags.NonPublic);
+
 		static void Remap(Object o, Dictionary<Object, Object> map)
 		{
-			if (!(o is Component)) return;
-			for (Type type = o.GetType(); type != typeof(Component) && type != null; type = type.BaseType)
-			{
+			if (o is Component) RemapFields(o, o.GetType(), typeof(Component), map);
+		}
+
+		static void RemapFields(object o, Type type, Type stop, Dictionary<Object, Object> map)
+		{
+			for (; type != stop && type != null; type = type.BaseType)
 				foreach (FieldInfo f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-				{
-					object value = f.GetValue(o);
-					if (value is Object r && map.TryGetValue(r, out Object mapped)) f.SetValue(o, mapped);
-					else if (value is Array a && f.FieldType.IsArray)
-					{
-						Array b = (Array)a.Clone();
-						for (int i = 0; i < b.Length; i++)
-							if (b.GetValue(i) is Object e && map.TryGetValue(e, out Object me)) b.SetValue(me, i);
-						f.SetValue(o, b);
-					}
-				}
+					if (!f.IsInitOnly) f.SetValue(o, Map(f.GetValue(o), map));
+		}
+
+		/// <summary>
+		/// Copies what Unity serializes by value (arrays, lists, [Serializable] classes of the game)
+		/// and points references into the cloned hierarchy at the copies.
+		/// </summary>
+		static object Map(object value, Dictionary<Object, Object> map)
+		{
+			if (value == null) return null;
+			if (value is Object r) return map.TryGetValue(r, out Object mapped) ? mapped : r;
+			Type type = value.GetType();
+			if (value is Array a)
+			{
+				Array b = (Array)a.Clone();
+				for (int i = 0; i < b.Length; i++) b.SetValue(Map(b.GetValue(i), map), i);
+				return b;
 			}
+			if (value is IList list && type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+			{
+				IList copy = (IList)Activator.CreateInstance(type);
+				foreach (object item in list) copy.Add(Map(item, map));
+				return copy;
+			}
+			if (type.IsClass && type.IsSerializable && type.Assembly != typeof(object).Assembly)
+			{
+				object copy = memberwiseClone.Invoke(value, null);
+				RemapFields(copy, type, typeof(object), map);
+				return copy;
+			}
+			return value;
 		}
 	}
 }
