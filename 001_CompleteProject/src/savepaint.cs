@@ -85,6 +85,7 @@ public class savepaint : MonoBehaviour {
     /// </summary>
     public void paint1(int prizee)
     {
+        savedbody = prizee;
         if (GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo < 6)
         {
             if (prizee < 7)
@@ -176,6 +177,7 @@ public class savepaint : MonoBehaviour {
     /// </summary>
     public void paint2(int prizee)
     {
+        savedrim = prizee;
         if (GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo < 6)
         {
             if (prizee < 7)
@@ -266,6 +268,7 @@ public class savepaint : MonoBehaviour {
     /// </summary>
     public void paint3(int prizee)
     {
+        savedchassis = prizee;
         if (GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo < 6)
         {
             if (prizee < 7)

@@ -51,7 +51,7 @@ public class selectdriftlevel : MonoBehaviour
             // Time scale is reset first because the menu may have been opened with the game
             // paused.
             Time.timeScale = 1;
-            Application.LoadLevel(0);
+            Application.LoadLevel(1);
         }
         else
         {

@@ -49,7 +49,7 @@ public class selectlavalevel : MonoBehaviour
         {
             // Time scale is restored in case the menu was opened while paused.
             Time.timeScale = 1;
-            Application.LoadLevel(0);
+            Application.LoadLevel(1);
         }
         else
         {

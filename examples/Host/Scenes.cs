@@ -23,7 +23,7 @@ public static class Scenes
 	};
 
 	/// <summary>The showoptions2 buttons of each scene, by shownumber: object "showopti" + number.</summary>
-	static readonly int[] GaragePanels = { 1, 2, 3, 33, 4, 5, 6, 66, 666, 7, 8, 9, 100, 12, 13, 14 };
+	static readonly int[] GaragePanels = { 1, 2, 3, 33, 4, 5, 6, 600, 66, 666, 7, 8, 9, 10, 100, 12, 13, 14, 15 };
 
 	/// <summary>Loads scenes through the engine: each load builds that scene's objects.</summary>
 	public static void Start()
@@ -111,6 +111,7 @@ public static class Scenes
 		Children(Obj("coolerpaikka", bike), "cooler", 2);
 		Children(Obj("takarenkaanpaikka", bike), "takarengas", 5);
 		Obj("turbo2", bike);
+		foreach (string name in new[] { "h2r tankki", "h2r etukate", "ksk ninj00" }) Obj(name, bike);
 		foreach (string t in new[] { "rim", "body" }) Obj(t + "osa", bike).tag = t;
 	}
 
@@ -199,7 +200,7 @@ public static class Scenes
 		Obj("coins");
 		Obj("shopmenu").transform.localPosition = new Vector3(9990, 0, 0);
 		Script<eventtracker>(Obj("eventtracker"));
-		Obj("savehelmetbutton");
+		Children(Obj("savehelmetbutton"), "teksti", 2);
 	}
 
 	/// <summary>Scene 0: the garage.</summary>
@@ -235,13 +236,13 @@ public static class Scenes
 		Children(GameObject.Find("namemenu"), "nimi", 4);
 		GameObject driverplace = Obj("driverplace");
 		Obj("kuljettaja", driverplace).SetActive(false);
-		Obj("Player", driverplace);
+		Obj("helmet", Obj("Player", driverplace));
 		Children(Obj("Viewportachi"), "saavutukset", 1, false);
 		Children(Obj("levelmenu"), "tasot", 1, false);
 		Children(Obj("dailyrankingmenu"), "ranking", 1, false);
 		Script<selectglobalmopo>(Obj("selectglobalmopo"));
 		Script<saveparts>(Children(Obj("savepartsbutton"), "teksti", 2));
-		Script<savepaint>(Obj("savepaint"));
+		Script<savepaint>(Children(Obj("savepaint"), "teksti", 2));
 		Script<playfaboma>(Obj("playfab"), p =>
 		{
 			p.loading = loadingicon;
