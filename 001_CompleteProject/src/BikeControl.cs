@@ -243,6 +243,7 @@ public class BikeControl : MonoBehaviour
 		gameObject.transform.eulerAngles = base.transform.eulerAngles;
 		pos_y = gameObject.transform.localPosition.y;
 		gameObject.AddComponent(typeof(WheelCollider));
+		gameObject.AddComponent<WheelSkidmarks>().enabled = false;
 		wheelComponent.drive = drive;
 		wheelComponent.wheel = wheel;
 		wheelComponent.axle = axle;

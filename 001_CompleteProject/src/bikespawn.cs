@@ -1342,6 +1342,14 @@ public class bikespawn : MonoBehaviour
 
 		}
 
+		// The garage's daily event ride (showoptions2 13) saves "dailyevent" 1: this ride runs its
+		// countdown and pays the daily bonus.
+		if (PlayerPrefs.GetInt("dailyevent") == 1)
+		{
+			PlayerPrefs.SetInt("dailyevent", 0);
+			ollaankodailys = 1;
+			Instantiate(dailyevent);
+		}
 		// The bike number is read only after the map is built. restartmopo reuses this field
 		// rather than reading the preference again.
 		moponumero = PlayerPrefs.GetInt("mopo");

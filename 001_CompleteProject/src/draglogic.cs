@@ -38,7 +38,7 @@ public class draglogic : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        bestreaction = PlayerPrefs.GetFloat("reaction");
+        bestreaction = PlayerPrefs.GetFloat("reaction", 5);
         besttime1 = PlayerPrefs.GetFloat("besttime1");
         // A missing key reads as 0, so 666 is used instead and the first finish always counts as a
         // record.

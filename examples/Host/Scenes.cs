@@ -43,11 +43,9 @@ public static class Scenes
 	/// <summary>A scene object with the plain UI, sound and render holders every look-up may ask for.</summary>
 	public static GameObject Obj(string name, GameObject parent = null)
 	{
-		GameObject g = new GameObject(name);
+		GameObject g = new GameObject(name, typeof(RectTransform), typeof(Text), typeof(Image), typeof(Button), typeof(Slider), typeof(Toggle),
+			typeof(InputField), typeof(RawImage), typeof(EventTrigger), typeof(MeshRenderer), typeof(AudioSource), typeof(Animation));
 		if (parent != null) g.transform.SetParent(parent.transform, false);
-		foreach (Type t in new[] { typeof(Text), typeof(Image), typeof(Button), typeof(Slider), typeof(Toggle), typeof(InputField),
-			typeof(RawImage), typeof(EventTrigger), typeof(MeshRenderer), typeof(AudioSource), typeof(Animation) })
-			g.AddComponent(t);
 		return g;
 	}
 
@@ -115,7 +113,7 @@ public static class Scenes
 		foreach (string t in new[] { "rim", "body" }) Obj(t + "osa", bike).tag = t;
 	}
 
-	static GameObject loadingicon, coinprefabObject, playerrigid, explosionPrefab, brokenwood;
+	static GameObject loadingicon, coinprefabObject, playerrigid, explosionPrefab, brokenwood, ghost;
 
 	/// <summary>The prefabs the scripts instantiate, and those Resources.Load finds by path.</summary>
 	static void Prefabs()
@@ -127,10 +125,14 @@ public static class Scenes
 		brokenwood = Prefab("brokenwood", g => g.AddComponent<Rigidbody>());
 		GameObject bike = Prefab("mopo", Bike);
 		foreach (var b in Bikes) Resources.Register(b.prefab, bike);
-		GameObject map = Prefab("map", g => Obj("maali", g).AddComponent<BoxCollider>().gameObject.tag = "maali");
-		foreach (string name in new[] { "CityPrefabWithColliders2", "CityPrefabWithColliders2f", "city", "cityroads", "country", "endless", "endless2", "endless3", "endless4", "survival" })
+		ghost = Prefab("ghost", g => Obj("haamu", g));
+		GameObject map = Prefab("map", Map);
+		foreach (string name in new[] { "CityPrefabWithColliders2", "city", "cityroads", "country", "endless", "endless2", "endless3", "endless4", "survival" })
 			Resources.Register(name, map);
-		for (int i = 0; i < 100; i++) Resources.Register("lava/challengelevel" + i, map);
+		// The time-attack track (maa 3000) times laps; challenge levels (lava) run against the clock.
+		Resources.Register("CityPrefabWithColliders2f", Prefab("timeattackmap", g => { Map(g); Script<timeattack>(Obj("timeattack", g), t => t.ghostt = ghost); }));
+		GameObject challenge = Prefab("challengelevel", g => { Map(g); Script<timechallengetimer>(Obj("timechallengetimer", g)); });
+		for (int i = 0; i < 900; i++) Resources.Register("lava/challengelevel" + i, challenge);
 		Resources.Register("dragsss", Prefab("dragsss", g =>
 		{
 			GameObject lights = Obj("startlights", g);
@@ -138,15 +140,74 @@ public static class Scenes
 			Obj("startlights2", g).AddComponent<SpriteRenderer>();
 			Obj("startlights3", g).AddComponent<SpriteRenderer>();
 			Obj("timetogold", g);
+			Obj("maali", g).AddComponent<BoxCollider>().gameObject.tag = "maali";
 			Script<draglogic>(g, d => { d.textt = Obj("dragtext", g); d.laptime = Obj("draglaptime", g); d.valot = lights; });
 		}));
+	}
+
+	/// <summary>A ragdoll: child 0 holds the body, whose parts are rigid bodies; children 1 to 4 are loose parts.</summary>
+	static GameObject Ragdoll(string name, Action<GameObject> script)
+	{
+		return Prefab(name, g =>
+		{
+			GameObject body = Obj("keho", g);
+			Obj("rinta", body);
+			GameObject hips = Obj("lantio", body);
+			hips.AddComponent<Rigidbody>();
+			Obj("kasi", Obj("olka", hips).AddComponent<Rigidbody>().gameObject).AddComponent<Rigidbody>();
+			Obj("kasi2", Obj("olka2", hips).AddComponent<Rigidbody>().gameObject).AddComponent<Rigidbody>();
+			Obj("paa", hips).AddComponent<Rigidbody>();
+			Children(g, "osa", 4);
+			g.AddComponent<Rigidbody>();
+			script(g);
+		});
+	}
+
+	/// <summary>
+	/// Every track: the finish line, walkers and animals who fall as ragdolls, a crate, a breaking
+	/// stand and a tipping plate (both sent "kaantyy" through their "painopiste" trigger) and effects.
+	/// </summary>
+	static void Map(GameObject map)
+	{
+		Obj("maali", map).AddComponent<BoxCollider>().gameObject.tag = "maali";
+		Obj("Bottom", map);
+		GameObject walker = Script<kavelija>(Obj("kavelija", map), k => k.rigidbodyhahmo = Ragdoll("kavelijarigidbody", g => Script<kavelijarigidbody>(g))).gameObject;
+		GameObject cat = Script<kissakavelija>(Obj("kissakavelija", map), k => k.rigidbodyhahmo = Ragdoll("kissarigidbody", g => Script<kissarigidbody>(g))).gameObject;
+		GameObject sitter = Script<seisovakissa>(Obj("seisovakissa", map), k => k.rigidbodyhahmo = Ragdoll("kissarigidbody", g => Script<kissarigidbody>(g))).gameObject;
+		GameObject pig = Script<seisovapossu>(Obj("seisovapossu", map), k => k.rigidbodyhahmo = Ragdoll("possurigidbody", g => Script<possurigidbody>(g))).gameObject;
+		GameObject rider = Obj("polkija", map);
+		rider.AddComponent<Animator>();
+		Script<polkija>(rider, k => k.rigidbodyhahmo = Ragdoll("polkijarigidbody", g => Script<polkijarigidbody>(g)));
+		int place = 0;
+		foreach (GameObject g in new[] { walker, cat, sitter, pig, rider })
+		{
+			g.tag = "seisoja";
+			g.transform.position = new Vector3(20 * ++place, 0, 100);
+		}
+		GameObject crate = Obj("crate", map);
+		crate.tag = "crate";
+		crate.AddComponent<BoxCollider>();
+		Script<crate>(crate, c => c.brokenwood = brokenwood);
+		GameObject stand = Children(Obj("hajoavateline", map), "lauta", 5);
+		Script<hajoavateline>(stand, h => h.brokenwood = brokenwood);
+		GameObject plate = Obj("painopiste", Obj("ridiglaatta", map).AddComponent<ridiglaatta>().gameObject);
+		foreach (GameObject trigger in new[] { plate, stand.transform.GetChild(0).gameObject })
+		{
+			trigger.tag = "painopiste";
+			trigger.AddComponent<BoxCollider>();
+		}
+		Script<flarekoodi>(Obj("flare", map));
+		Script<pyoriirengas>(Children(Obj("rengas", map), "pyora", 3));
+		Script<showmopot>(Children(Obj("showmopot", map), "malli", 2, false));
+		Script<randomautot>(Children(Obj("randomautot", map), "auto", 3, false));
+		Script<TextureAnimator>(Obj("laava", map), t => { t.speed = 5; t.material = new Material(); t.textures = new Texture[4]; });
 	}
 
 	/// <summary>The placeholder bike: Rigidbody, BikeControl with wheels, steer and sounds, the rider "Player" and parts holders.</summary>
 	static void Bike(GameObject mopo)
 	{
 		mopo.AddComponent<Rigidbody>().mass = 200;
-		GameObject body = Obj("runko", mopo);
+		GameObject body = Obj("Body", mopo);
 		Obj("taustakameranpaikka", body);
 		Parts(body, "");
 		Children(Obj("stickerparent", body), "tarra", 9, false);
@@ -166,6 +227,12 @@ public static class Scenes
 		foreach (string bone in new[] { " R Thigh", " R Calf", " L Thigh", " L Calf", " L UpperArm", " L ForeArm", " L Hand", " Pelvis", " R Hand" })
 			Obj(bone, player);
 		Obj("helmet", player);
+		GameObject passenger = Obj("katumies2", body);
+		passenger.AddComponent<Rigidbody2D>();
+		Script<kyytilainen>(passenger);
+		Obj("takarengas", body).AddComponent<Rigidbody2D>();
+		mopo.AddComponent<SpringJoint2D>().connectedBody = passenger.GetComponent<Rigidbody2D>();
+		mopo.AddComponent<HingeJoint2D>().connectedBody = passenger.GetComponent<Rigidbody2D>();
 		Script<BikeControl>(mopo, c =>
 		{
 			c.bikeSetting = new BikeControl.BikeSetting { bikeSteer = steer.transform, MainBody = body.transform, bikerMan = player.transform, hitGround = new BikeControl.HitGround[0] };
@@ -179,7 +246,7 @@ public static class Scenes
 			c.bikeLights = new BikeControl.BikeLights { brakeLights = new[] { Obj("brakelight", body).AddComponent<Light>() } };
 			c.bikeParticles = new BikeControl.BikeParticles
 			{
-				brakeParticlePrefab = brokenwood,
+				brakeParticlePrefab = Prefab("jarrupoly", g => g.AddComponent<ParticleSystem>()),
 				shiftParticle1 = Obj("shift1", mopo).AddComponent<ParticleSystem>(),
 				shiftParticle2 = Obj("shift2", mopo).AddComponent<ParticleSystem>(),
 			};
@@ -298,6 +365,13 @@ public static class Scenes
 		Script<gamemenu>(Children(Obj("gamemenu"), "valikko", 7, false)).transform.localPosition = new Vector3(9990, 0, 0);
 		Script<gearchange>(Obj("gearchange"));
 		Script<shadowsettings>(Obj("shadowsettings"));
+		Script<ImageEffectBase>(GameObject.Find("Main Camera"));
+		Script<FPSDisplay>(Obj("fps"));
+		Script<sykkii3>(Obj("sydan"));
+		Script<imagechange>(Obj("ohjekuva"));
+		Obj("renderimage");
+		Script<RTtest>(Obj("rttest"));
+		Script<Cat_Lite_Demo>(Obj("catdemo"), c => c.camRotateCheck = Obj("camrotatecheck").GetComponent<Text>());
 		for (int n = 11; n <= 11; n++) Script<showoptions2>(Obj("showopti" + n), s => s.shownumber = n);
 		Script<bikespawn>(Obj("bikespawn"), b =>
 		{
@@ -306,8 +380,8 @@ public static class Scenes
 			b.playerrigid = playerrigid;
 			b.explosion = explosionPrefab;
 			b.newplayerhelper = b.newplayerhelpergarage = b.testdrivee = loadingicon;
-			b.dailyevent = Prefab("dailyevent", g => Script<dailyevent>(g, d => d.timetext = g));
-			b.ghost = Prefab("ghost", g => Obj("Body", g));
+			b.dailyevent = Prefab("dailyevent", g => Script<dailyevent>(Children(g, "tehtava", 4)));
+			b.ghost = ghost;
 			b.endlessghost = Prefab("endlessghost", g => Script<endlessghostlaskuri>(g));
 		});
 	}

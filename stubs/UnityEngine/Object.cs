@@ -107,10 +107,14 @@ namespace UnityEngine
 
 		public GameObject() : this("New Game Object") { }
 
-		public GameObject(string name)
+		public GameObject(string name) : this(name, new Type[0]) { }
+
+		/// <summary>A RectTransform among the components takes the place of the Transform, as on UI objects.</summary>
+		public GameObject(string name, params Type[] components)
 		{
 			this.name = name;
-			AddComponent<Transform>();
+			AddComponent(components.FirstOrDefault(t => typeof(Transform).IsAssignableFrom(t)) ?? typeof(Transform));
+			foreach (Type t in components) if (!typeof(Transform).IsAssignableFrom(t)) AddComponent(t);
 			Engine.objects.Add(this);
 		}
 
@@ -172,9 +176,29 @@ namespace UnityEngine
 		{
 			Component c = (Component)Activator.CreateInstance(type, true);
 			c.owner = this;
+			if (c is MonoBehaviour) Serialized(c);
 			components.Add(c);
 			if (c is MonoBehaviour m && activeInHierarchy) Engine.Awaken(m);
 			return c;
+		}
+
+		/// <summary>As Unity's serializer leaves a script: its public lists, arrays, strings and serializable classes are never null.</summary>
+		static void Serialized(object o)
+		{
+			foreach (FieldInfo f in o.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+			{
+				Type t = f.FieldType;
+				if (f.GetValue(o) != null || f.IsInitOnly) continue;
+				if (t == typeof(string)) f.SetValue(o, "");
+				else if (t.IsArray) f.SetValue(o, Array.CreateInstance(t.GetElementType(), 0));
+				else if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(o, Activator.CreateInstance(t));
+				else if (t.IsClass && t.IsSerializable && t.Assembly != typeof(object).Assembly && !typeof(Object).IsAssignableFrom(t) && t.GetConstructor(Type.EmptyTypes) != null)
+				{
+					object value = Activator.CreateInstance(t);
+					f.SetValue(o, value);
+					Serialized(value);
+				}
+			}
 		}
 
 		public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
