@@ -295,7 +295,7 @@ public static class Scenes
 			"scalegrip", "scalespeed", "scalestability", "scalewheelie", "menuparent", "menuparent2", "mopoinfopaikka", "camerapivot",
 			"driftingrecord", "wheelie record", "endo record", "max wheeliespeed", "total wheelie", "time record3", "time record4",
 			"tracklavaleveltext", "trackdriftleveltext", "nametext", "InputFieldname", "mydailyscore", "premiumpaintimage",
-			"selecthelmetcolor6", "selectvisorcolor6", "Toggle", "restoremenuopen" })
+			"selecthelmetcolor6", "selectvisorcolor6", "restoremenuopen" })
 			Obj(name);
 		foreach (string name in new[] { "paintmenu", "partsmenu", "upgradeskehys", "drivermenu", "mopoinfomenu", "levelwindow", "myachwindow", "mystatswindow", "namemenu" })
 			Obj(name).transform.localPosition = new Vector3(9990, 150, 0);
@@ -321,7 +321,6 @@ public static class Scenes
 		for (int i = 1; i <= 4; i++) Obj("buybutton" + i);
 		Script<Purchaser>(Obj("purchaser"));
 		Script<facebutton>(Obj("facebutton"));
-		Script<expertmodee>(Obj("expertmode"), e => e.ready = 1);
 		Script<restart>(Obj("restart"));
 		Script<move>(Obj("move"));
 		Script<rewardd>(Obj("rewardd"));
@@ -365,6 +364,9 @@ public static class Scenes
 		Script<gamemenu>(Children(Obj("gamemenu"), "valikko", 7, false)).transform.localPosition = new Vector3(9990, 0, 0);
 		Script<gearchange>(Obj("gearchange"));
 		Script<shadowsettings>(Obj("shadowsettings"));
+		Obj("gearbutton");
+		Obj("Toggle");
+		Script<expertmodee>(Obj("expertmode"), e => e.ready = 1);
 		Script<ImageEffectBase>(GameObject.Find("Main Camera"));
 		Script<FPSDisplay>(Obj("fps"));
 		Script<sykkii3>(Obj("sydan"));

@@ -302,14 +302,9 @@ public class Garage
 	}
 
 	[Fact]
-	public void ExpertModeAndResetAreSaved()
+	public void ResetForgetsEverythingSaved()
 	{
 		Game.Garage(("coins", 5));
-		GameObject.Find("Toggle").GetComponent<Toggle>().isOn = true;
-		Game.Send("expertmode", "click");
-		Engine.Run(2);
-		Assert.Equal(1, PlayerPrefs.GetInt("expertmode"));
-		Assert.True(GameObject.Find("Toggle").GetComponent<Toggle>().isOn);
 		Game.Send("restart", "removeall");
 		Assert.False(PlayerPrefs.HasKey("coins"));
 	}

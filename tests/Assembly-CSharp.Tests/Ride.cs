@@ -258,14 +258,24 @@ public class Ride
 	public void AWalkerKnockedOverFallsOncePaysOnceAndMoreInADailyEvent()
 	{
 		Game.Ride(0, 0, ("coins", 0));
-		GameObject walker = Find("kavelija");
-		walker.transform.position = Find("mopo").transform.position;
+		foreach (string name in new[] { "kavelija", "kissakavelija" })
+			Find(name).transform.position = Find("mopo").transform.position;
 		Engine.Run(200);
-		Assert.Equal(200, Game.Coins);
+		// The walker pays through spawncoinswheelie2 alone; the cat pays its own 200 besides.
+		Assert.Equal(600, Game.Coins);
 		Assert.False(Find("kavelija"));
-		Assert.Equal(1, PlayerPrefs.GetInt("bowlings"));
+		Assert.Equal(2, PlayerPrefs.GetInt("bowlings"));
 		Engine.Run(250);
 		Assert.False(Find("kavelijarigidbody(Clone)"));
+
+		GameObject passenger = Find("katumies2");
+		passenger.SendMessage("OnCollisionEnter2D", new Collision2D());
+		Engine.Run(1);
+		Assert.Empty(Find("mopo").GetComponents<SpringJoint2D>());
+		Assert.Same(Find("Bottom").transform, passenger.transform.parent);
+		Assert.Equal(3, passenger.GetComponent<Rigidbody2D>().gravityScale);
+		Engine.Run(100);
+		Assert.False(passenger);
 
 		Game.Garage(("coins", 0));
 		Game.Send("showopti13", "showopti");

@@ -3,52 +3,31 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
+/// <summary>Expert mode in the ride's menu: the gear button and the toggle.</summary>
 public class Settings
 {
-	public Settings() { Engine.Reset(); }
-
-	static expertmodee ExpertMenu()
-	{
-		new GameObject("gearbutton");
-		new GameObject("Toggle").AddComponent<Toggle>();
-		return new GameObject("expert").AddComponent<expertmodee>();
-	}
-
 	[Fact]
 	public void ExpertModeKeepsTheGearButtonOnlyWhenSavedOnAndTheBikeHasGears()
 	{
-		PlayerPrefs.SetInt("expertmode", 1);
-		PlayerPrefs.SetInt("mopo", 5);
-		ExpertMenu();
-		Engine.Run(1);
+		Game.Ride(0, 5, ("expertmode", 1));
 		Assert.True(GameObject.Find("gearbutton"));
 		Assert.True(GameObject.Find("Toggle").GetComponent<Toggle>().isOn);
 
-		Engine.Reset();
-		PlayerPrefs.SetInt("expertmode", 1);
-		PlayerPrefs.SetInt("mopo", 23);
-		ExpertMenu();
-		Engine.Run(1);
+		Game.Ride(0, 0, ("expertmode", 1));
 		Assert.False(GameObject.Find("gearbutton"));
 
-		Engine.Reset();
-		ExpertMenu();
-		Engine.Run(1);
+		Game.Ride(0, 5);
 		Assert.False(GameObject.Find("gearbutton"));
 	}
 
 	[Fact]
-	public void ExpertModeClickSavesTheToggleAndReloadsTheGarage()
+	public void ExpertModeClickSavesTheToggleAndGoesToTheGarage()
 	{
-		expertmodee expert = ExpertMenu();
-		int loaded = -1;
-		SceneManager.sceneLoaded += (scene, mode) => loaded = scene.buildIndex;
-		Engine.Run(1);
-		expert.ready = 1;
+		Game.Ride();
 		GameObject.Find("Toggle").GetComponent<Toggle>().isOn = true;
-		expert.click();
+		Game.Send("expertmode", "click");
 		Engine.Run(1);
 		Assert.Equal(1, PlayerPrefs.GetInt("expertmode"));
-		Assert.Equal(0, loaded);
+		Assert.Equal(0, SceneManager.GetActiveScene().buildIndex);
 	}
 }
