@@ -3,6 +3,9 @@ using PlayFab;
 using UnityEngine;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>Starts the game as the host does, from a fresh world, and reads what a player would see.</summary>
 static class Game

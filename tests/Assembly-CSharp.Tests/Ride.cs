@@ -347,6 +347,12 @@ public class Ride
 	public void EffectsAndHudRunOnTheFrameLoop()
 	{
 		Game.Ride();
+		imagechange hint = Find("ohjekuva").GetComponent<imagechange>();
+		hint.mytime = 30;
+		Engine.Run(10);
+		Assert.Same(hint.kuva3, Find("ohjekuva").GetComponent<Image>().sprite);
+		Engine.Run(1);
+		Assert.Same(hint.kuva2, Find("ohjekuva").GetComponent<Image>().sprite);
 		Game.Send("sydan", "sykkiiny");
 		Engine.Run(51);
 		Assert.True(Find("sydan").transform.localScale.x > 1);
