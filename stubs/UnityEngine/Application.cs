@@ -11,15 +11,10 @@ namespace UnityEngine
 	{
 		public static bool isPlaying = true;
 		public static RuntimePlatform platform = RuntimePlatform.LinuxPlayer;
-		public static int targetFrameRate = -1;
-
-		public static int loadedLevel { get { return SceneManagement.SceneManager.GetActiveScene().buildIndex; } }
 
 		public static void LoadLevel(int index) { SceneManagement.SceneManager.LoadScene(index); }
 
 		public static void OpenURL(string url) { Debug.Log("OpenURL " + url); }
-
-		public static void Quit() { Debug.Log("Quit"); }
 	}
 
 	/// <summary>A key-value store for the process, as Unity keeps the player's preferences.</summary>
@@ -37,9 +32,7 @@ namespace UnityEngine
 		public static string GetString(string key, string defaultValue) { return store.TryGetValue(key, out object v) && v is string s ? s : defaultValue; }
 		public static void SetString(string key, string value) { store[key] = value; }
 		public static bool HasKey(string key) { return store.ContainsKey(key); }
-		public static void DeleteKey(string key) { store.Remove(key); }
 		public static void DeleteAll() { store.Clear(); }
-		public static void Save() { }
 	}
 
 	public static class Debug
@@ -56,35 +49,22 @@ namespace UnityEngine
 	{
 		public static int width = 1280;
 		public static int height = 720;
-		public static int sleepTimeout;
-	}
-
-	public static class SleepTimeout
-	{
-		public const int NeverSleep = -1;
 	}
 
 	public class Gyroscope
 	{
 		public bool enabled;
-		public Quaternion attitude = Quaternion.identity;
 	}
 
 	public static class Input
 	{
 		public static Vector3 acceleration;
 		public static readonly Gyroscope gyro = new Gyroscope();
-		public static bool GetKey(KeyCode key) { return false; }
-		public static bool GetKeyDown(KeyCode key) { return false; }
-		public static float GetAxis(string axis) { return 0; }
 	}
-
-	public enum KeyCode { None, Space, Escape, LeftArrow, RightArrow, UpArrow, DownArrow }
 
 	public static class SystemInfo
 	{
 		public static bool supportsImageEffects = true;
-		public static bool supportsRenderTextures = true;
 	}
 }
 

@@ -15,16 +15,13 @@ namespace UnityEngine
 
 		internal class Timer
 		{
-			public MonoBehaviour owner;
 			public string method;
-			public Action action;
 			public float due;
 			public float repeat;
 		}
 
 		internal static readonly List<GameObject> objects = new List<GameObject>();
 		internal static readonly List<Object> destroyQueue = new List<Object>();
-		static readonly List<Timer> timers = new List<Timer>();
 		static float fixedClock;
 		static int pendingScene = -1;
 
@@ -33,12 +30,10 @@ namespace UnityEngine
 		{
 			objects.Clear();
 			destroyQueue.Clear();
-			timers.Clear();
 			pendingScene = -1;
 			fixedClock = 0;
 			Time.timeScale = 1;
-			Time.time = Time.unscaledTime = Time.timeSinceLevelLoad = 0;
-			Time.frameCount = 0;
+			Time.time = Time.timeSinceLevelLoad = 0;
 			PlayerPrefs.DeleteAll();
 			Resources.registry.Clear();
 			SceneManager.active = new Scene(0);
@@ -65,9 +60,6 @@ namespace UnityEngine
 		/// <summary>One frame: Start, fixed steps, Update, timers and coroutines, LateUpdate, OnGUI, then destroys and scene loads.</summary>
 		public static void Frame()
 		{
-			Time.frameCount++;
-			Time.unscaledDeltaTime = FrameTime;
-			Time.unscaledTime += FrameTime;
 			Time.deltaTime = FrameTime * Time.timeScale;
 			Time.time += Time.deltaTime;
 			Time.timeSinceLevelLoad += Time.deltaTime;
@@ -82,11 +74,6 @@ namespace UnityEngine
 				Time.deltaTime = dt;
 			}
 			foreach (MonoBehaviour m in Live()) if (m.life.started) Call(m, "Update");
-			foreach (Timer t in timers.Where(t => Time.time >= t.due).ToArray())
-			{
-				timers.Remove(t);
-				t.action();
-			}
 			foreach (MonoBehaviour m in Live())
 			{
 				foreach (Timer t in m.life.invokes.Where(t => Time.time >= t.due).ToArray())
@@ -114,8 +101,7 @@ namespace UnityEngine
 			if (pendingScene < 0) return;
 			int index = pendingScene;
 			pendingScene = -1;
-			foreach (GameObject g in objects.ToArray()) if (g.transform.parent == null && !g.keepOnLoad) DestroyNow(g);
-			timers.Clear();
+			foreach (GameObject g in objects.ToArray()) if (g.transform.parent == null) DestroyNow(g);
 			Time.timeSinceLevelLoad = 0;
 			SceneManager.active = new Scene(index);
 			SceneManager.sceneLoaded?.Invoke(SceneManager.active, LoadSceneMode.Single);
@@ -130,8 +116,6 @@ namespace UnityEngine
 		}
 
 		internal static void LoadScene(int index) { pendingScene = index; }
-
-		internal static void Later(float delay, Action action) { timers.Add(new Timer { action = action, due = Time.time + delay }); }
 
 		static IEnumerable<MonoBehaviour> Live()
 		{
@@ -232,14 +216,10 @@ namespace UnityEngine
 	public static class Time
 	{
 		public static float deltaTime;
-		public static float unscaledDeltaTime;
 		public static float fixedDeltaTime = 0.02f;
 		public static float timeScale = 1;
 		public static float time;
-		public static float unscaledTime;
 		public static float timeSinceLevelLoad;
-		public static int frameCount;
-		public static float realtimeSinceStartup { get { return unscaledTime; } }
 	}
 
 	public static class Resources
@@ -257,11 +237,7 @@ namespace UnityEngine
 
 		public static T Load<T>(string path) where T : Object { return Load(path) as T; }
 
-		public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(); }
-	}
-
-	public class AsyncOperation : YieldInstruction
-	{
-		public bool isDone = true;
+		/// <summary>Nothing is loaded here that could be unloaded.</summary>
+		public static void UnloadUnusedAssets() { }
 	}
 }

@@ -12,8 +12,6 @@ namespace UnityEngine
 
 		public Material() { name = "Material"; }
 
-		public Material(Material source) { name = source.name; color = source.color; mainTexture = source.mainTexture; shader = source.shader; }
-
 		public Material(Shader shader) { name = "Material"; this.shader = shader; }
 	}
 
@@ -21,7 +19,6 @@ namespace UnityEngine
 	{
 		public bool isSupported = true;
 
-		public static Shader Find(string name) { return new Shader { name = name }; }
 	}
 
 	public class Texture : Object
@@ -43,10 +40,7 @@ namespace UnityEngine
 
 	public class Sprite : Object { }
 
-	public class AudioClip : Object
-	{
-		public float length = 1;
-	}
+	public class AudioClip : Object { }
 
 	public class Mesh : Object { }
 
@@ -57,16 +51,10 @@ namespace UnityEngine
 
 		public Material material { get { return shared[0]; } set { shared[0] = value; } }
 
-		public Material sharedMaterial { get { return material; } set { material = value; } }
-
 		public Material[] materials { get { return (Material[])shared.Clone(); } set { shared = (Material[])value.Clone(); } }
-
-		public Material[] sharedMaterials { get { return materials; } set { materials = value; } }
 	}
 
 	public class MeshRenderer : Renderer { }
-
-	public class SkinnedMeshRenderer : Renderer { }
 
 	public class SpriteRenderer : Renderer
 	{
@@ -74,20 +62,11 @@ namespace UnityEngine
 		public Color color = Color.white;
 	}
 
-	public class MeshFilter : Component
-	{
-		public Mesh mesh;
-		public Mesh sharedMesh;
-	}
-
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
 		public float volume = 1;
 		public float pitch = 1;
-		public bool loop;
-		public bool playOnAwake = true;
-		public bool mute;
 		bool playing;
 
 		public bool isPlaying { get { return playing; } }
@@ -95,8 +74,6 @@ namespace UnityEngine
 		public void Play() { playing = clip != null; }
 
 		public void Stop() { playing = false; }
-
-		public void Pause() { playing = false; }
 
 		/// <summary>Stand-in only: the clips played once, in order.</summary>
 		public readonly System.Collections.Generic.List<AudioClip> played = new System.Collections.Generic.List<AudioClip>();
@@ -106,17 +83,11 @@ namespace UnityEngine
 		public void PlayOneShot(AudioClip clip, float volumeScale) { played.Add(clip); }
 	}
 
-	public static class AudioListener
-	{
-		public static float volume = 1;
-	}
-
 	public enum LightShadows { None, Hard, Soft }
 
 	public class Light : Behaviour
 	{
 		public Color color = Color.white;
-		public float intensity = 1;
 		public LightShadows shadows;
 		public Rendering.LightShadowResolution shadowResolution;
 	}
@@ -129,7 +100,6 @@ namespace UnityEngine
 		public float farClipPlane = 1000;
 		public float fieldOfView = 60;
 		public bool useOcclusionCulling = true;
-		public RenderTexture targetTexture;
 
 		public static Camera main
 		{
@@ -137,15 +107,9 @@ namespace UnityEngine
 		}
 	}
 
-	public class RenderTexture : Texture
-	{
-		public RenderTexture(int width, int height, int depth) { this.width = width; this.height = height; }
-	}
-
 	public static class RenderSettings
 	{
 		public static Material skybox;
-		public static bool fog;
 	}
 
 	public class ParticleSystem : Component
@@ -175,25 +139,12 @@ namespace UnityEngine
 			get { if (!states.TryGetValue(clip, out AnimationState s)) states[clip] = s = new AnimationState(); return s; }
 		}
 
-		public string playing;
-		public bool isPlaying { get { return playing != null; } }
+		public bool isPlaying;
 
-		public bool Play() { return Play("default"); }
-
-		public bool Play(string clip) { playing = clip; return true; }
-
-		public void Stop() { playing = null; }
+		public bool Play() { return isPlaying = true; }
 	}
 
-	public class Animator : Behaviour
-	{
-		public float speed = 1;
-		public void Play(string state) { }
-		public void SetBool(string name, bool value) { }
-		public void SetFloat(string name, float value) { }
-		public void SetInteger(string name, int value) { }
-		public void SetTrigger(string name) { }
-	}
+	public class Animator : Behaviour { }
 
 	public enum CollisionDetectionMode { Discrete, Continuous, ContinuousDynamic }
 
@@ -209,14 +160,12 @@ namespace UnityEngine
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity;
-		public Vector3 angularVelocity;
 		public float mass = 1;
 		public float drag;
 		public float angularDrag = 0.05f;
 		public bool useGravity = true;
 		public bool isKinematic;
 		public Vector3 centerOfMass;
-		public float maxAngularVelocity = 7;
 		public RigidbodyConstraints constraints;
 		public CollisionDetectionMode collisionDetectionMode;
 
@@ -254,7 +203,6 @@ namespace UnityEngine
 	{
 		public float mass = 1;
 		public float gravityScale = 1;
-		public Vector2 velocity;
 	}
 
 	public class Joint2D : Behaviour
@@ -269,7 +217,6 @@ namespace UnityEngine
 	public class Collider : Component
 	{
 		public bool enabled = true;
-		public bool isTrigger;
 	}
 
 	public class BoxCollider : Collider { }
@@ -282,22 +229,16 @@ namespace UnityEngine
 	public class Collision
 	{
 		public GameObject gameObject;
-		public Collider collider;
-		public Transform transform { get { return gameObject.transform; } }
-		public Vector3 relativeVelocity;
 	}
 
 	public class Collision2D
 	{
 		public GameObject gameObject;
-		public Transform transform { get { return gameObject.transform; } }
 	}
 
 	public struct WheelHit
 	{
 		public Vector3 point;
-		public Vector3 normal;
-		public float forwardSlip;
 		public float sidewaysSlip;
 		public Collider collider;
 	}
@@ -322,12 +263,12 @@ namespace UnityEngine
 
 	public struct JointSpring
 	{
-		public float spring, damper, targetPosition;
+		public float spring, damper;
 	}
 
 	public struct WheelFrictionCurve
 	{
-		public float extremumSlip, extremumValue, asymptoteSlip, asymptoteValue, stiffness;
+		public float extremumSlip, asymptoteSlip, asymptoteValue, stiffness;
 	}
 
 	/// <summary>A wheel whose grounding, speed and ground hit are set from outside (by a test or the host).</summary>

@@ -30,28 +30,13 @@ namespace UnityEngine
 			return StartCoroutine((IEnumerator)Engine.FindMethod(GetType(), methodName, null).Invoke(this, null));
 		}
 
-		public void StopCoroutine(Coroutine routine) { if (routine != null) routine.done = true; }
-
-		public void StopCoroutine(IEnumerator routine) { life.routines.ForEach(c => { if (c.Holds(routine)) c.done = true; }); }
-
-		public void StopCoroutine(string methodName) { life.routines.ForEach(c => { if (c.Named(methodName)) c.done = true; }); }
-
-		public void StopAllCoroutines() { life.routines.ForEach(c => c.done = true); }
-
 		public void Invoke(string methodName, float time) { InvokeRepeating(methodName, time, -1); }
 
 		public void InvokeRepeating(string methodName, float time, float repeatRate)
 		{
-			life.invokes.Add(new Engine.Timer { owner = this, method = methodName, due = Time.time + time, repeat = repeatRate });
+			life.invokes.Add(new Engine.Timer { method = methodName, due = Time.time + time, repeat = repeatRate });
 		}
 
-		public void CancelInvoke() { life.invokes.Clear(); }
-
-		public void CancelInvoke(string methodName) { life.invokes.RemoveAll(i => i.method == methodName); }
-
-		public bool IsInvoking(string methodName) { return life.invokes.Exists(i => i.method == methodName); }
-
-		public static void print(object message) { Debug.Log(message); }
 	}
 
 	public class YieldInstruction { }
@@ -62,10 +47,6 @@ namespace UnityEngine
 
 		public WaitForSeconds(float seconds) { this.seconds = seconds; }
 	}
-
-	public class WaitForEndOfFrame : YieldInstruction { }
-
-	public class WaitForFixedUpdate : YieldInstruction { }
 
 	/// <summary>A running coroutine: a stack of enumerators, stepped once a frame when its wait is over.</summary>
 	public class Coroutine : YieldInstruction
@@ -80,14 +61,6 @@ namespace UnityEngine
 		{
 			stack.Push(routine);
 			this.owner = owner;
-		}
-
-		internal bool Holds(IEnumerator routine) { return stack.Contains(routine); }
-
-		internal bool Named(string methodName)
-		{
-			foreach (IEnumerator e in stack) if (e.GetType().Name.Contains("<" + methodName + ">")) return true;
-			return false;
 		}
 
 		internal void Tick()

@@ -53,14 +53,6 @@ namespace UnityEngine
 			return (T)Instantiate((Object)original, position, rotation);
 		}
 
-		public static Object Instantiate(Object original, Transform parent)
-		{
-			Object copy = Instantiate(original);
-			Transform t = copy is GameObject g ? g.transform : ((Component)copy).transform;
-			t.SetParent(parent, false);
-			return copy;
-		}
-
 		public static Object Instantiate(Object original)
 		{
 			if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
@@ -71,12 +63,6 @@ namespace UnityEngine
 			return asset;
 		}
 
-		public static void Destroy(Object o, float delay)
-		{
-			if (o == null) return;
-			Engine.Later(delay, () => Destroy(o));
-		}
-
 		public static void Destroy(Object o)
 		{
 			if (o == null) return;
@@ -85,25 +71,13 @@ namespace UnityEngine
 
 		public static void DestroyImmediate(Object o) { Engine.DestroyNow(o); }
 
-		public static void DontDestroyOnLoad(Object o)
-		{
-			GameObject g = o as GameObject ?? (o as Component)?.gameObject;
-			if (g != null) g.transform.root.gameObject.keepOnLoad = true;
-		}
-
-		public static T FindObjectOfType<T>() where T : Object
-		{
-			return GameObject.All().Where(g => g.activeInHierarchy).SelectMany(g => g.components).OfType<T>().FirstOrDefault();
-		}
 	}
 
 	public class GameObject : Object
 	{
 		internal readonly List<Component> components = new List<Component>();
 		internal bool isActive = true;
-		internal bool keepOnLoad;
 		public string tag = "Untagged";
-		public int layer;
 
 		public GameObject() : this("New Game Object") { }
 
@@ -161,8 +135,6 @@ namespace UnityEngine
 
 		public T[] GetComponents<T>() { return components.Where(c => !c.destroyed).OfType<T>().ToArray(); }
 
-		public T GetComponentInChildren<T>() { return GetComponentsInChildren<T>().FirstOrDefault(); }
-
 		public T[] GetComponentsInChildren<T>()
 		{
 			List<T> found = new List<T>(GetComponents<T>());
@@ -201,17 +173,12 @@ namespace UnityEngine
 			}
 		}
 
-		public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-
-		public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-
-		public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
+		public void SendMessage(string methodName) { SendMessage(methodName, null); }
 
 		/// <summary>Calls the named method, public or private, on every script of this object; one that returns IEnumerator runs as a coroutine.</summary>
-		public void SendMessage(string methodName, object value, SendMessageOptions options)
+		public void SendMessage(string methodName, object value)
 		{
-			if (!Receive(methodName, value) && options == SendMessageOptions.RequireReceiver)
-				Debug.LogError("SendMessage " + methodName + " has no receiver!");
+			if (!Receive(methodName, value)) Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
 
 		/// <summary>Stand-in only: SendMessage that tells whether any script took it.</summary>
@@ -245,8 +212,6 @@ namespace UnityEngine
 
 		public static GameObject FindWithTag(string tag) { return FindGameObjectsWithTag(tag).FirstOrDefault(); }
 
-		public static GameObject FindGameObjectWithTag(string tag) { return FindWithTag(tag); }
-
 		public static GameObject[] FindGameObjectsWithTag(string tag)
 		{
 			return All().Where(g => g.tag == tag && g.activeInHierarchy).ToArray();
@@ -257,8 +222,6 @@ namespace UnityEngine
 
 	[Flags]
 	public enum HideFlags { None = 0, HideAndDontSave = 61 }
-
-	public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 
 	public class Component : Object
 	{
@@ -279,8 +242,6 @@ namespace UnityEngine
 		public Component GetComponent(string type) { return owner.GetComponent(type); }
 
 		public T[] GetComponents<T>() { return owner.GetComponents<T>(); }
-
-		public T GetComponentInChildren<T>() { return owner.GetComponentInChildren<T>(); }
 
 		public T[] GetComponentsInChildren<T>() { return owner.GetComponentsInChildren<T>(); }
 
@@ -325,7 +286,7 @@ namespace UnityEngine
 
 		static GameObject Copy(GameObject original, Transform parent, Dictionary<Object, Object> map)
 		{
-			GameObject g = new GameObject(original.name, true) { tag = original.tag, layer = original.layer, isActive = original.isActive };
+			GameObject g = new GameObject(original.name, true) { tag = original.tag, isActive = original.isActive };
 			map[original] = g;
 			foreach (Component c in original.components)
 			{

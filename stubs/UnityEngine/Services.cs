@@ -6,18 +6,15 @@ using System.Linq;
 
 namespace UnityEngine.Analytics
 {
-	public enum AnalyticsResult { Ok }
-
 	public static class Analytics
 	{
 		/// <summary>Stand-in only: every event sent, in order.</summary>
 		public static readonly List<(string name, IDictionary<string, object> data)> events = new List<(string, IDictionary<string, object>)>();
 
-		public static AnalyticsResult CustomEvent(string customEventName, IDictionary<string, object> eventData)
+		public static void CustomEvent(string customEventName, IDictionary<string, object> eventData)
 		{
 			events.Add((customEventName, eventData));
 			Debug.Log("Analytics " + customEventName + " " + string.Join(", ", (eventData ?? new Dictionary<string, object>()).Select(p => p.Key + "=" + p.Value)));
-			return AnalyticsResult.Ok;
 		}
 	}
 }
@@ -28,7 +25,6 @@ namespace UnityEngine.SocialPlatforms
 	{
 		string userName { get; }
 		string id { get; }
-		bool authenticated { get; }
 		void Authenticate(Action<bool> callback);
 	}
 
@@ -36,13 +32,11 @@ namespace UnityEngine.SocialPlatforms
 	{
 		public string userName { get; private set; } = "";
 		public string id { get; private set; } = "";
-		public bool authenticated { get; private set; }
 
 		public void Authenticate(Action<bool> callback)
 		{
 			userName = Environment.UserName;
 			id = ((uint)userName.Aggregate(17, (h, c) => h * 31 + c)).ToString();
-			authenticated = true;
 			callback(true);
 		}
 	}

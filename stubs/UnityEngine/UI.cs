@@ -15,7 +15,6 @@ namespace UnityEngine.UI
 	public class Image : Graphic
 	{
 		public Sprite sprite;
-		public float fillAmount = 1;
 	}
 
 	public class RawImage : Graphic
@@ -33,8 +32,6 @@ namespace UnityEngine.UI
 	public class Slider : Selectable
 	{
 		public float value;
-		public float minValue;
-		public float maxValue = 1;
 	}
 
 	public class Toggle : Selectable
