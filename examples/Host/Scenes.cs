@@ -267,15 +267,13 @@ public static class Scenes
 		Obj("coins");
 		Obj("shopmenu").transform.localPosition = new Vector3(9990, 0, 0);
 		Script<eventtracker>(Obj("eventtracker"));
-		Children(Obj("savehelmetbutton"), "teksti", 2);
+		Script<savehelmet>(Children(Obj("savehelmetbutton"), "teksti", 2));
 	}
 
 	/// <summary>Scene 0: the garage.</summary>
 	public static void Garage()
 	{
 		Common();
-		GameObject.Find("savehelmetbutton").AddComponent<savehelmet>();
-		Art(GameObject.Find("savehelmetbutton").GetComponent<savehelmet>());
 		Script<bikespawn>(Obj("bikespawn"), b => { b.enabled = false; b.loadingicon = b.testdrivee = b.newplayerhelpergarage = loadingicon; b.coinprefab = coinprefabObject; });
 		Script<paintcolors>(Obj("paintcolors"));
 		GameObject renderplace = Obj("renderplace");
@@ -354,8 +352,6 @@ public static class Scenes
 			"InputFieldname", "nametext", "inputfieldtextt", "graphicstext", "speedtext", "namemenu" })
 			Obj(name);
 		Children(Obj("nitrobutton"), "nitrovalo", 1, false);
-		GameObject.Find("savehelmetbutton").AddComponent<savehelmet>();
-		Art(GameObject.Find("savehelmetbutton").GetComponent<savehelmet>());
 		Script<Skidmarks>(Obj("Skidmarks"));
 		Script<turbosound>(Obj("sound4"));
 		Script<unityadsgamemode>(Obj("unityads"));

@@ -202,9 +202,13 @@ public class Garage
 	}
 
 	[Fact]
-	public void TracksAlreadyBoughtAreChosenFreeAndUnboughtNeedTheirPrice()
+	public void BikesAndTracksAlreadyBoughtAreChosenFreeAndUnboughtTracksNeedTheirPrice()
 	{
-		Game.Garage(("coins", 9999), ("unlockedmaa3001", 1));
+		Game.Garage(("coins", 9999), ("unlockedmaa3001", 1), ("unlocked1", 1));
+		Game.Send("renderplace", "nextmopo");
+		Assert.True(Game.Interactable("gotoplay"));
+		Game.Send("showopti1", "showopti");
+		Assert.Equal(1, PlayerPrefs.GetInt("mopo"));
 		Game.Send("selecttrack3002", "click");
 		Engine.Run(1);
 		Assert.Equal(0, Scene);
