@@ -127,8 +127,10 @@ public static class Scenes
 		foreach (var b in Bikes) Resources.Register(b.prefab, bike);
 		ghost = Prefab("ghost", g => Obj("haamu", g));
 		GameObject map = Prefab("map", Map);
-		foreach (string name in new[] { "CityPrefabWithColliders2", "city", "cityroads", "country", "endless", "endless2", "endless3", "endless4", "survival" })
+		foreach (string name in new[] { "CityPrefabWithColliders2", "cityroads", "country", "endless", "endless2", "endless3", "endless4", "survival" })
 			Resources.Register(name, map);
+		// The city holds the police car that the city modes look up (its own script is not in the game's files).
+		Resources.Register("city", Prefab("citymap", g => { Map(g); Obj("policecar", g); }));
 		// The time-attack track (maa 3000) times laps; challenge levels (lava) run against the clock.
 		Resources.Register("CityPrefabWithColliders2f", Prefab("timeattackmap", g => { Map(g); Script<timeattack>(Obj("timeattack", g), t => t.ghostt = ghost); }));
 		GameObject challenge = Prefab("challengelevel", g => { Map(g); Script<timechallengetimer>(Obj("timechallengetimer", g)); });

@@ -32,6 +32,20 @@ public class Ride
 	}
 
 	[Fact]
+	public void EveryTrackSpawnsTheBikeAndRestarts()
+	{
+		foreach (int maa in new[] { 0, 999, 3000, 3001, 30011, 3002, 3003, 3004, 3005, 3006, 3007, 3008, 105, 312 })
+		{
+			Game.Ride(maa, 0, ("ispremium", 1));
+			Assert.Equal(1, Game.Bike.ready);
+			Game.Send("restartmenu", "restart2");
+			Engine.Run(60);
+			Assert.Equal(1, Game.Bike.ready);
+			Assert.All(Game.Errors, e => Assert.Contains("has no receiver", e));
+		}
+	}
+
+	[Fact]
 	public void GasDrivesTheRearWheelAndACrashShowsTheRoundsCoins()
 	{
 		Game.Garage();
