@@ -18,8 +18,8 @@ public static class Scenes
 		("mopo1manki", "Scooter 50cc", 0), ("mopo2isorengasmopo", "Big Wheel 50cc", 5000), ("mopo3kevari", "Light 125cc", 15000),
 		("mopo4street600", "Street 600", 30000), ("mopo5cross", "Cross 450", 50000), ("mopo6fighter", "Fighter 800", 80000),
 		("mopo7r1", "Sport 1000", 120000), ("mopo8harley", "Cruiser 1200", 160000), ("mopo9busa", "Hyper 1300", 220000),
-		("mopo10turbine", "Turbine", 300000), ("mopo11k8", "Premium K8", 0), ("mopo12h2", "Premium H2", 0),
-		("mopo13cbr", "Premium CBR", 0), ("mopo14bking", "B-King", 400000),
+		("mopo10turbine", "Turbine", 300000), ("mopo11k8", "Premium 1", 0), ("mopo12h2", "Premium 2", 0),
+		("mopo13cbr", "Premium 3", 0), ("mopo14bking", "Super 1300", 400000),
 	};
 
 	/// <summary>The showoptions2 buttons of each scene, by shownumber: object "showopti" + number.</summary>

@@ -181,8 +181,8 @@ namespace UnityEngine
 			if (!Receive(methodName, value)) Debug.LogError("SendMessage " + methodName + " has no receiver!");
 		}
 
-		/// <summary>Stand-in only: SendMessage that tells whether any script took it.</summary>
-		public bool Receive(string methodName, object value)
+		/// <summary>SendMessage that tells whether any script took it.</summary>
+		internal bool Receive(string methodName, object value)
 		{
 			bool received = false;
 			foreach (Component c in components.ToArray())
