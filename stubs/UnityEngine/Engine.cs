@@ -74,7 +74,8 @@ namespace UnityEngine
 				Time.deltaTime = dt;
 			}
 			foreach (MonoBehaviour m in Live()) if (m.life.started) Call(m, "Update");
-			foreach (MonoBehaviour m in Live())
+			// As in Unity, invokes and coroutines go on while a script is disabled, but not while its object is inactive.
+			foreach (MonoBehaviour m in Live(true))
 			{
 				foreach (Timer t in m.life.invokes.Where(t => Time.time >= t.due).ToArray())
 				{
@@ -117,10 +118,10 @@ namespace UnityEngine
 
 		internal static void LoadScene(int index) { pendingScene = index; }
 
-		static IEnumerable<MonoBehaviour> Live()
+		static IEnumerable<MonoBehaviour> Live(bool disabledToo = false)
 		{
 			return objects.ToArray().Where(g => g.activeInHierarchy)
-				.SelectMany(g => g.components.ToArray()).OfType<MonoBehaviour>().Where(m => m.enabled && !m.destroyed);
+				.SelectMany(g => g.components.ToArray()).OfType<MonoBehaviour>().Where(m => (disabledToo || m.enabled) && !m.destroyed);
 		}
 
 		static void Begin(MonoBehaviour m)
