@@ -56,11 +56,7 @@ namespace UnityEngine
 		public static Object Instantiate(Object original)
 		{
 			if (original == null) throw new ArgumentException("The Object you want to instantiate is null.");
-			if (original is GameObject go) return Cloner.Clone(go);
-			if (original is Component c) return Cloner.Clone(c.gameObject).GetComponent(c.GetType());
-			Object asset = original.ShallowCopy();
-			asset.name = original.name + "(Clone)";
-			return asset;
+			return Cloner.Clone((GameObject)original);
 		}
 
 		public static void Destroy(Object o)
@@ -200,13 +196,6 @@ namespace UnityEngine
 
 		public static GameObject Find(string name)
 		{
-			if (name.Contains("/"))
-			{
-				string[] path = name.Trim('/').Split('/');
-				GameObject root = Find(path[0]);
-				Transform t = root != null ? root.transform.Find(string.Join("/", path.Skip(1))) : null;
-				return t != null && t.gameObject.activeInHierarchy ? t.gameObject : null;
-			}
 			return All().FirstOrDefault(g => g.name == name && g.activeInHierarchy);
 		}
 

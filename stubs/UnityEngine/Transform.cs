@@ -40,17 +40,8 @@ namespace UnityEngine
 
 		public IEnumerator GetEnumerator() { return children.ToArray().GetEnumerator(); }
 
-		/// <summary>Finds a child by name, or by a path of names separated by '/'.</summary>
-		public Transform Find(string path)
-		{
-			Transform t = this;
-			foreach (string part in path.Split('/'))
-			{
-				t = t.children.Find(c => !c.destroyed && c.name == part);
-				if (t == null) return null;
-			}
-			return t;
-		}
+		/// <summary>Finds a child by name.</summary>
+		public Transform Find(string name) { return children.Find(c => !c.destroyed && c.name == name); }
 
 		public Vector3 localPosition { get { return localPos; } set { localPos = value; } }
 
@@ -77,11 +68,9 @@ namespace UnityEngine
 			get { return parentTransform == null ? localScale : Vector3.Scale(parentTransform.lossyScale, localScale); }
 		}
 
-		public Vector3 forward { get { return rotation * Vector3.forward; } set { rotation = Quaternion.LookRotation(value); } }
+		public Vector3 forward { get { return rotation * Vector3.forward; } }
 
 		public Vector3 up { get { return rotation * Vector3.up; } }
-
-		public Vector3 right { get { return rotation * Vector3.right; } }
 
 		public Vector3 TransformPoint(Vector3 p) { return position + rotation * Vector3.Scale(lossyScale, p); }
 
