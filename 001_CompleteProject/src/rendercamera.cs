@@ -9,6 +9,24 @@ public class rendercamera : MonoBehaviour
 	public int mopo;
 
 	/// <summary>
+	/// On load the saved bike is the one shown, before the other garage scripts read mopo in their
+	/// Start. On "renderplace" only that bike's child is active.
+	/// </summary>
+	void Awake()
+	{
+		mopo = PlayerPrefs.GetInt("mopo");
+		for (int i = 0; i < transform.childCount; i++)
+			transform.GetChild(i).gameObject.SetActive(i == mopo);
+	}
+
+	/// <summary>Refreshes the shown bike's stats and lock state, as nextmopo does.</summary>
+	void Start()
+	{
+		if (transform.childCount > 0)
+			GameObject.Find("mopo33").GetComponent<rendertiedot>().checkstatus();
+	}
+
+	/// <summary>
 	/// Shows the next bike, wrapping to 0 after the last, keeps mopo the same on every
 	/// rendercamera, and refreshes the shown bike's stats and lock state.
 	/// </summary>

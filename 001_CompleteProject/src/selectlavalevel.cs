@@ -15,12 +15,13 @@ public class selectlavalevel : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // A missing key reads as 0, so level 1 is stored as unlocked on first launch.
-        maxlevel = PlayerPrefs.GetInt("maxlavalevel");
-        if (maxlevel == 0)
+        // BikeControl saves maxlavalevel in track form (maa 101 is level 1). A missing key reads as
+        // 0, so level 1 is stored as unlocked on first launch.
+        maxlevel = PlayerPrefs.GetInt("maxlavalevel") - 100;
+        if (maxlevel < 1)
         {
             maxlevel = 1;
-            PlayerPrefs.SetInt("maxlavalevel", 1);
+            PlayerPrefs.SetInt("maxlavalevel", 101);
         }
 
 

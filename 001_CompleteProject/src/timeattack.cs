@@ -228,6 +228,8 @@ PlayerPrefs.SetInt("laprecord", paidpart);
 
         GameObject.Find("bikespawn").GetComponent<bikespawn>().laptime = time;
         GameObject.Find("bikespawn").GetComponent<bikespawn>().spawncoinslap();
+        PlayerPrefs.SetInt("coins", PlayerPrefs.GetInt("coins") + 20000);
+        GameObject.Find("mopo").GetComponent<BikeControl>().roundcoins += 20000;
 
 }
         // Resets the lap, so each lap needs its own checkpoints and recording.

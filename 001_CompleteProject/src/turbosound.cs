@@ -2,7 +2,8 @@ using System.Collections;
 using UnityEngine;
 
 /// <summary>
-/// The turbo sound on "sound4". findparts finds the bike a second after a spawn; while ready is
+/// The turbo sound on "sound4". findparts finds the bike a second after a spawn (the first one
+/// at Start, later ones when bikespawn.restartmopo sends it); while ready is
 /// 1 the pitch follows the engine's revs.
 /// </summary>
 public class turbosound : MonoBehaviour
@@ -10,6 +11,11 @@ public class turbosound : MonoBehaviour
 	public int ready;
 
 	public BikeControl mopo;
+
+	void Start()
+	{
+		StartCoroutine(findparts());
+	}
 
 	public IEnumerator findparts()
 	{

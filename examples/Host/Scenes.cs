@@ -133,7 +133,12 @@ public static class Scenes
 		Resources.Register("city", Prefab("citymap", g => { Map(g); Obj("policecar", g); }));
 		// The time-attack track (maa 3000) times laps; challenge levels (lava) run against the clock.
 		Resources.Register("CityPrefabWithColliders2f", Prefab("timeattackmap", g => { Map(g); Script<timeattack>(Obj("timeattack", g), t => t.ghostt = ghost); }));
-		GameObject challenge = Prefab("challengelevel", g => { Map(g); Script<timechallengetimer>(Obj("timechallengetimer", g)); });
+		GameObject challenge = Prefab("challengelevel", g =>
+		{
+			Map(g);
+			Script<timechallengetimer>(Obj("timechallengetimer", g));
+			Obj("lava", g).AddComponent<BoxCollider>().gameObject.tag = "lava";
+		});
 		for (int i = 0; i < 900; i++) Resources.Register("lava/challengelevel" + i, challenge);
 		Resources.Register("dragsss", Prefab("dragsss", g =>
 		{
@@ -285,7 +290,6 @@ public static class Scenes
 			Parts(model, "1");
 			int number = i;
 			Script<rendertiedot>(Obj("mopo33", model), r => { r.mopo = number; r.name = Bikes[number].name; r.prize = Bikes[number].prize; r.unlocked = number == 0 ? 1 : 0; });
-			model.SetActive(i == 0);
 		}
 		Script<rendercamera>(renderplace);
 		Script<renderpyoritys>(renderplace);
@@ -349,7 +353,7 @@ public static class Scenes
 		Children(Obj("taustapeiliparent"), "peili", 1, false);
 		Obj("spawnplace").transform.position = new Vector3(0, 1, 0);
 		foreach (string name in new[] { "Tachometer", "current wheelie", "menuinfoa", "menurestarttext", "gasbutton", "refillwindow", "Brake",
-			"gearup", "geardown", "gearplace1", "gearplace2", "gearplace3", "gearplace4", "gearplace5", "gearstext", "gearstext2",
+			"gearplace1", "gearplace2", "gearplace3", "gearplace4", "gearplace5", "gearstext", "gearstext2",
 			"stuntbutton", "nitroslider", "motorslider", "warninglight", "timeattacktext", "lap record", "sound5", "LowCrashSound",
 			"InputFieldname", "nametext", "inputfieldtextt", "graphicstext", "speedtext", "namemenu" })
 			Obj(name);
@@ -360,7 +364,8 @@ public static class Scenes
 		Script<restart>(Obj("restartmenu"));
 		Script<restart>(Obj("restart"));
 		Script<gamemenu>(Children(Obj("gamemenu"), "valikko", 7, false)).transform.localPosition = new Vector3(9990, 0, 0);
-		Script<gearchange>(Obj("gearchange"));
+		Script<gearchange>(Obj("gearup"), g => g.isup = 1);
+		Script<gearchange>(Obj("geardown"));
 		Script<shadowsettings>(Obj("shadowsettings"));
 		Obj("gearbutton");
 		Obj("Toggle");
@@ -369,7 +374,7 @@ public static class Scenes
 		Script<FPSDisplay>(Obj("fps"));
 		Script<sykkii3>(Obj("sydan"));
 		Script<imagechange>(Obj("ohjekuva"));
-		Obj("renderimage");
+		Obj("renderimage").GetComponent<RawImage>().texture = new Texture();
 		Script<RTtest>(Obj("rttest"));
 		Script<Cat_Lite_Demo>(Obj("catdemo"), c => c.camRotateCheck = Obj("camrotatecheck").GetComponent<Text>());
 		for (int n = 11; n <= 11; n++) Script<showoptions2>(Obj("showopti" + n), s => s.shownumber = n);

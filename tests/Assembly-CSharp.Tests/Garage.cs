@@ -123,7 +123,8 @@ public class Garage
 	[Fact]
 	public void PaintIsPricedByTierAndSavedToTheBike()
 	{
-		Game.Garage(("coins", 100000));
+		Game.Garage(("coins", 100000), ("unlocked1", 1));
+		Game.Send("renderplace", "nextmopo");
 		Game.Send("savepaint", "loadmopo");
 		Game.Send("savepaint", "paint1", 9);
 		Game.Send("savepaint", "paint2", 3);
@@ -131,8 +132,10 @@ public class Garage
 		Game.Send("savepaint", "savepainttomopo");
 		Engine.Run(3);
 		Assert.Equal(75000, Game.Coins);
-		Assert.Equal(3, PlayerPrefs.GetInt("0rimcolor"));
+		Assert.Equal(3, PlayerPrefs.GetInt("1rimcolor"));
 		Assert.Equal(0, Scene);
+		Assert.Equal("Big Wheel 50cc", Game.Text("globalname"));
+		Assert.True(Game.Interactable("gotoplay"));
 		GameObject rim = GameObject.FindGameObjectsWithTag("rim")[0];
 		Assert.Same(GameObject.Find("paintcolors").GetComponent<paintcolors>().rimcolor3, rim.GetComponent<Renderer>().material);
 
@@ -187,18 +190,23 @@ public class Garage
 		Assert.Equal(999, PlayerPrefs.GetInt("maa"));
 		Assert.Equal(1, PlayerPrefs.GetInt("mopo"));
 
-		Game.Garage(("coins", 10000), ("maxlavalevel", 5));
+		Game.Garage(("coins", 10000), ("maxlavalevel", 105));
 		Game.Send("selecttrack3006", "click");
 		Engine.Run(1);
 		Assert.Equal(0, Game.Coins);
 		Assert.Equal(1, PlayerPrefs.GetInt("unlockedmaa3006"));
 		Assert.Equal(1, Scene);
 
-		Game.Garage(("maxlavalevel", 5));
+		Game.Garage(("maxlavalevel", 105));
 		Game.Send("selectlavalevel", "click");
 		Engine.Run(1);
 		Assert.Equal(105, PlayerPrefs.GetInt("maa"));
 		Assert.Equal(1, Scene);
+
+		Game.Ride();
+		SceneManager.LoadScene(0);
+		Engine.Run(2);
+		Assert.Equal("Level 1 /149", Game.Text("tracklavaleveltext"));
 	}
 
 	[Fact]
@@ -223,7 +231,7 @@ public class Garage
 	[Fact]
 	public void LevelPickersStayWithinTheirBounds()
 	{
-		Game.Garage(("maxlavalevel", 200), ("maxdriftlevel", 40));
+		Game.Garage(("maxlavalevel", 250), ("maxdriftlevel", 40));
 		selectlavalevel lava = GameObject.Find("selectlavalevel").GetComponent<selectlavalevel>();
 		Assert.Equal("Level 149 /149", Game.Text("tracklavaleveltext"));
 		Assert.Equal("Level 35 /35", Game.Text("trackdriftleveltext"));

@@ -79,18 +79,17 @@ public class Ride
 
 		bike = Game.Ride(0, 0, ("gears", 1));
 		Assert.Equal(1, bike.currentGear);
-		Game.Send("gearchange", "changegear");
+		Game.Send("geardown", "changegear");
 		Assert.Equal(0, bike.currentGear);
 		Assert.True(bike.NeutralGear);
 		Engine.Run(10);
-		Find("gearchange").GetComponent<gearchange>().isup = 1;
-		Game.Send("gearchange", "changegear");
+		Game.Send("gearup", "changegear");
 		Assert.Equal(1, bike.currentGear);
 		Assert.False(bike.NeutralGear);
-		Game.Send("gearchange", "changegear");
+		Game.Send("gearup", "changegear");
 		Assert.Equal(1, bike.currentGear);
 		Engine.Run(30);
-		Game.Send("gearchange", "changegear");
+		Game.Send("gearup", "changegear");
 		Assert.Equal(2, bike.currentGear);
 	}
 
@@ -208,18 +207,21 @@ public class Ride
 		Game.Send("timeattack", "checkpointnow");
 		Game.Send("timeattack", "startrace");
 		Assert.Equal(9999, PlayerPrefs.GetInt("timeattack"));
+		Assert.Equal(0, Game.Coins);
 		Engine.Run(500);
 		Game.Send("timeattack", "checkpointnow");
 		Game.Send("timeattack", "checkpointnow");
 		Game.Send("timeattack", "startrace");
 		Assert.Equal(10, PlayerPrefs.GetInt("timeattack"));
 		Assert.Equal("Lap time: 10", Game.Text("lap record"));
+		Assert.Equal(20000, Game.Coins);
 		Engine.Run(750);
 		Game.Send("timeattack", "checkpointnow");
 		Game.Send("timeattack", "checkpointnow");
 		Game.Send("timeattack", "startrace2");
 		Assert.Equal(10, PlayerPrefs.GetInt("timeattack"));
-		Assert.Equal(20000, Game.Coins);
+		Assert.Equal(40000, Game.Coins);
+		Assert.Equal(40000, Game.Bike.roundcoins);
 		Assert.True(Crashed);
 		Assert.StartsWith("Lap over!", Game.Text("menuinfoa"));
 	}
@@ -361,6 +363,10 @@ public class Ride
 	public void EffectsAndHudRunOnTheFrameLoop()
 	{
 		Game.Ride();
+		Game.Bike.accelFwd = 1;
+		Engine.Run(50);
+		Assert.Equal(Mathf.Clamp(Game.Bike.motorRPM / 3000f, 0.5f, 3f), Find("sound4").GetComponent<AudioSource>().pitch);
+		Assert.NotEqual(1, Find("sound4").GetComponent<AudioSource>().pitch);
 		imagechange hint = Find("ohjekuva").GetComponent<imagechange>();
 		hint.mytime = 30;
 		Engine.Run(10);
