@@ -13,7 +13,7 @@ public static class Program
 		Debug.sink = line => Console.WriteLine("  log: " + line);
 		Scenes.Start();
 		Engine.Run(2);
-		Console.WriteLine("garage loaded; commands: send OBJECT METHOD [ARG], set OBJECT COMPONENT.FIELD VALUE, frames N, show OBJECT [COMPONENT.FIELD], quit");
+		Console.WriteLine("garage loaded; commands: send OBJECT METHOD [ARG], set OBJECT COMPONENT.FIELD VALUE, tilt X, frames N, show OBJECT [COMPONENT.FIELD], quit");
 		string line;
 		while ((line = Console.ReadLine()) != null && line.Trim() != "quit")
 		{
@@ -30,6 +30,11 @@ public static class Program
 		{
 			Engine.Run(n);
 			return "ran " + n + " frames";
+		}
+		if (verb == "tilt" && words.Length == 2 && Convert(words[1], typeof(float)) is float x)
+		{
+			Input.acceleration.x = x;
+			return "tilted to " + x;
 		}
 		if (words.Length < 2) return "unknown command: " + line;
 		// Object names may hold spaces: the name is the longest run of words that finds an object.
@@ -73,32 +78,49 @@ public static class Program
 		if (type == typeof(int)) return int.TryParse(text, out int i) ? i : null;
 		if (type == typeof(float)) return float.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out float f) ? f : null;
 		if (type == typeof(bool)) return bool.TryParse(text, out bool b) ? b : null;
+		if (type == typeof(Vector3))
+		{
+			object[] xyz = text.Split(',').Select(v => Convert(v, typeof(float))).ToArray();
+			return xyz.Length == 3 && xyz.All(v => v != null) ? new Vector3((float)xyz[0], (float)xyz[1], (float)xyz[2]) : null;
+		}
 		GameObject g = GameObject.Find(text);
 		if (g == null) return null;
 		if (type == typeof(GameObject)) return g;
+		// A wheel's ground hit names what the wheel stands on, as physics would give it.
+		if (type == typeof(WheelHit)) return new WheelHit { collider = g.GetComponent<Collider>(), point = g.transform.position };
 		return g.GetComponent(type);
 	}
 
-	static FieldInfo Field(GameObject target, string path, out Component c)
+	/// <summary>A field or property, by COMPONENT.NAME, of the component of that type (or a type derived from it).</summary>
+	static MemberInfo Member(GameObject target, string path, out Component c)
 	{
 		string[] parts = path.Split('.');
-		c = parts.Length == 2 ? target.GetComponent(parts[0]) : null;
-		return c?.GetType().GetField(parts[1], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+		c = parts.Length != 2 ? null : target.GetComponents<Component>().FirstOrDefault(k =>
+		{
+			for (Type t = k.GetType(); t != null; t = t.BaseType) if (t.Name == parts[0]) return true;
+			return false;
+		});
+		return c?.GetType().GetMember(parts[1], MemberTypes.Field | MemberTypes.Property, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).FirstOrDefault();
 	}
 
 	static string Get(GameObject target, string path)
 	{
-		FieldInfo field = Field(target, path, out Component c);
-		return field == null ? target.name + " has no field " + path : target.name + " " + path + " = " + field.GetValue(c);
+		MemberInfo member = Member(target, path, out Component c);
+		if (member == null) return target.name + " has no field " + path;
+		object value = member is FieldInfo f ? f.GetValue(c) : ((PropertyInfo)member).GetValue(c);
+		if (value is System.Collections.IEnumerable items && !(value is string)) value = "[" + string.Join(", ", items.Cast<object>()) + "]";
+		return target.name + " " + path + " = " + value;
 	}
 
 	static string Set(GameObject target, string path, string text)
 	{
-		FieldInfo field = Field(target, path, out Component c);
-		if (field == null) return target.name + " has no field " + path;
-		object value = Convert(text, field.FieldType);
-		if (value == null) return "can't read " + text + " as " + field.FieldType.Name;
-		field.SetValue(c, value);
+		MemberInfo member = Member(target, path, out Component c);
+		if (member == null) return target.name + " has no field " + path;
+		Type type = member is FieldInfo f ? f.FieldType : ((PropertyInfo)member).PropertyType;
+		object value = Convert(text, type);
+		if (value == null) return "can't read " + text + " as " + type.Name;
+		if (member is FieldInfo field) field.SetValue(c, value);
+		else ((PropertyInfo)member).SetValue(c, value);
 		return "set " + path + " of " + target.name + " to " + text;
 	}
 

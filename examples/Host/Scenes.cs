@@ -177,7 +177,7 @@ public static class Scenes
 	static void Map(GameObject map)
 	{
 		Obj("maali", map).AddComponent<BoxCollider>().gameObject.tag = "maali";
-		Obj("Bottom", map);
+		Obj("Bottom", map).AddComponent<BoxCollider>();
 		GameObject walker = Script<kavelija>(Obj("kavelija", map), k => k.rigidbodyhahmo = Ragdoll("kavelijarigidbody", g => Script<kavelijarigidbody>(g))).gameObject;
 		GameObject cat = Script<kissakavelija>(Obj("kissakavelija", map), k => k.rigidbodyhahmo = Ragdoll("kissarigidbody", g => Script<kissarigidbody>(g))).gameObject;
 		GameObject sitter = Script<seisovakissa>(Obj("seisovakissa", map), k => k.rigidbodyhahmo = Ragdoll("kissarigidbody", g => Script<kissarigidbody>(g))).gameObject;

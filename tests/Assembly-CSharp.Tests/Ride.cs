@@ -96,23 +96,30 @@ public class Ride
 	[Fact]
 	public void AWheeliePaysPerMetreAndOneOver100CrashesTheRider()
 	{
-		BikeControl bike = Game.Ride(0, 0, ("coins", 1000));
-		Find("mopo").GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 20);
-		for (int i = 0; i < 100; i++)
+		Game.Garage(("coins", 1000));
+		Game.Send("showopti1", "showopti");
+		Game.Send("showopti9", "showopti");
+		Engine.Run(60);
+		BikeControl bike = Game.Bike;
+		foreach (string wheel in new[] { "WheelFrontWheelCollider", "WheelBackWheelCollider" })
 		{
-			bike.Wheelie = 20;
-			Engine.Run(1);
+			Program.Command("set " + wheel + " WheelCollider.groundHit Bottom");
+			Program.Command("set " + wheel + " WheelCollider.isGrounded True");
 		}
+		bike.accelFwd = 1;
+		Engine.Run(1);
+		Program.Command("set mopo Rigidbody.velocity 0,0,10");
+		Engine.Run(100);
 		Assert.StartsWith("Wheelie : ", Game.Text("current wheelie"));
-		float metres = bike.mytime;
-		Assert.True(metres > 20);
-		bike.Wheelie = 0;
-		Engine.Run(1);
+		bike.accelFwd = 0;
+		Engine.Run(100);
+		float metres = PlayerPrefs.GetFloat("myrecord");
+		Assert.True(metres > 10);
 		Assert.Equal(1000 + Mathf.RoundToInt(metres * 3.9f), Game.Coins);
-		Assert.Equal(metres, PlayerPrefs.GetFloat("myrecord"));
 		Assert.False(Crashed);
-		bike.Wheelie = 101;
-		Engine.Run(1);
+		bike.bikeSetting.maxWheelie = 120;
+		bike.accelFwd = 1;
+		Engine.Run(100);
 		Assert.True(Crashed);
 	}
 
