@@ -3,8 +3,8 @@ using UnityEngine;
 
 /// <summary>
 /// The turbo sound on "sound4". findparts finds the bike a second after a spawn (the first one
-/// at Start, later ones when bikespawn.restartmopo sends it); while ready is
-/// 1 the pitch follows the engine's revs.
+/// at Start, later ones when bikespawn.restartmopo sends it); while ready is 1 the pitch follows
+/// the engine's revs.
 /// </summary>
 public class turbosound : MonoBehaviour
 {

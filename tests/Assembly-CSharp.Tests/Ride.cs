@@ -208,7 +208,6 @@ public class Ride
 	public void ATimeAttackLapCountsAfterTwoCheckpointsAndKeepsTheFasterLap()
 	{
 		Game.Ride(3000, 0, ("coins", 0));
-		timeattack lap = Find("timeattack").GetComponent<timeattack>();
 		Game.Send("timeattack", "startrace");
 		Engine.Run(100);
 		Game.Send("timeattack", "checkpointnow");
