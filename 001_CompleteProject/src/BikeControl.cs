@@ -1189,7 +1189,7 @@ public class BikeControl : MonoBehaviour
 			if (flag28)
 			{
 				this.donitsialotettu = 1;
-				this.alkudonitsisuunta = base.transform.localRotation.y;
+				this.alkudonitsisuunta = base.transform.localEulerAngles.y;
 			}
 			bool flag29 = this.donitsialotettu == 1;
 			if (flag29)
@@ -1199,8 +1199,7 @@ public class BikeControl : MonoBehaviour
 				{
 					// A donut counts after two half turns. The first ±177° yaw change from the
 					// start heading sets pyoriiok and rebases the heading; the second pays 100
-					// coins. The start heading is first taken from rotation.y, a quaternion
-					// component, not an angle.
+					// coins.
 					bool flag31 = Mathf.DeltaAngle(this.alkudonitsisuunta, base.transform.localEulerAngles.y) < -177f || Mathf.DeltaAngle(this.alkudonitsisuunta, base.transform.localEulerAngles.y) > 177f;
 					if (flag31)
 					{
@@ -2295,8 +2294,8 @@ public class BikeControl : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The first random pick is always overwritten, so all six poses can occur even while shift2 is
-	/// held. At 50 tricks no new stunt can start.
+	/// While shift2 is held only the first three poses can occur. At 50 tricks no new stunt can
+	/// start.
 	/// </summary>
 	public void createstunt()
 	{
@@ -2312,7 +2311,6 @@ public class BikeControl : MonoBehaviour
 			{
 				this.randomstunt = UnityEngine.Random.Range(0, 6);
 			}
-			this.randomstunt = UnityEngine.Random.Range(0, 6);
 			this.sound1.GetComponent<sound1>().soitaennatys();
 			this.stunt = 1;
 			this.playerr.GetComponent<Animator>().enabled = false;
@@ -2332,13 +2330,12 @@ public class BikeControl : MonoBehaviour
 		{
 			this.stunt = 0;
 			this.coins = PlayerPrefs.GetInt("coins");
-			// Mathf.RoundToInt applies to the multiplier before multiplying. Example: 4 tricks
-			// give 1.4, which rounds to 1, and 5 tricks give 1.5, which rounds to 2 (banker's
-			// rounding). The HUD shows the unrounded bonus.
-			this.coins += this.mytime4 * 3 * Mathf.RoundToInt(1f + (float)this.howmanytrick * 0.1f);
-			this.roundcoins += this.mytime4 * 3 * Mathf.RoundToInt(1f + (float)this.howmanytrick * 0.1f);
+			// Each counted trick adds 10% to the bonus, which is rounded once, as the HUD shows it.
+			// Example: 4 tricks give 1.4 times.
+			this.coins += Mathf.RoundToInt((float)(this.mytime4 * 3) * (1f + (float)this.howmanytrick * 0.1f));
+			this.roundcoins += Mathf.RoundToInt((float)(this.mytime4 * 3) * (1f + (float)this.howmanytrick * 0.1f));
 			PlayerPrefs.SetInt("coins", this.coins);
-			this.bikespawn.GetComponent<bikespawn>().coins = (float)(this.mytime4 * 3 * Mathf.RoundToInt(1f + (float)this.howmanytrick * 0.1f));
+			this.bikespawn.GetComponent<bikespawn>().coins = (float)Mathf.RoundToInt((float)(this.mytime4 * 3) * (1f + (float)this.howmanytrick * 0.1f));
 			this.bikespawn.GetComponent<bikespawn>().spawnstuntcoins();
 			// A trick only counts towards the multiplier and the record if it was held over 50
 			// steps.

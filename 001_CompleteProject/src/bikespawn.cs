@@ -2874,8 +2874,8 @@ public class bikespawn : MonoBehaviour
 			coins = PlayerPrefs.GetInt("coins");
 			coins = coins + 200f;
 			GameObject.Find("mopo").GetComponent<BikeControl>().roundcoins = GameObject.Find("mopo").GetComponent<BikeControl>().roundcoins + 200;
-			// Coins are kept as a float while adding, then rounded back to the int preference.
-			PlayerPrefs.SetInt("coins", (int)(Mathf.RoundToInt(coins)));
+			// The saved coins are added as an int: a float loses units above about 16.7 million.
+			PlayerPrefs.SetInt("coins", PlayerPrefs.GetInt("coins") + 200);
 		}
 		else
 		{
@@ -2883,7 +2883,7 @@ public class bikespawn : MonoBehaviour
 			coins = PlayerPrefs.GetInt("coins");
 			coins = coins + 1000f;
 			GameObject.Find("mopo").GetComponent<BikeControl>().roundcoins = GameObject.Find("mopo").GetComponent<BikeControl>().roundcoins + 1000;
-			PlayerPrefs.SetInt("coins", (int)(Mathf.RoundToInt(coins)));
+			PlayerPrefs.SetInt("coins", PlayerPrefs.GetInt("coins") + 1000);
 		}
 		paidpart = PlayerPrefs.GetInt("bowlings");
 		paidpart = paidpart + 1;

@@ -109,7 +109,7 @@ public class endlessghostlaskuri : MonoBehaviour
             {
                 // A 0.1 blend per frame eases the ghost toward the target instead of snapping it.
                 ghostt.gameObject.transform.position = Vector3.Slerp(ghostt.transform.position, ennatyspaikat[laskurii + 1], 0.1f);
-                ghostt.gameObject.transform.GetChild(0).transform.rotation = Quaternion.Slerp(ghostt.transform.rotation, ennatysasennot[laskurii + 1], 0.1f);
+                ghostt.gameObject.transform.GetChild(0).transform.rotation = Quaternion.Slerp(ghostt.transform.GetChild(0).rotation, ennatysasennot[laskurii + 1], 0.1f);
             }
         }
 
@@ -150,6 +150,8 @@ public class endlessghostlaskuri : MonoBehaviour
                 PlayerPrefs.SetFloat(maa + "rotationz" + i, asennot[i].z);
 
             }
+            // Loading stops at the first missing index, so an older, longer run's tail is not read.
+            PlayerPrefs.DeleteKey(maa + "positionx" + paikat.Count);
         }
 
         // Reset so the next replay starts from sample 0.

@@ -24,15 +24,15 @@ public class facebutton : MonoBehaviour
         int i = this.coins;
         // Inserts spaces as thousands separators chosen by the number of digits. For example,
         // 51234 becomes "51 234" and 1234567 becomes "1 234 567".
-        if (i <= 9999999 || i >= 99999999)
+        if (i <= 9999999 || i > 99999999)
         {
-            if (i <= 999999 || i >= 9999999)
+            if (i <= 999999 || i > 9999999)
             {
-                if (i <= 99999 || i >= 999999)
+                if (i <= 99999 || i > 999999)
                 {
-                    if (i <= 9999 || i >= 99999)
+                    if (i <= 9999 || i > 99999)
                     {
-                        if (i <= 999 || i >= 9999)
+                        if (i <= 999 || i > 9999)
                         {
                             GameObject.Find("coins").GetComponent<Text>().text = this.coins.ToString();
                         }

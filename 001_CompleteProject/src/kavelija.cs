@@ -50,10 +50,10 @@ public class kavelija : MonoBehaviour
     {
         if (ready2 == 1)
         {
-            // If mopo is missing, the catch searches for it again and distancee keeps its previous
-            // value.
+            // If mopo is missing, the catch searches for it again and the walker counts as far away
+            // until the next check.
             try { distancee = Vector3.Distance(mopo.transform.position, transform.position); }
-            catch { mopo = GameObject.Find("mopo"); }
+            catch { mopo = GameObject.Find("mopo"); distancee = Mathf.Infinity; }
             if (distancee < 150f)
             {
                 ready = 1;
@@ -77,7 +77,7 @@ public class kavelija : MonoBehaviour
             catch
             {
                 ready2 = 0;
-                gameObject.SendMessage("findparts");
+                gameObject.SendMessage("findparts2");
             }
             if (distancee < 1.6f)
             {

@@ -17,9 +17,9 @@ public class kavelijarigidbody : MonoBehaviour
 
     public IEnumerator findparts()
     {
-        // The impulse is 5 times mopo's speed, pushed along the negative up axis and applied
-        // relative to the child body.
-        transform.GetChild(0).transform.GetChild(1).transform.GetComponent<Rigidbody>().AddRelativeForce(transform.up * -GameObject.Find("mopo").GetComponent<BikeControl>().speed * 5, ForceMode.Impulse);
+        // The impulse is 5 times mopo's speed, pushed along the ragdoll's negative up axis and
+        // applied to the child body.
+        transform.GetChild(0).transform.GetChild(1).transform.GetComponent<Rigidbody>().AddForce(transform.up * -GameObject.Find("mopo").GetComponent<BikeControl>().speed * 5, ForceMode.Impulse);
         yield return new WaitForSeconds(0.2f);
         // Gravity on the limbs is switched on only 0.2 seconds after the impulse.
         transform.GetChild(0).transform.GetChild(1).transform.GetComponent<Rigidbody>().useGravity = true;

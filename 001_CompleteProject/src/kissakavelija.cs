@@ -50,7 +50,7 @@ public class kissakavelija : MonoBehaviour
         if (ready2 == 1)
         {
             try { distancee = Vector3.Distance(mopo.transform.position, transform.position); }
-            catch { mopo = GameObject.Find("mopo"); }
+            catch { mopo = GameObject.Find("mopo"); distancee = Mathf.Infinity; }
             if (distancee < 150f)
             {
                 ready = 1;

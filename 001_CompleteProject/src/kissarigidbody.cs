@@ -14,7 +14,7 @@ public class kissarigidbody : MonoBehaviour
     public IEnumerator Findpartss()
     {
         // The impulse is 1 times mopo's speed, one fifth of the walker ragdoll's.
-        GetComponent<Rigidbody>().AddRelativeForce(transform.up * -GameObject.Find("mopo").GetComponent<BikeControl>().speed * 1, ForceMode.Impulse);
+        GetComponent<Rigidbody>().AddForce(transform.up * -GameObject.Find("mopo").GetComponent<BikeControl>().speed * 1, ForceMode.Impulse);
         // A large fixed torque spins the body. Gravity follows 0.2 seconds later.
         GetComponent<Rigidbody>().AddTorque(new Vector3(111, 110, 110) * 10000, ForceMode.Impulse);
         yield return new WaitForSeconds(0.2f);

@@ -101,7 +101,7 @@ public class playfaboma : MonoBehaviour {
 	{
 		Debug.LogWarning("Something went wrong with your first API call.  :(");
 		Debug.LogError("Here's some debug information:");
-		Debug.LogError(error.GenerateErrorReport());
+		FailureCallback(error);
 	}
 	void OnLoginSuccess3(LoginResult result)
 	{
@@ -130,7 +130,7 @@ public class playfaboma : MonoBehaviour {
 					new StatisticUpdate {StatisticName = "Record1", Value = (Mathf.RoundToInt(PlayerPrefs.GetFloat ("dailyrecord")))}}
 			}, result => {Debug.Log ("User statistics updated");
 paivitanimi ();
-			}, error => Debug.LogError (error.GenerateErrorReport ()));
+			}, error => {Debug.LogError (error.GenerateErrorReport ()); paivitanimi ();});
 		} else {
 			lataaleaderboard ();	
 		}
@@ -141,7 +141,7 @@ paivitanimi ();
 					new StatisticUpdate {StatisticName = "timeattack", Value = (-Mathf.RoundToInt(PlayerPrefs.GetFloat ("besttime1")*1000))}}
 			}, result => {Debug.Log ("User statistics updated");
 paivitanimi2 ();
-			}, error => Debug.LogError (error.GenerateErrorReport ()));
+			}, error => {Debug.LogError (error.GenerateErrorReport ()); paivitanimi2 ();});
 		} else {
 			lataaleaderboard2 ();	
 		}
@@ -152,7 +152,7 @@ paivitanimi2 ();
 					new StatisticUpdate {StatisticName = "total", Value = (Mathf.RoundToInt(PlayerPrefs.GetFloat ("totalwheelies")))}}
 			}, result => {Debug.Log ("User statistics updated");
 paivitanimi3 ();
-			}, error => Debug.LogError (error.GenerateErrorReport ()));
+			}, error => {Debug.LogError (error.GenerateErrorReport ()); paivitanimi3 ();});
 		} else {
 			lataaleaderboard3 ();	
 		}
@@ -200,7 +200,7 @@ paivitanimi3 ();
 	public void paivitanimi(){
 		var request = new UpdateUserTitleDisplayNameRequest();
 		request.DisplayName = PlayerPrefs.GetString("myname");
-		PlayFabClientAPI.UpdateUserTitleDisplayName(request, (result) =>  {lataaleaderboard();}, (error) =>  { Debug.Log("Got error setting user data Ancestor to Arthur"); Debug.Log(error.ErrorDetails);}, null, null);
+		PlayFabClientAPI.UpdateUserTitleDisplayName(request, (result) =>  {lataaleaderboard();}, (error) =>  { Debug.Log("Got error setting user data Ancestor to Arthur"); Debug.Log(error.ErrorDetails); lataaleaderboard();}, null, null);
 
 	
 
@@ -208,7 +208,7 @@ paivitanimi3 ();
 	public void paivitanimi2(){
 		var request = new UpdateUserTitleDisplayNameRequest();
 		request.DisplayName = PlayerPrefs.GetString("myname");
-		PlayFabClientAPI.UpdateUserTitleDisplayName(request, (result) =>  {lataaleaderboard2();}, (error) =>  { Debug.Log("Got error setting user data Ancestor to Arthur"); Debug.Log(error.ErrorDetails);}, null, null);
+		PlayFabClientAPI.UpdateUserTitleDisplayName(request, (result) =>  {lataaleaderboard2();}, (error) =>  { Debug.Log("Got error setting user data Ancestor to Arthur"); Debug.Log(error.ErrorDetails); lataaleaderboard2();}, null, null);
 
 
 
@@ -216,7 +216,7 @@ paivitanimi3 ();
 	public void paivitanimi3(){
 		var request = new UpdateUserTitleDisplayNameRequest();
 		request.DisplayName = PlayerPrefs.GetString("myname");
-		PlayFabClientAPI.UpdateUserTitleDisplayName(request, (result) =>  {lataaleaderboard3();}, (error) =>  { Debug.Log("Got error setting user data Ancestor to Arthur"); Debug.Log(error.ErrorDetails);}, null, null);
+		PlayFabClientAPI.UpdateUserTitleDisplayName(request, (result) =>  {lataaleaderboard3();}, (error) =>  { Debug.Log("Got error setting user data Ancestor to Arthur"); Debug.Log(error.ErrorDetails); lataaleaderboard3();}, null, null);
 
 
 
@@ -295,7 +295,7 @@ paivitanimi3 ();
 			foreach (var item in result.Leaderboard) {
 				Debug.Log(howmanys+". "+item.DisplayName+" "+item.StatValue+"S.");
 				if(item.StatValue.ToString().Replace("-","").Length>4){
-				rankingcontent.transform.GetChild (howmanys).GetChild (0).GetComponent<Text> ().text =(howmanys+1)+". "+item.DisplayName+" "+item.StatValue.ToString().Replace("-","").Insert(2,",")+" S.";
+				rankingcontent.transform.GetChild (howmanys).GetChild (0).GetComponent<Text> ().text =(howmanys+1)+". "+item.DisplayName+" "+item.StatValue.ToString().Replace("-","").Insert(item.StatValue.ToString().Replace("-","").Length-3,",")+" S.";
 				}else{
 					rankingcontent.transform.GetChild (howmanys).GetChild (0).GetComponent<Text> ().text =(howmanys+1)+". "+item.DisplayName+" "+item.StatValue.ToString().Replace("-","").Insert(1,",")+" S.";
 
@@ -341,6 +341,10 @@ paivitanimi3 ();
 	private void FailureCallback (PlayFabError obj)
 	{
 		Debug.LogError (obj.GenerateErrorReport ());
+		foreach (GameObject respawn in GameObject.FindGameObjectsWithTag("loading"))
+		{
+			Destroy(respawn.gameObject);
+		}
 	}
 
 	public void tallennarahat(){

@@ -60,7 +60,7 @@ public class polkija : MonoBehaviour {
 		} catch {
 
 		mopo = GameObject.Find ("mopo");
-
+		distancee = Mathf.Infinity;
 		
 		}
 

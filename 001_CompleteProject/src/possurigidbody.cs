@@ -13,7 +13,7 @@ public class possurigidbody : MonoBehaviour {
 
 	public IEnumerator Findpartss () {
 
-		GetComponent<Rigidbody> ().AddRelativeForce (transform.up * -GameObject.Find ("mopo").GetComponent<BikeControl> ().speed * 0.1f, ForceMode.Impulse);
+		GetComponent<Rigidbody> ().AddForce (transform.up * -GameObject.Find ("mopo").GetComponent<BikeControl> ().speed * 0.1f, ForceMode.Impulse);
 
 		GetComponent<Rigidbody> ().AddTorque (new Vector3 (111 * 10, 110 * 10, 110 * 10), ForceMode.Impulse);
 		yield return new WaitForSeconds (0.2f);

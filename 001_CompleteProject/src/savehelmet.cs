@@ -957,24 +957,24 @@ public class savehelmet : MonoBehaviour {
             // Groups digits with spaces. Example: 1234567 becomes "1234 567" after Insert(4), then
             // "1 234 567" after Insert(1). The inserts run from the right so the earlier index
             // stays valid.
-            if (coins > 9999999 && coins < 99999999)
+            if (coins > 9999999 && coins <= 99999999)
             {
                 GameObject.Find("coins").GetComponent<Text>().text = (coins.ToString("#").Insert(5, " ")).Insert(2, " ");
             }
-            else if (coins > 999999 && coins < 9999999)
+            else if (coins > 999999 && coins <= 9999999)
             {
                 GameObject.Find("coins").GetComponent<Text>().text = (coins.ToString("#").Insert(4, " ")).Insert(1, " ");
             }
-            else if (coins > 99999 && coins < 999999)
+            else if (coins > 99999 && coins <= 999999)
             {
                 GameObject.Find("coins").GetComponent<Text>().text = coins.ToString("#").Insert(3, " ");
             }
-            else if (coins > 9999 && coins < 99999)
+            else if (coins > 9999 && coins <= 99999)
             {
                 GameObject.Find("coins").GetComponent<Text>().text = (coins.ToString("#").Insert(2, " "));
 
             }
-            else if (coins > 999 && coins < 9999)
+            else if (coins > 999 && coins <= 9999)
             {
 
                 GameObject.Find("coins").GetComponent<Text>().text = (coins.ToString().Insert(1, " "));
@@ -982,7 +982,7 @@ public class savehelmet : MonoBehaviour {
             }
             else
             {
-                GameObject.Find("coins").GetComponent<Text>().text = (coins.ToString("#"));
+                GameObject.Find("coins").GetComponent<Text>().text = (coins.ToString());
 
             }
 

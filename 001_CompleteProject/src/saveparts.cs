@@ -677,9 +677,8 @@ public int prize2 = 0;
 	}
 	
 	/// <summary>
-	/// Resets the selection and prices and shows the first model of exhaust, rims and brakes. Only
-	/// children 0 to 2 of exhaust and brake, back-wheel children 1 to 3 and front-wheel children 0
-	/// to 2 are switched. Higher children keep their state. Nothing is written to PlayerPrefs.
+	/// Resets the selection and prices and shows the first model of exhaust, rims and brakes, hiding
+	/// the others. Nothing is written to PlayerPrefs.
 	/// </summary>
 	public void clear()
 	{
@@ -701,15 +700,23 @@ public int prize2 = 0;
 		transform.GetChild (1).GetComponent<Text> ().text = prize.ToString ();GameObject.Find("putkenpaikka1").transform.GetChild(0).gameObject.SetActive(true);
 		GameObject.Find ("putkenpaikka1").transform.GetChild (1).gameObject.SetActive (false);
 		GameObject.Find ("putkenpaikka1").transform.GetChild (2).gameObject.SetActive (false);
+		GameObject.Find ("putkenpaikka1").transform.GetChild (3).gameObject.SetActive (false);
+		GameObject.Find ("putkenpaikka1").transform.GetChild (4).gameObject.SetActive (false);
 		GameObject.Find ("WheelBack1").transform.GetChild (1).gameObject.SetActive (true);
 		GameObject.Find ("WheelBack1").transform.GetChild (2).gameObject.SetActive (false);
 		GameObject.Find ("WheelBack1").transform.GetChild (3).gameObject.SetActive (false);
+		GameObject.Find ("WheelBack1").transform.GetChild (4).gameObject.SetActive (false);
+		GameObject.Find ("WheelBack1").transform.GetChild (5).gameObject.SetActive (false);
 		GameObject.Find ("WheelFront1").transform.GetChild (0).gameObject.SetActive (true);
 		GameObject.Find ("WheelFront1").transform.GetChild (1).gameObject.SetActive (false);
 		GameObject.Find ("WheelFront1").transform.GetChild (2).gameObject.SetActive (false);
+		GameObject.Find ("WheelFront1").transform.GetChild (3).gameObject.SetActive (false);
+		GameObject.Find ("WheelFront1").transform.GetChild (4).gameObject.SetActive (false);
 		GameObject.Find ("chassisparent").transform.GetChild (0).gameObject.SetActive (true);
 		GameObject.Find ("chassisparent").transform.GetChild (1).gameObject.SetActive (false);
 		GameObject.Find ("chassisparent").transform.GetChild (2).gameObject.SetActive (false);
+		GameObject.Find ("chassisparent").transform.GetChild (3).gameObject.SetActive (false);
+		GameObject.Find ("chassisparent").transform.GetChild (4).gameObject.SetActive (false);
 		GameObject.Find("WheelBack1").transform.position = new Vector3(GameObject.Find("takarenkaanpaikka").transform.position.x,GameObject.Find("WheelBack1").transform.position.y,GameObject.Find("WheelBack1").transform.position.z);
 
 		
@@ -758,27 +765,24 @@ public int prize2 = 0;
 			// Groups digits with spaces. Inserting at the higher index first keeps the lower index
 			// valid, because both positions count on the unmodified string. For example, 12345678
 			// becomes "12345 678" and then "12 345 678".
-			if (coins > 9999999 && coins < 99999999) {
+			if (coins > 9999999 && coins <= 99999999) {
 				GameObject.Find ("coins").GetComponent<Text>().text = (coins).ToString ("#").Insert(5," ").Insert(2," ");
-			} else if (coins > 999999 && coins < 9999999) {
+			} else if (coins > 999999 && coins <= 9999999) {
 				// Example: 1234567 becomes "1234 567" and then "1 234 567".
 				GameObject.Find ("coins").GetComponent<Text>().text = (coins).ToString ("#").Insert(4," ").Insert(1," ");
-			} else if (coins > 99999 && coins < 999999) {
-				// Example: 123456 becomes "123 456". Bounds are exclusive, so 999999 itself falls
-				// through to the last branch ungrouped.
+			} else if (coins > 99999 && coins <= 999999) {
+				// Example: 123456 becomes "123 456".
 				GameObject.Find ("coins").GetComponent<Text>().text = (coins).ToString ("#").Insert(3," ");
-			} else if (coins > 9999 && coins < 99999) {
+			} else if (coins > 9999 && coins <= 99999) {
 				// Example: 12345 becomes "12 345".
 				GameObject.Find ("coins").GetComponent<Text>().text = (coins).ToString ("#").Insert(2," ");
-			} else if (coins > 999 && coins < 9999) {
+			} else if (coins > 999 && coins <= 9999) {
 				// Example: 1234 becomes "1 234". This branch uses plain ToString, but the result
 				// for 4-digit values matches the "#" format.
 				GameObject.Find ("coins").GetComponent<Text>().text = (coins).ToString ().Insert(1," ");                    
 			} else {
-				// This covers values under 1000, the exact bounds 9999, 99999, 999999 and 9999999,
-				// and 99999999 and up. All are shown without spaces. With the custom "#" format, 0
-				// formats as an empty string.
-				GameObject.Find ("coins").GetComponent<Text>().text = (coins).ToString ("#");
+				// This covers values under 1000 and 100000000 and up. All are shown without spaces.
+				GameObject.Find ("coins").GetComponent<Text>().text = (coins).ToString ();
 			}
 			
 			// Child 1 of this object shows the pending total. It is emptied after a purchase,

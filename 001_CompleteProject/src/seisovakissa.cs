@@ -49,13 +49,14 @@ public class seisovakissa : MonoBehaviour
 		{
             try
             {
-                // Throws until "mopo" exists; the catch retries the lookup and the test below then
-                // uses the previous distance, which starts at 0 and so wakes the animal.
+                // Throws until "mopo" exists; the catch retries the lookup and the animal counts as
+                // far away until the next check.
                 distancee = Vector3.Distance(mopo.transform.position, transform.position);
             }
             catch
             {
                 mopo = GameObject.Find("mopo");
+                distancee = Mathf.Infinity;
             }
           if(distancee < 150 )
             {

@@ -47,13 +47,14 @@ public class seisovapossu : MonoBehaviour
 		{
             try
             {
-                // Until "mopo" is found this throws; the catch retries the lookup and the check
-                // below reuses the old distance, initially 0.
+                // Until "mopo" is found this throws; the catch retries the lookup and the animal
+                // counts as far away until the next check.
                 distancee = Vector3.Distance(mopo.transform.position, transform.position);
             }
             catch
             {
                 mopo = GameObject.Find("mopo");
+                distancee = Mathf.Infinity;
             }
           if(distancee < 150 )
             {

@@ -52,30 +52,30 @@ public class selectglobalmopo : MonoBehaviour
 				GameObject.Find("openpartsmenu").GetComponent<Button>().interactable = true;
 				GameObject.Find("openpaintmenu").GetComponent<Button>().interactable = true;
 				GameObject.Find("openupgradesmenu").GetComponent<Button>().interactable = true;
+				GameObject.Find("dailyeventbutton").GetComponent<Button>().interactable = true;
 				GameObject.Find("selectglobalmopo").transform.position = new Vector3(9990, 0, 0);
 				
-                // Inserts spaces as thousands separators, e.g. 12345678 becomes "12 345 678". The
-                // exact powers of ten fail every range and fall through unspaced.
-                if (coinsis > 9999999 && coinsis < 99999999)
+                // Inserts spaces as thousands separators, e.g. 12345678 becomes "12 345 678".
+                if (coinsis > 9999999 && coinsis <= 99999999)
                 {
                     GameObject.Find("coins").GetComponent<Text>().text = coinsis.ToString("#").Insert(5, " ").Insert(2, " ");
                 }
-                else if (coinsis > 999999 && coinsis < 9999999)
+                else if (coinsis > 999999 && coinsis <= 9999999)
                 {
                    
                     GameObject.Find("coins").GetComponent<Text>().text = coinsis.ToString("#").Insert(4, " ").Insert(1, " ");
                 }
-                else if (coinsis > 99999 && coinsis < 999999)
+                else if (coinsis > 99999 && coinsis <= 999999)
                 {
                    
                     GameObject.Find("coins").GetComponent<Text>().text = coinsis.ToString("#").Insert(3, " ");
                 }
-                else if (coinsis > 9999 && coinsis < 99999)
+                else if (coinsis > 9999 && coinsis <= 99999)
                 {
                    
                     GameObject.Find("coins").GetComponent<Text>().text = coinsis.ToString("#").Insert(2, " ");
                 }
-                else if (coinsis > 999 && coinsis < 9999)
+                else if (coinsis > 999 && coinsis <= 9999)
                 {
                     
                     GameObject.Find("coins").GetComponent<Text>().text = coinsis.ToString().Insert(1, " ");

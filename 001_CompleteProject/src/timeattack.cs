@@ -32,11 +32,11 @@ public int maa = 6;
 	public int paidpart = 0;
 
            void Start () {
-        // The record is stored as whole seconds. A stored value below 1 counts as "no record" and
-        // becomes 9999, so any real lap beats it.
-        record = PlayerPrefs.GetInt("timeattack"); 
+        // The record is stored as whole seconds, per track as the ghost is. A stored value below 1
+        // counts as "no record" and becomes 9999, so any real lap beats it.
+        record = PlayerPrefs.GetInt(maa.ToString() + "timeattack"); 
         if(record < 1){
-            PlayerPrefs.SetInt("timeattack", 9999);
+            PlayerPrefs.SetInt(maa.ToString() + "timeattack", 9999);
             record = 9999;
         }
         timetext = GameObject.Find("timeattacktext");
@@ -125,7 +125,7 @@ if(checkpoint > 1){
 if(time < record){
             // The "#" format rounds to whole seconds, for example 83.6 saves as 84. The in-memory
             // record stays a float.
-            PlayerPrefs.SetInt("timeattack", int.Parse(time.ToString("#")));
+            PlayerPrefs.SetInt(maa.ToString() + "timeattack", int.Parse(time.ToString("#")));
             record = time;
 GameObject.Find("sound1").GetComponent<sound1>().soitaennatys();
             GameObject.Find("lap record").GetComponent<Text>().text = "Lap time: " + record.ToString("#");
@@ -145,6 +145,8 @@ GameObject.Find("sound1").GetComponent<sound1>().soitaennatys();
                     PlayerPrefs.SetFloat(maa.ToString()+ "rotationz" + i, asennot[i].z);
 
                 }
+                // Loading stops at the first missing index, so an older, longer lap's tail is not read.
+                PlayerPrefs.DeleteKey(maa.ToString() + "positionx" + paikat.Count);
     
 
 }
@@ -200,7 +202,7 @@ GameObject.Find("Player").GetComponent<BikeAnimation>().isgoal = 2;
         if(checkpoint > 1){
 	
 if(time < record){
-            PlayerPrefs.SetInt("timeattack", int.Parse(time.ToString("#")));
+            PlayerPrefs.SetInt(maa.ToString() + "timeattack", int.Parse(time.ToString("#")));
             record = time;
 GameObject.Find("sound1").GetComponent<sound1>().soitaennatys();
             GameObject.Find("lap record").GetComponent<Text>().text = "Lap time: " + record.ToString("#");
@@ -220,6 +222,8 @@ GameObject.Find("sound1").GetComponent<sound1>().soitaennatys();
                     PlayerPrefs.SetFloat(maa.ToString()+ "rotationz" + i, asennot[i].z);
 
                 }
+                // Loading stops at the first missing index, so an older, longer lap's tail is not read.
+                PlayerPrefs.DeleteKey(maa.ToString() + "positionx" + paikat.Count);
 }
 
 paidpart = PlayerPrefs.GetInt("laprecord");

@@ -84,7 +84,7 @@ namespace PlayFab
 			Action<PlayFabError> errorCallback, object customData = null, Dictionary<string, string> extraHeaders = null)
 		{
 			if (!LoggedIn(errorCallback)) return;
-			if (string.IsNullOrEmpty(request.DisplayName)) { Fail(errorCallback, "Display name is missing"); return; }
+			if (request.DisplayName == null || request.DisplayName.Length < 3 || request.DisplayName.Length > 25) { Fail(errorCallback, "Display name must be 3 to 25 characters"); return; }
 			current.displayName = request.DisplayName;
 			resultCallback(new UpdateUserTitleDisplayNameResult { DisplayName = request.DisplayName });
 		}

@@ -102,7 +102,7 @@ namespace UnityEngine
 			if (pendingScene < 0) return;
 			int index = pendingScene;
 			pendingScene = -1;
-			foreach (GameObject g in objects.ToArray()) if (g.transform.parent == null) DestroyNow(g);
+			foreach (GameObject g in objects.ToArray()) if (!g.destroyed && g.transform.parent == null) DestroyNow(g);
 			Time.timeSinceLevelLoad = 0;
 			SceneManager.active = new Scene(index);
 			SceneManager.sceneLoaded?.Invoke(SceneManager.active, LoadSceneMode.Single);
@@ -184,9 +184,9 @@ namespace UnityEngine
 			}
 			if (g.activeInHierarchy) Deactivated(g);
 			foreach (Transform child in g.transform.children.ToArray()) DestroyNow(child.gameObject);
+			g.transform.parentTransform?.children.Remove(g.transform);
 			g.destroyed = true;
 			foreach (Component k in g.components) k.destroyed = true;
-			g.transform.parentTransform?.children.Remove(g.transform);
 			objects.Remove(g);
 		}
 

@@ -90,7 +90,8 @@ namespace UnityEngine
 
 		internal GameObject(string name, bool bare) { this.name = name; }
 
-		public Transform transform { get { return (Transform)components[0]; } }
+		/// <summary>Throws on a destroyed object, as Unity's MissingReferenceException does.</summary>
+		public Transform transform { get { if (destroyed) throw new MissingReferenceException("The object of type 'GameObject' has been destroyed but you are still trying to access it."); return (Transform)components[0]; } }
 
 		public GameObject gameObject { get { return this; } }
 
@@ -336,5 +337,10 @@ namespace UnityEngine
 			}
 			return value;
 		}
+	}
+
+	public class MissingReferenceException : Exception
+	{
+		public MissingReferenceException(string message) : base(message) { }
 	}
 }

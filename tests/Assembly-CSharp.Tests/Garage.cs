@@ -270,6 +270,15 @@ public class Garage
 		Assert.Equal("My daily wheelie: 812 M.", Game.Text("mydailyscore"));
 		Engine.Run(1);
 		Assert.Empty(GameObject.FindGameObjectsWithTag("loading"));
+
+		// A name the server refuses still shows the board.
+		Game.Garage();
+		PlayerPrefs.SetFloat("dailyrecord", 812);
+		PlayerPrefs.SetString("myname", "Al");
+		Game.Send("playfab", "gotoleadernow");
+		Assert.Equal("1.  812 M.", GameObject.Find("rankingrivi0").transform.GetChild(0).GetComponent<Text>().text);
+		Engine.Run(1);
+		Assert.Empty(GameObject.FindGameObjectsWithTag("loading"));
 	}
 
 	[Fact]

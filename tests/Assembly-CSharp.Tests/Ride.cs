@@ -124,6 +124,20 @@ public class Ride
 	}
 
 	[Fact]
+	public void EachCountedStuntAddsATenthToTheNextStuntsBonus()
+	{
+		BikeControl bike = Game.Ride(0, 0, ("coins", 0));
+		for (int i = 0; i < 5; i++)
+		{
+			bike.createstunt();
+			Engine.Run(60);
+			bike.createstunt2();
+		}
+		Assert.Equal(180 + 198 + 216 + 234 + 252, Game.Coins);
+		Assert.Equal(5, bike.howmanytrick);
+	}
+
+	[Fact]
 	public void TheFinishLineOpensTheNextLevelAndPinsProgressAt199()
 	{
 		BikeControl bike = Game.Ride(105, 0, ("maxlavalevel", 105), ("newplayer", 1));
@@ -212,24 +226,36 @@ public class Ride
 		Engine.Run(100);
 		Game.Send("timeattack", "checkpointnow");
 		Game.Send("timeattack", "startrace");
-		Assert.Equal(9999, PlayerPrefs.GetInt("timeattack"));
+		Assert.Equal(9999, PlayerPrefs.GetInt("6timeattack"));
 		Assert.Equal(0, Game.Coins);
 		Engine.Run(500);
 		Game.Send("timeattack", "checkpointnow");
 		Game.Send("timeattack", "checkpointnow");
 		Game.Send("timeattack", "startrace");
-		Assert.Equal(10, PlayerPrefs.GetInt("timeattack"));
+		Assert.Equal(10, PlayerPrefs.GetInt("6timeattack"));
 		Assert.Equal("Lap time: 10", Game.Text("lap record"));
 		Assert.Equal(20000, Game.Coins);
+		timeattack track7 = new GameObject("timeattack7").AddComponent<timeattack>();
+		track7.maa = 7;
+		track7.ghostt = new GameObject("ghost7");
 		Engine.Run(750);
 		Game.Send("timeattack", "checkpointnow");
 		Game.Send("timeattack", "checkpointnow");
 		Game.Send("timeattack", "startrace2");
-		Assert.Equal(10, PlayerPrefs.GetInt("timeattack"));
+		Assert.Equal(10, PlayerPrefs.GetInt("6timeattack"));
 		Assert.Equal(40000, Game.Coins);
 		Assert.Equal(40000, Game.Bike.roundcoins);
 		Assert.True(Crashed);
 		Assert.StartsWith("Lap over!", Game.Text("menuinfoa"));
+
+		// Another track keeps its own record and ghost, whatever the faster lap on track 6.
+		track7.startrace();
+		Engine.Run(750);
+		track7.checkpointnow();
+		track7.checkpointnow();
+		track7.startrace();
+		Assert.Equal(15, PlayerPrefs.GetInt("7timeattack"));
+		Assert.True(PlayerPrefs.HasKey("7positionx0"));
 	}
 
 	[Fact]
@@ -298,6 +324,17 @@ public class Ride
 		Assert.Equal(3, passenger.GetComponent<Rigidbody2D>().gravityScale);
 		Engine.Run(100);
 		Assert.False(passenger);
+
+		// A walker that a restart does not tell finds the new bike by itself.
+		Game.Ride(0, 0, ("coins", 0), ("ispremium", 1));
+		Find("kavelija").transform.position = Find("mopo").transform.position + new Vector3(0, 0, 50);
+		Engine.Run(150);
+		Find("kavelija").tag = "Untagged";
+		Game.Send("restartmenu", "restart2");
+		Engine.Run(60);
+		Find("kavelija").transform.position = Find("mopo").transform.position;
+		Engine.Run(200);
+		Assert.False(Find("kavelija"));
 
 		Game.Garage(("coins", 0));
 		Game.Send("showopti13", "showopti");
