@@ -19,8 +19,7 @@ public class BikeControl : MonoBehaviour
 		this.speedarvo = PlayerPrefs.GetInt("arvospeed");
 		this.acc = PlayerPrefs.GetInt("arvoacc");
 		this.wheeliearvo = PlayerPrefs.GetInt("arvowheelie");
-		bool flag = this.wheeliearvo < 1;
-		if (flag)
+		if (this.wheeliearvo < 1)
 		{
 			this.wheeliearvo = 1;
 		}
@@ -28,31 +27,27 @@ public class BikeControl : MonoBehaviour
 		// Durability picks the heat and cooling rates. Above 110 heat builds at 0.1 and cools ×6;
 		// above 80 at 0.2 and ×4; below 30 heat doubles; 30–59 keeps heat at 1 and cools ×2; 60–80
 		// keeps the defaults.
-		bool flag2 = PlayerPrefs.GetInt("arvodura") > 110;
-		if (flag2)
+		if (PlayerPrefs.GetInt("arvodura") > 110)
 		{
 			this.jaahytyskerroin = 0.1f;
 			this.jaahytyskerroin2 = 6f;
 		}
 		else
 		{
-			bool flag3 = PlayerPrefs.GetInt("arvodura") > 80;
-			if (flag3)
+			if (PlayerPrefs.GetInt("arvodura") > 80)
 			{
 				this.jaahytyskerroin = 0.2f;
 				this.jaahytyskerroin2 = 4f;
 			}
 			else
 			{
-				bool flag4 = PlayerPrefs.GetInt("arvodura") < 30;
-				if (flag4)
+				if (PlayerPrefs.GetInt("arvodura") < 30)
 				{
 					this.jaahytyskerroin = 2f;
 				}
 				else
 				{
-					bool flag5 = PlayerPrefs.GetInt("arvodura") < 60;
-					if (flag5)
+					if (PlayerPrefs.GetInt("arvodura") < 60)
 					{
 						this.jaahytyskerroin = 1f;
 						this.jaahytyskerroin2 = 2f;
@@ -60,8 +55,7 @@ public class BikeControl : MonoBehaviour
 				}
 			}
 		}
-		bool flag6 = this.wheeliearvo < 40;
-		if (flag6)
+		if (this.wheeliearvo < 40)
 		{
 			// This is applied to bikeSetting every time it runs. Calling it again adds or
 			// subtracts another 10.
@@ -69,8 +63,7 @@ public class BikeControl : MonoBehaviour
 		}
 		else
 		{
-			bool flag7 = this.wheeliearvo > 70;
-			if (flag7)
+			if (this.wheeliearvo > 70)
 			{
 				this.bikeSetting.speedWheelie += 10f;
 			}
@@ -84,8 +77,7 @@ public class BikeControl : MonoBehaviour
 		this.nosmaara = 100f;
 		this.nospotku = PlayerPrefs.GetInt(this.mopo + "nitro");
 		// Nitro level below 2 moves the button off screen instead of disabling it.
-		bool flag8 = PlayerPrefs.GetInt(this.mopo + "nitro") < 2;
-		if (flag8)
+		if (PlayerPrefs.GetInt(this.mopo + "nitro") < 2)
 		{
 			GameObject.Find("nitrobutton").transform.position = new Vector3(9999f, 0f, 0f);
 			this.nitroon = 0;
@@ -94,8 +86,7 @@ public class BikeControl : MonoBehaviour
 		{
 			this.nitroon = 1;
 		}
-		bool flag9 = this.nitroon == 1;
-		if (flag9)
+		if (this.nitroon == 1)
 		{
 			this.nitrobutton.transform.GetChild(0).gameObject.SetActive(true);
 			this.nitroprosent.GetComponent<Slider>().value = this.nosmaara;
@@ -109,8 +100,7 @@ public class BikeControl : MonoBehaviour
 	public void Start()
 	{
 		GameObject.Find("gamemenu").transform.GetChild(0).gameObject.SetActive(true);
-		bool flag = PlayerPrefs.GetInt("Switch") == 2;
-		if (flag)
+		if (PlayerPrefs.GetInt("Switch") == 2)
 		{
 			GameObject.Find("taustapeiliparent").transform.GetChild(0).gameObject.SetActive(true);
 		}
@@ -118,8 +108,7 @@ public class BikeControl : MonoBehaviour
 		this.nitrobutton = GameObject.Find("nitrobutton");
 		this.maa = PlayerPrefs.GetInt("maa");
 		this.sound1 = GameObject.Find("sound1").gameObject;
-		bool flag2 = this.maa == 3007;
-		if (flag2)
+		if (this.maa == 3007)
 		{
 			// Level 3007 locks the bike to straight-line motion. FixedUpdate leaves these
 			// constraints alone for that level, and it also takes a different finish path.
@@ -162,15 +151,13 @@ public class BikeControl : MonoBehaviour
 		PlayerPrefs.SetInt("playedthegame", 1);
 		// The first launch seeds the level progress to 101, which the finish trigger treats as the
 		// first lava level.
-		bool flag3 = !PlayerPrefs.HasKey("newplayer");
-		if (flag3)
+		if (!PlayerPrefs.HasKey("newplayer"))
 		{
 			GameObject.Find("bikespawn").GetComponent<bikespawn>().newplayer2();
 			PlayerPrefs.SetInt("newplayer", 1);
 			PlayerPrefs.SetInt("maxlavalevel", 101);
 		}
-		bool flag4 = this.nitroon == 1;
-		if (flag4)
+		if (this.nitroon == 1)
 		{
 			this.nitrobutton.transform.GetChild(0).gameObject.SetActive(true);
 			this.nitroprosent.GetComponent<Slider>().value = this.nosmaara;
@@ -198,8 +185,7 @@ public class BikeControl : MonoBehaviour
 		this.righthandle = GameObject.Find("Righthandle");
 		this.tuli = GameObject.Find("tuli").gameObject;
 		GameObject.Find("taustakamera").transform.parent = GameObject.Find("mopo").transform.GetChild(0);
-		bool flag = this.mopo == 0;
-		if (flag)
+		if (this.mopo == 0)
 		{
 			GameObject.Find("taustakamera").transform.localPosition = new Vector3(0f, 1.5f, 0.5f);
 		}
@@ -261,8 +247,7 @@ public class BikeControl : MonoBehaviour
 	/// </summary>
 	private void Awake()
 	{
-		bool automaticGear = this.bikeSetting.automaticGear;
-		if (automaticGear)
+		if (this.bikeSetting.automaticGear)
 		{
 			this.NeutralGear = false;
 		}
@@ -275,8 +260,7 @@ public class BikeControl : MonoBehaviour
 		this.wheels[1].collider.transform.localPosition = new Vector3(0f, this.wheels[1].collider.transform.localPosition.y, this.wheels[1].collider.transform.localPosition.z);
 		// The manual gearbox starts in first gear. The automatic gearbox starts in neutral gear
 		// index 0 with NeutralGear cleared.
-		bool flag = PlayerPrefs.GetInt("gears") == 1;
-		if (flag)
+		if (PlayerPrefs.GetInt("gears") == 1)
 		{
 			this.bikeSetting.automaticGear = false;
 			this.currentGear = 1;
@@ -313,26 +297,21 @@ public class BikeControl : MonoBehaviour
 	{
 		// Backfire fires at most once per 300 fixed steps; paukkui is cleared by the timer in
 		// FixedUpdate. Only graphics settings 1 and 3 show flames and play the sound.
-		bool flag = this.speed > 40f && this.motorRPM > 3000f && this.paukkui == 0;
-		if (flag)
+		if (this.speed > 40f && this.motorRPM > 3000f && this.paukkui == 0)
 		{
 			this.paukkui = 1;
-			bool flag2 = this.shadow == 1 || this.shadow == 3;
-			if (flag2)
+			if (this.shadow == 1 || this.shadow == 3)
 			{
 				this.tuli.transform.GetChild(0).gameObject.SetActive(true);
-				bool flag3 = this.mopo == 10;
-				if (flag3)
+				if (this.mopo == 10)
 				{
 					this.tuli.transform.GetChild(1).gameObject.SetActive(true);
 				}
-				bool flag4 = !this.tuli.transform.GetChild(0).GetComponent<ParticleSystem>().isPlaying;
-				if (flag4)
+				if (!this.tuli.transform.GetChild(0).GetComponent<ParticleSystem>().isPlaying)
 				{
 					this.tuli.transform.GetChild(0).GetComponent<ParticleSystem>().Play();
 				}
-				bool flag5 = this.mopo == 10 && !this.tuli.transform.GetChild(1).GetComponent<ParticleSystem>().isPlaying;
-				if (flag5)
+				if (this.mopo == 10 && !this.tuli.transform.GetChild(1).GetComponent<ParticleSystem>().isPlaying)
 				{
 					this.tuli.transform.GetChild(1).GetComponent<ParticleSystem>().Play();
 				}
@@ -348,25 +327,20 @@ public class BikeControl : MonoBehaviour
 	public void ShiftUp()
 	{
 		float time = Time.timeSinceLevelLoad;
-		bool flag = time < this.shiftDelay;
-		if (!flag)
+		if (time >= this.shiftDelay)
 		{
-			bool flag2 = this.currentGear < this.bikeSetting.gears.Length - 1;
-			if (flag2)
+			if (this.currentGear < this.bikeSetting.gears.Length - 1)
 			{
 				this.bikeSounds.switchGear.GetComponent<AudioSource>().Play();
-				bool automaticGear = this.bikeSetting.automaticGear;
-				if (automaticGear)
+				if (this.bikeSetting.automaticGear)
 				{
 					this.currentGear++;
 				}
 				else
 				{
-					bool flag3 = this.currentGear == 0;
-					if (flag3)
+					if (this.currentGear == 0)
 					{
-						bool neutralGear = this.NeutralGear;
-						if (neutralGear)
+						if (this.NeutralGear)
 						{
 							this.currentGear++;
 							this.NeutralGear = false;
@@ -379,23 +353,20 @@ public class BikeControl : MonoBehaviour
 					else
 					{
 						this.currentGear++;
-						bool flag4 = this.currentGear == 1 && this.motorRPM > 3000f;
-						if (flag4)
+						if (this.currentGear == 1 && this.motorRPM > 3000f)
 						{
 							this.suttaa = 1;
 						}
 						// Upshifting during a wheelie over 10 pays 100 coins and takes 10 off a
 						// wheelie above 30.
-						bool flag5 = this.Wheelie > 10f;
-						if (flag5)
+						if (this.Wheelie > 10f)
 						{
 							this.coins = PlayerPrefs.GetInt("coins");
 							this.coins += 100;
 							this.roundcoins += 100;
 							PlayerPrefs.SetInt("coins", this.coins);
 							this.bikespawn.GetComponent<bikespawn>().spawnshiftcoins();
-							bool flag6 = this.Wheelie > 30f;
-							if (flag6)
+							if (this.Wheelie > 30f)
 							{
 								this.Wheelie -= 10f;
 							}
@@ -415,32 +386,25 @@ public class BikeControl : MonoBehaviour
 	public void ShiftDown()
 	{
 		float time = Time.timeSinceLevelLoad;
-		bool flag = time < this.shiftDelay;
-		if (!flag)
+		if (time >= this.shiftDelay)
 		{
-			bool flag2 = this.currentGear > 0 || this.NeutralGear;
-			if (flag2)
+			if (this.currentGear > 0 || this.NeutralGear)
 			{
 				this.bikeSounds.switchGear.GetComponent<AudioSource>().Play();
-				bool automaticGear = this.bikeSetting.automaticGear;
-				if (!automaticGear)
+				if (!this.bikeSetting.automaticGear)
 				{
-					bool flag3 = (this.currentGear > 1 && this.motorRPM > 3000f) || this.Wheelie > 10f;
-					if (flag3)
+					if ((this.currentGear > 1 && this.motorRPM > 3000f) || this.Wheelie > 10f)
 					{
 						this.Wheelie = 0f;
 						this.suttas = 1;
 						this.suttaa = 1;
-						bool flag4 = this.shadow == 1 || this.shadow == 3;
-						if (flag4)
+						if (this.shadow == 1 || this.shadow == 3)
 						{
 							this.tuli.transform.GetChild(0).gameObject.SetActive(true);
-							bool flag5 = !this.tuli.transform.GetChild(0).GetComponent<ParticleSystem>().isPlaying;
-							if (flag5)
+							if (!this.tuli.transform.GetChild(0).GetComponent<ParticleSystem>().isPlaying)
 							{
 								this.tuli.transform.GetChild(0).GetComponent<ParticleSystem>().Play();
-								bool flag6 = this.mopo == 10;
-								if (flag6)
+								if (this.mopo == 10)
 								{
 									this.tuli.transform.GetChild(1).GetComponent<ParticleSystem>().Play();
 								}
@@ -448,11 +412,9 @@ public class BikeControl : MonoBehaviour
 							this.sound1.GetComponent<sound1>().soitapauke();
 						}
 					}
-					bool flag7 = this.currentGear == 1;
-					if (flag7)
+					if (this.currentGear == 1)
 					{
-						bool flag8 = !this.NeutralGear;
-						if (flag8)
+						if (!this.NeutralGear)
 						{
 							this.currentGear--;
 							this.NeutralGear = true;
@@ -460,8 +422,7 @@ public class BikeControl : MonoBehaviour
 					}
 					else
 					{
-						bool flag9 = this.currentGear == 0;
-						if (flag9)
+						if (this.currentGear == 0)
 						{
 							this.NeutralGear = false;
 						}
@@ -486,8 +447,7 @@ public class BikeControl : MonoBehaviour
 		this.bikeSounds.lowCrash.Play();
 		// Any collision plays the crash sound. Only objects tagged "este" make the rider fall, and
 		// never after the finish.
-		bool flag = collision.gameObject.tag == "este" && this.maalissa == 0;
-		if (flag)
+		if (collision.gameObject.tag == "este" && this.maalissa == 0)
 		{
 			GameObject.Find("Player").GetComponent<BikeAnimation>().kaatuunytt();
 		}
@@ -497,31 +457,26 @@ public class BikeControl : MonoBehaviour
 	{
 		// The endo counter keeps growing in the air once an endo has started. Over 10000, or at
 		// speed over 700, the rider crashes unless already at the finish.
-		bool flag = !this.wheels[0].collider.isGrounded && !this.wheels[1].collider.isGrounded && this.takaengasoliylhaal == 1;
-		if (flag)
+		if (!this.wheels[0].collider.isGrounded && !this.wheels[1].collider.isGrounded && this.takaengasoliylhaal == 1)
 		{
 			this.mytime2 += this.speed * 0.005f;
 			this.currentwheelie.GetComponent<Text>().text = "Endo : " + this.mytime2.ToString("#") + " Meters.";
 		}
-		bool flag2 = this.speed > 700f || this.mytime2 > 10000f;
-		if (flag2)
+		if (this.speed > 700f || this.mytime2 > 10000f)
 		{
-			bool flag3 = this.maalissa == 0;
-			if (flag3)
+			if (this.maalissa == 0)
 			{
 				GameObject.Find("Player").GetComponent<BikeAnimation>().kaatuunytt();
 			}
 		}
-		bool flag4 = this.nitroon == 1 && this.nosmaara > 1f && !this.nitrobutton.transform.GetChild(0).gameObject.active;
-		if (flag4)
+		if (this.nitroon == 1 && this.nosmaara > 1f && !this.nitrobutton.transform.GetChild(0).gameObject.active)
 		{
 			this.nitrobutton.transform.GetChild(0).gameObject.SetActive(true);
 		}
 		// keulintakerroin doubles wheelie growth only when both the strong-wheelie stat path and
 		// leaning back are active. It is read in Update before this frame's keuliinojaukselkerroin
 		// update, so lean-back takes effect one frame late.
-		bool flag5 = this.keuliiteholkerroin == 2 && this.keuliinojaukselkerroin == 2;
-		if (flag5)
+		if (this.keuliiteholkerroin == 2 && this.keuliinojaukselkerroin == 2)
 		{
 			this.keulintakerroin = 2;
 		}
@@ -530,13 +485,11 @@ public class BikeControl : MonoBehaviour
 			this.keulintakerroin = 1;
 		}
 		this.motorprosent.GetComponent<Slider>().value = this.dura;
-		bool flag6 = this.nitroon == 1;
-		if (flag6)
+		if (this.nitroon == 1)
 		{
 			this.nitroprosent.GetComponent<Slider>().value = this.nosmaara;
 		}
-		bool flag7 = this.nojaataakse;
-		if (flag7)
+		if (this.nojaataakse)
 		{
 			this.keuliinojaukselkerroin = 2;
 		}
@@ -544,40 +497,34 @@ public class BikeControl : MonoBehaviour
 		{
 			this.keuliinojaukselkerroin = 1;
 		}
-		bool flag8 = this.accelFwd != 0f;
-		if (flag8)
+		if (this.accelFwd != 0f)
 		{
 			this.ready2 = 1;
 			// Low grip forces a drift (wheel spin) at low speed. The lower the grip, the higher
 			// the speed at which it applies, but only on higher mopo numbers. The first matching
 			// branch wins.
-			bool flag9 = this.grip < 60 && this.speed < 20f && !this.shift && this.Wheelie == 0f;
-			if (flag9)
+			if (this.grip < 60 && this.speed < 20f && !this.shift && this.Wheelie == 0f)
 			{
 				this.suttaa = 1;
 			}
 			else
 			{
-				bool flag10 = this.grip < 40 && this.speed < 40f && !this.shift && this.Wheelie == 0f && this.mopo > 2;
-				if (flag10)
+				if (this.grip < 40 && this.speed < 40f && !this.shift && this.Wheelie == 0f && this.mopo > 2)
 				{
 					this.suttaa = 1;
 				}
 				else
 				{
-					bool flag11 = this.grip < 20 && this.speed < 80f && !this.shift && this.Wheelie == 0f && this.mopo > 4;
-					if (flag11)
+					if (this.grip < 20 && this.speed < 80f && !this.shift && this.Wheelie == 0f && this.mopo > 4)
 					{
 						this.suttaa = 1;
 					}
 					else
 					{
-						bool flag12 = this.shift2 && this.speed > 20f && this.accelFwd == 1f;
-						if (flag12)
+						if (this.shift2 && this.speed > 20f && this.accelFwd == 1f)
 						{
 							this.suttaa = 1;
-							bool flag13 = this.Wheelie > 10f;
-							if (flag13)
+							if (this.Wheelie > 10f)
 							{
 								this.Wheelie = 0f;
 							}
@@ -588,55 +535,45 @@ public class BikeControl : MonoBehaviour
 			// Holding throttle auto-engages the wheelie (shift) only when wheeliearvo is above 40.
 			// Each higher gear needs a higher value: 50 for 2nd up to 90 for 6th. An existing
 			// wheelie over 10 keeps it engaged.
-			bool flag14 = this.wheeliearvo > 40;
-			if (flag14)
+			if (this.wheeliearvo > 40)
 			{
-				bool flag15 = this.suttaa == 0;
-				if (flag15)
+				if (this.suttaa == 0)
 				{
-					bool flag16 = this.ismanual == 1;
-					if (flag16)
+					if (this.ismanual == 1)
 					{
-						bool flag17 = this.Wheelie < 10f && this.kallistusarvo < 0.2f && this.kallistusarvo > -0.2f;
-						if (flag17)
+						if (this.Wheelie < 10f && this.kallistusarvo < 0.2f && this.kallistusarvo > -0.2f)
 						{
-							bool flag18 = this.currentGear == 1;
-							if (flag18)
+							if (this.currentGear == 1)
 							{
 								this.shift = true;
 							}
 							else
 							{
-								bool flag19 = this.currentGear == 2 && this.wheeliearvo > 50;
-								if (flag19)
+								if (this.currentGear == 2 && this.wheeliearvo > 50)
 								{
 									this.shift = true;
 								}
 								else
 								{
-									bool flag20 = this.currentGear == 3 && this.wheeliearvo > 60;
-									if (flag20)
+									if (this.currentGear == 3 && this.wheeliearvo > 60)
 									{
 										this.shift = true;
 									}
 									else
 									{
-										bool flag21 = this.currentGear == 4 && this.wheeliearvo > 70;
-										if (flag21)
+										if (this.currentGear == 4 && this.wheeliearvo > 70)
 										{
 											this.shift = true;
 										}
 										else
 										{
-											bool flag22 = this.currentGear == 5 && this.wheeliearvo > 80;
-											if (flag22)
+											if (this.currentGear == 5 && this.wheeliearvo > 80)
 											{
 												this.shift = true;
 											}
 											else
 											{
-												bool flag23 = this.currentGear == 6 && this.wheeliearvo > 90;
-												if (flag23)
+												if (this.currentGear == 6 && this.wheeliearvo > 90)
 												{
 													this.shift = true;
 												}
@@ -648,8 +585,7 @@ public class BikeControl : MonoBehaviour
 						}
 						else
 						{
-							bool flag24 = this.Wheelie > 10f;
-							if (flag24)
+							if (this.Wheelie > 10f)
 							{
 								this.shift = true;
 							}
@@ -657,46 +593,39 @@ public class BikeControl : MonoBehaviour
 					}
 					else
 					{
-						bool flag25 = this.Wheelie < 10f && this.kallistusarvo < 0.2f && this.kallistusarvo > -0.2f;
-						if (flag25)
+						if (this.Wheelie < 10f && this.kallistusarvo < 0.2f && this.kallistusarvo > -0.2f)
 						{
-							bool flag26 = this.currentGear == 1;
-							if (flag26)
+							if (this.currentGear == 1)
 							{
 								this.shift = true;
 							}
 							else
 							{
-								bool flag27 = this.currentGear == 2 && this.wheeliearvo > 50;
-								if (flag27)
+								if (this.currentGear == 2 && this.wheeliearvo > 50)
 								{
 									this.shift = true;
 								}
 								else
 								{
-									bool flag28 = this.currentGear == 3 && this.wheeliearvo > 60;
-									if (flag28)
+									if (this.currentGear == 3 && this.wheeliearvo > 60)
 									{
 										this.shift = true;
 									}
 									else
 									{
-										bool flag29 = this.currentGear == 4 && this.wheeliearvo > 70;
-										if (flag29)
+										if (this.currentGear == 4 && this.wheeliearvo > 70)
 										{
 											this.shift = true;
 										}
 										else
 										{
-											bool flag30 = this.currentGear == 5 && this.wheeliearvo > 80;
-											if (flag30)
+											if (this.currentGear == 5 && this.wheeliearvo > 80)
 											{
 												this.shift = true;
 											}
 											else
 											{
-												bool flag31 = this.currentGear == 6 && this.wheeliearvo > 90;
-												if (flag31)
+												if (this.currentGear == 6 && this.wheeliearvo > 90)
 												{
 													this.shift = true;
 												}
@@ -708,8 +637,7 @@ public class BikeControl : MonoBehaviour
 						}
 						else
 						{
-							bool flag32 = this.Wheelie > 10f;
-							if (flag32)
+							if (this.Wheelie > 10f)
 							{
 								this.shift = true;
 							}
@@ -727,25 +655,21 @@ public class BikeControl : MonoBehaviour
 				this.keuliiteholkerroin = 1;
 			}
 		}
-		bool flag33 = this.accelFwd == 0f && !this.nojaataakse;
-		if (flag33)
+		if (this.accelFwd == 0f && !this.nojaataakse)
 		{
 			this.shift = false;
 		}
 		// Gas and brake together brake and let strong tilt spin the bike around its vertical axis.
-		bool flag34 = this.accelFwd == 1f && this.accelBack == -1f;
-		if (flag34)
+		if (this.accelFwd == 1f && this.accelBack == -1f)
 		{
 			this.brake = true;
-			bool flag35 = this.kallistusarvo < -0.2f;
-			if (flag35)
+			if (this.kallistusarvo < -0.2f)
 			{
 				this.myRigidbody.AddTorque(0f, this.kallistusarvo * 40000f, 0f);
 			}
 			else
 			{
-				bool flag36 = this.kallistusarvo > 0.2f;
-				if (flag36)
+				if (this.kallistusarvo > 0.2f)
 				{
 					this.myRigidbody.AddTorque(0f, this.kallistusarvo * 40000f, 0f);
 				}
@@ -759,36 +683,29 @@ public class BikeControl : MonoBehaviour
 		// follows at 5*dt. The lean scales with speed up to full at speed 100.
 		this.steer2 = Mathf.LerpAngle(this.steer2, this.steer * -this.bikeSetting.maxSteerAngle, Time.deltaTime * 10f);
 		this.MotorRotation = Mathf.LerpAngle(this.MotorRotation, this.steer2 * this.bikeSetting.maxTurn * Mathf.Clamp(this.speed / 100f, 0f, 1f), Time.deltaTime * 5f);
-		bool flag37 = this.bikeSetting.bikeSteer;
-		if (flag37)
+		if (this.bikeSetting.bikeSteer)
 		{
 			this.bikeSetting.bikeSteer.localRotation = this.SteerRotation * Quaternion.Euler(0f, this.wheels[0].collider.steerAngle, 0f);
 		}
-		bool flag38 = !this.crash;
-		if (flag38)
+		if (!this.crash)
 		{
 			// flipRotate is 180 while the bike's z roll is between 90 and 270, so the upright
 			// correction keeps an upside-down bike upside down instead of rolling it back.
 			this.flipRotate = ((base.transform.eulerAngles.z <= 90f || base.transform.eulerAngles.z >= 270f) ? 0f : 180f);
 			this.Wheelie = Mathf.Clamp(this.Wheelie, 0f, this.bikeSetting.maxWheelie);
-			bool flag39 = this.shifting;
-			if (flag39)
+			if (this.shifting)
 			{
-				bool flag40 = !this.wheels[0].collider.isGrounded && !this.wheels[1].collider.isGrounded;
-				if (!flag40)
+				if (this.wheels[0].collider.isGrounded || this.wheels[1].collider.isGrounded)
 				{
 					this.ilmalaskurii = 0f;
 					// The wheelie can rise only on the ground and under the speed limit minus 5.
 					// Each clause wants speed over 5 with an existing wheelie above 15, or speed
 					// over 20. Manual bikes also need RPM under 4900 except mopo 9.
-					bool flag41 = (this.accelFwd != 0f && this.speed > 5f && this.speed < this.bikeSetting.LimitForwardSpeed - 5f && this.ismanual == 0 && this.suttaa == 0 && this.Wheelie > 15f) || (this.accelFwd != 0f && this.speed > 20f && this.speed < this.bikeSetting.LimitForwardSpeed - 5f && this.ismanual == 0 && this.suttaa == 0) || (this.suttaa == 0 && this.accelFwd != 0f && this.speed < this.bikeSetting.LimitForwardSpeed - 5f && this.speed > 5f && this.motorRPM < 4900f && this.ismanual == 1 && this.Wheelie > 15f && this.mopo != 9) || (this.suttaa == 0 && this.accelFwd != 0f && this.speed < this.bikeSetting.LimitForwardSpeed - 5f && this.speed > 20f && this.motorRPM < 4900f && this.ismanual == 1 && this.mopo != 9) || (this.suttaa == 0 && this.accelFwd != 0f && this.speed < this.bikeSetting.LimitForwardSpeed - 5f && this.speed > 5f && this.ismanual == 1 && this.Wheelie > 15f && this.mopo == 9) || (this.suttaa == 0 && this.accelFwd != 0f && this.speed < this.bikeSetting.LimitForwardSpeed - 5f && this.speed > 20f && this.ismanual == 1 && this.mopo == 9);
-					if (flag41)
+					if ((this.accelFwd != 0f && this.speed > 5f && this.speed < this.bikeSetting.LimitForwardSpeed - 5f && this.ismanual == 0 && this.suttaa == 0 && this.Wheelie > 15f) || (this.accelFwd != 0f && this.speed > 20f && this.speed < this.bikeSetting.LimitForwardSpeed - 5f && this.ismanual == 0 && this.suttaa == 0) || (this.suttaa == 0 && this.accelFwd != 0f && this.speed < this.bikeSetting.LimitForwardSpeed - 5f && this.speed > 5f && this.motorRPM < 4900f && this.ismanual == 1 && this.Wheelie > 15f && this.mopo != 9) || (this.suttaa == 0 && this.accelFwd != 0f && this.speed < this.bikeSetting.LimitForwardSpeed - 5f && this.speed > 20f && this.motorRPM < 4900f && this.ismanual == 1 && this.mopo != 9) || (this.suttaa == 0 && this.accelFwd != 0f && this.speed < this.bikeSetting.LimitForwardSpeed - 5f && this.speed > 5f && this.ismanual == 1 && this.Wheelie > 15f && this.mopo == 9) || (this.suttaa == 0 && this.accelFwd != 0f && this.speed < this.bikeSetting.LimitForwardSpeed - 5f && this.speed > 20f && this.ismanual == 1 && this.mopo == 9))
 					{
-						bool flag42 = this.Wheelie < 70f;
-						if (flag42)
+						if (this.Wheelie < 70f)
 						{
-							bool flag43 = this.ismanual == 0;
-							if (flag43)
+							if (this.ismanual == 0)
 							{
 								// Wheelie growth is inversely proportional to speed. Example:
 								// speedWheelie 30, dt 0.02 and speed 50 add 1.2 per frame times
@@ -799,43 +716,37 @@ public class BikeControl : MonoBehaviour
 							}
 							else
 							{
-								bool flag44 = this.currentGear == 1;
-								if (flag44)
+								if (this.currentGear == 1)
 								{
 									this.Wheelie += this.bikeSetting.speedWheelie * Time.deltaTime / (this.speed / 50f) * 2f * this.keulintakerroin;
 								}
 								else
 								{
-									bool flag45 = this.currentGear == 2;
-									if (flag45)
+									if (this.currentGear == 2)
 									{
 										this.Wheelie += this.bikeSetting.speedWheelie * Time.deltaTime / (this.speed / 50f) * 1.8f * this.keulintakerroin;
 									}
 									else
 									{
-										bool flag46 = this.currentGear == 3;
-										if (flag46)
+										if (this.currentGear == 3)
 										{
 											this.Wheelie += this.bikeSetting.speedWheelie * Time.deltaTime / (this.speed / 50f) * 1.6f * this.keulintakerroin;
 										}
 										else
 										{
-											bool flag47 = this.currentGear == 4;
-											if (flag47)
+											if (this.currentGear == 4)
 											{
 												this.Wheelie += this.bikeSetting.speedWheelie * Time.deltaTime / (this.speed / 50f) * 1.4f * this.keulintakerroin;
 											}
 											else
 											{
-												bool flag48 = this.currentGear == 5;
-												if (flag48)
+												if (this.currentGear == 5)
 												{
 													this.Wheelie += this.bikeSetting.speedWheelie * Time.deltaTime / (this.speed / 50f) * 1.2f * this.keulintakerroin;
 												}
 												else
 												{
-													bool flag49 = this.currentGear == 6;
-													if (flag49)
+													if (this.currentGear == 6)
 													{
 														this.Wheelie += this.bikeSetting.speedWheelie * Time.deltaTime / (this.speed / 50f) * 1f * this.keulintakerroin;
 													}
@@ -854,30 +765,26 @@ public class BikeControl : MonoBehaviour
 					}
 					else
 					{
-						bool flag50 = this.accelFwd != 0f && this.speed < 21f;
-						if (flag50)
+						if (this.accelFwd != 0f && this.speed < 21f)
 						{
 							this.suttaa = 0;
 						}
 						else
 						{
-							bool flag51 = this.accelFwd != 0f && this.speed > 21f && this.suttaa == 0;
-							if (flag51)
+							if (this.accelFwd != 0f && this.speed > 21f && this.suttaa == 0)
 							{
 								this.currentwheelie.GetComponent<Text>().text = "Too much speed to wheelie";
 								this.Wheelie = Mathf.MoveTowards(this.Wheelie, 0f, this.bikeSetting.speedWheelie * 2f * Time.deltaTime * 1.9f);
 							}
 							else
 							{
-								bool flag52 = this.Wheelie > 70f && this.accelBack != 0f;
-								if (flag52)
+								if (this.Wheelie > 70f && this.accelBack != 0f)
 								{
 									this.Wheelie += this.bikeSetting.speedWheelie * Time.deltaTime / (this.speed / 50f) * 0.1f * this.keulintakerroin;
 								}
 								else
 								{
-									bool flag53 = this.nojaataakse || this.accelFwd == 1f;
-									if (flag53)
+									if (this.nojaataakse || this.accelFwd == 1f)
 									{
 										this.Wheelie = Mathf.MoveTowards(this.Wheelie, 0f, this.bikeSetting.speedWheelie * 2f * Time.deltaTime * 0.9f);
 									}
@@ -893,22 +800,18 @@ public class BikeControl : MonoBehaviour
 			}
 			else
 			{
-				bool flag54 = this.shift2 && this.speed > 15f && this.accelFwd == 0f;
-				if (flag54)
+				if (this.shift2 && this.speed > 15f && this.accelFwd == 0f)
 				{
-					bool flag55 = !this.wheels[0].collider.isGrounded && !this.wheels[1].collider.isGrounded;
-					if (flag55)
+					if (!this.wheels[0].collider.isGrounded && !this.wheels[1].collider.isGrounded)
 					{
 						this.rotatearvo++;
 						this.myRigidbody.AddRelativeTorque(90000f, 0f, 0f);
 					}
 					else
 					{
-						bool flag56 = this.accelBack != 0f;
-						if (flag56)
+						if (this.accelBack != 0f)
 						{
-							bool flag57 = this.Wheelie > 1f;
-							if (flag57)
+							if (this.Wheelie > 1f)
 							{
 								this.Wheelie = Mathf.MoveTowards(this.Wheelie, 0f, this.bikeSetting.speedWheelie * 2f * Time.deltaTime * 1.3f);
 							}
@@ -919,8 +822,7 @@ public class BikeControl : MonoBehaviour
 						}
 						else
 						{
-							bool flag58 = this.Wheelie > 1f;
-							if (flag58)
+							if (this.Wheelie > 1f)
 							{
 								this.Wheelie = Mathf.MoveTowards(this.Wheelie, 0f, this.bikeSetting.speedWheelie * 2f * Time.deltaTime * 1.3f);
 							}
@@ -934,8 +836,7 @@ public class BikeControl : MonoBehaviour
 				else
 				{
 					this.myRigidbody.centerOfMass = new Vector3(0f, 0f, 0f);
-					bool flag59 = this.keulii == 0;
-					if (flag59)
+					if (this.keulii == 0)
 					{
 						this.Wheelie = Mathf.MoveTowards(this.Wheelie, 0f, this.bikeSetting.speedWheelie * 2f * Time.deltaTime * 2.3f);
 					}
@@ -953,8 +854,7 @@ public class BikeControl : MonoBehaviour
 			this.bikeSetting.MainBody.localRotation = Quaternion.identity;
 			this.Wheelie = 0f;
 		}
-		bool flag60 = this.speed > (float)this.fastestspeed && this.Wheelie > 30f;
-		if (flag60)
+		if (this.speed > (float)this.fastestspeed && this.Wheelie > 30f)
 		{
 			// The record goes through ToString("#") and int.Parse, which rounds to a whole number.
 			// Speed is above fastestspeed here, so it is never zero and the format never yields an
@@ -970,8 +870,7 @@ public class BikeControl : MonoBehaviour
 	/// </summary>
 	public void lahellanyt()
 	{
-		bool flag = this.speed > 100f && this.Wheelie > 20f;
-		if (flag)
+		if (this.speed > 100f && this.Wheelie > 20f)
 		{
 			this.coins = PlayerPrefs.GetInt("coins");
 			this.coins += 200;
@@ -984,23 +883,19 @@ public class BikeControl : MonoBehaviour
 
 	private void FixedUpdate()
 	{
-		bool flag = this.olipaussil == 1;
-		if (flag)
+		if (this.olipaussil == 1)
 		{
 			this.paussitimer += 1f;
-			bool flag2 = this.paussitimer > 200f;
-			if (flag2)
+			if (this.paussitimer > 200f)
 			{
 				this.paussitimer = 0f;
 				this.olipaussil = 0;
 			}
 		}
-		bool flag3 = this.paukkui == 1;
-		if (flag3)
+		if (this.paukkui == 1)
 		{
 			this.paukkuitimer += 1f;
-			bool flag4 = this.paukkuitimer > 300f;
-			if (flag4)
+			if (this.paukkuitimer > 300f)
 			{
 				this.paukkui = 0;
 				this.paukkuitimer = 0f;
@@ -1009,22 +904,19 @@ public class BikeControl : MonoBehaviour
 		// Extra forward thrust depends on the gearbox. Manual bikes get it only below 4000 RPM,
 		// automatics always, and mopo 9 ignores both gearbox and RPM. Thrust is acc*120, so with
 		// acc 50 it is 6000.
-		bool flag5 = this.speed > 5f && this.accelBack == 0f && this.speed < this.bikeSetting.LimitForwardSpeed - 15f && this.motorRPM < 4000f && this.mopo != 9 && this.accelFwd == 1f && this.ismanual == 1;
-		if (flag5)
+		if (this.speed > 5f && this.accelBack == 0f && this.speed < this.bikeSetting.LimitForwardSpeed - 15f && this.motorRPM < 4000f && this.mopo != 9 && this.accelFwd == 1f && this.ismanual == 1)
 		{
 			this.myRigidbody.AddRelativeForce(0f, 0f, (float)(this.acc * 120));
 		}
 		else
 		{
-			bool flag6 = this.speed > 5f && this.accelBack == 0f && this.speed < this.bikeSetting.LimitForwardSpeed - 15f && this.mopo != 9 && this.accelFwd == 1f && this.ismanual == 0;
-			if (flag6)
+			if (this.speed > 5f && this.accelBack == 0f && this.speed < this.bikeSetting.LimitForwardSpeed - 15f && this.mopo != 9 && this.accelFwd == 1f && this.ismanual == 0)
 			{
 				this.myRigidbody.AddRelativeForce(0f, 0f, (float)(this.acc * 120));
 			}
 			else
 			{
-				bool flag7 = this.speed > 5f && this.accelBack == 0f && this.speed < this.bikeSetting.LimitForwardSpeed - 15f && this.accelFwd == 1f && this.mopo == 9;
-				if (flag7)
+				if (this.speed > 5f && this.accelBack == 0f && this.speed < this.bikeSetting.LimitForwardSpeed - 15f && this.accelFwd == 1f && this.mopo == 9)
 				{
 					this.myRigidbody.AddRelativeForce(0f, 0f, (float)(this.acc * 120));
 				}
@@ -1032,24 +924,20 @@ public class BikeControl : MonoBehaviour
 		}
 		// Nitro drains 1 per fixed step while active. Example: 100 lasts about 100 steps. It is
 		// switched off and the button hidden once under 1, and the thrust is 8000 times nossuutin.
-		bool flag8 = this.nos == 1f;
-		if (flag8)
+		if (this.nos == 1f)
 		{
-			bool flag9 = this.nosmaara > 0f;
-			if (flag9)
+			if (this.nosmaara > 0f)
 			{
 				this.nosmaara -= 1f;
 			}
-			bool flag10 = this.nosmaara < 1f;
-			if (flag10)
+			if (this.nosmaara < 1f)
 			{
 				this.nos = 0f;
 				this.nitrobutton.transform.GetChild(0).gameObject.SetActive(false);
 			}
 			this.bikeSounds.nitro.volume = 1f;
 			this.myRigidbody.AddRelativeForce(0f, 0f, 8000f * this.nossuutin);
-			bool flag11 = !this.bikeSounds.nitro.isPlaying;
-			if (flag11)
+			if (!this.bikeSounds.nitro.isPlaying)
 			{
 				this.bikeSounds.nitro.GetComponent<AudioSource>().Play();
 			}
@@ -1057,8 +945,7 @@ public class BikeControl : MonoBehaviour
 		}
 		else
 		{
-			bool flag12 = this.bikeSounds.nitro.isPlaying;
-			if (flag12)
+			if (this.bikeSounds.nitro.isPlaying)
 			{
 				this.bikeSounds.nitro.GetComponent<AudioSource>().Stop();
 			}
@@ -1067,11 +954,9 @@ public class BikeControl : MonoBehaviour
 		// Heat rises only at full throttle above 4900 RPM (except mopo 9), scaled by
 		// jaahytyskerroin. Otherwise it cools by 0.05*jaahytyskerroin2 per step. Cooling stops
 		// once dura is no longer positive, but one step can push it slightly below 0.
-		bool flag13 = this.motorRPM > 4900f && this.accelFwd == 1f;
-		if (flag13)
+		if (this.motorRPM > 4900f && this.accelFwd == 1f)
 		{
-			bool flag14 = this.mopo != 9;
-			if (flag14)
+			if (this.mopo != 9)
 			{
 				this.dura += 0.2f * this.jaahytyskerroin;
 				this.warninglight.GetComponent<Image>().sprite = this.lighton;
@@ -1080,28 +965,23 @@ public class BikeControl : MonoBehaviour
 		else
 		{
 			this.warninglight.GetComponent<Image>().sprite = this.lightoff;
-			bool flag15 = this.dura > 0f;
-			if (flag15)
+			if (this.dura > 0f)
 			{
 				this.dura -= 0.05f * this.jaahytyskerroin2;
 			}
 		}
-		bool flag16 = this.dura > 90f;
-		if (flag16)
+		if (this.dura > 90f)
 		{
 			this.currentwheelie.GetComponent<Text>().text = "Overheating!!";
 			// Above 99 the bike explodes. The created latch makes the explosion and crash happen
 			// once, while the failure text keeps being rewritten each step.
-			bool flag17 = this.dura > 99f;
-			if (flag17)
+			if (this.dura > 99f)
 			{
-				bool flag18 = this.created == 0;
-				if (flag18)
+				if (this.created == 0)
 				{
 					this.created = 1;
 					this.bikespawn.GetComponent<bikespawn>().createexplosion();
-					bool flag19 = this.maalissa == 0;
-					if (flag19)
+					if (this.maalissa == 0)
 					{
 						GameObject.Find("Player").GetComponent<BikeAnimation>().kaatuunytt();
 					}
@@ -1109,11 +989,9 @@ public class BikeControl : MonoBehaviour
 				this.currentwheelie.GetComponent<Text>().text = "Motor failure ";
 			}
 		}
-		bool flag20 = this.stunt == 1;
-		if (flag20)
+		if (this.stunt == 1)
 		{
-			bool flag21 = this.randomstunt == 0;
-			if (flag21)
+			if (this.randomstunt == 0)
 			{
 				this.stuntosa1.transform.localRotation = Quaternion.Lerp(this.stuntosa1.transform.localRotation, Quaternion.Euler(0f, 100f, -144f), 0.3f);
 				this.stuntosa2.transform.localRotation = Quaternion.Lerp(this.stuntosa2.transform.localRotation, Quaternion.Euler(-65f, 0f, 0f), 0.3f);
@@ -1122,8 +1000,7 @@ public class BikeControl : MonoBehaviour
 			}
 			else
 			{
-				bool flag22 = this.randomstunt == 1;
-				if (flag22)
+				if (this.randomstunt == 1)
 				{
 					this.stuntosa5.transform.localRotation = Quaternion.Lerp(this.stuntosa5.transform.localRotation, Quaternion.Euler(95f, -70f, -90f), 0.3f);
 					this.stuntosa6.transform.localRotation = Quaternion.Lerp(this.stuntosa6.transform.localRotation, Quaternion.Euler(0f, 0f, 0f), 0.3f);
@@ -1131,8 +1008,7 @@ public class BikeControl : MonoBehaviour
 				}
 				else
 				{
-					bool flag23 = this.randomstunt == 2;
-					if (flag23)
+					if (this.randomstunt == 2)
 					{
 						this.stuntosa1.transform.localRotation = Quaternion.Slerp(this.stuntosa1.transform.localRotation, Quaternion.Euler(0f, 180f, 60f), 0.3f);
 						this.stuntosa2.transform.localRotation = Quaternion.Slerp(this.stuntosa2.transform.localRotation, Quaternion.Euler(0f, 0f, 22f), 0.3f);
@@ -1141,8 +1017,7 @@ public class BikeControl : MonoBehaviour
 					}
 					else
 					{
-						bool flag24 = this.randomstunt == 3;
-						if (flag24)
+						if (this.randomstunt == 3)
 						{
 							this.stuntosa1.transform.localRotation = Quaternion.Slerp(this.stuntosa1.transform.localRotation, Quaternion.Euler(-220f, 10f, 34f), 0.3f);
 							this.stuntosa2.transform.localRotation = Quaternion.Slerp(this.stuntosa2.transform.localRotation, Quaternion.Euler(50f, 0f, 30f), 0.3f);
@@ -1151,8 +1026,7 @@ public class BikeControl : MonoBehaviour
 						}
 						else
 						{
-							bool flag25 = this.randomstunt == 4;
-							if (flag25)
+							if (this.randomstunt == 4)
 							{
 								this.stuntosa8.transform.localRotation = Quaternion.Slerp(this.stuntosa8.transform.localRotation, Quaternion.Euler(-86f, 0f, 70f), 0.3f);
 								this.stuntosa3.transform.localRotation = Quaternion.Slerp(this.stuntosa3.transform.localRotation, Quaternion.Euler(-19f, 172f, 12f), 0.3f);
@@ -1176,39 +1050,32 @@ public class BikeControl : MonoBehaviour
 				}
 			}
 		}
-		bool flag26 = this.suttaa == 1;
-		if (flag26)
+		if (this.suttaa == 1)
 		{
 			this.suttauslaskuri2 += this.speed * 0.005f;
-			bool flag27 = this.suttauslaskuri < 50000f;
-			if (flag27)
+			if (this.suttauslaskuri < 50000f)
 			{
 				this.suttauslaskuri += (float)this.driftauskerroin * 0.1f;
 			}
-			bool flag28 = this.donitsialotettu == 0;
-			if (flag28)
+			if (this.donitsialotettu == 0)
 			{
 				this.donitsialotettu = 1;
 				this.alkudonitsisuunta = base.transform.localEulerAngles.y;
 			}
-			bool flag29 = this.donitsialotettu == 1;
-			if (flag29)
+			if (this.donitsialotettu == 1)
 			{
-				bool flag30 = this.pyoriiok == 0;
-				if (flag30)
+				if (this.pyoriiok == 0)
 				{
 					// A donut counts after two half turns. The first ±177° yaw change from the
 					// start heading sets pyoriiok and rebases the heading; the second pays 100
 					// coins.
-					bool flag31 = Mathf.DeltaAngle(this.alkudonitsisuunta, base.transform.localEulerAngles.y) < -177f || Mathf.DeltaAngle(this.alkudonitsisuunta, base.transform.localEulerAngles.y) > 177f;
-					if (flag31)
+					if (Mathf.DeltaAngle(this.alkudonitsisuunta, base.transform.localEulerAngles.y) < -177f || Mathf.DeltaAngle(this.alkudonitsisuunta, base.transform.localEulerAngles.y) > 177f)
 					{
 						this.pyoriiok = 1;
 						this.alkudonitsisuunta = base.transform.localEulerAngles.y;
 					}
 				}
-				bool flag32 = (Mathf.DeltaAngle(this.alkudonitsisuunta, base.transform.localEulerAngles.y) < -177f && this.pyoriiok == 1) || (Mathf.DeltaAngle(this.alkudonitsisuunta, base.transform.localEulerAngles.y) > 177f && this.pyoriiok == 1);
-				if (flag32)
+				if ((Mathf.DeltaAngle(this.alkudonitsisuunta, base.transform.localEulerAngles.y) < -177f && this.pyoriiok == 1) || (Mathf.DeltaAngle(this.alkudonitsisuunta, base.transform.localEulerAngles.y) > 177f && this.pyoriiok == 1))
 				{
 					this.donitsialotettu = 0;
 					this.pyoriiok = 0;
@@ -1217,8 +1084,7 @@ public class BikeControl : MonoBehaviour
 					this.coins += 100;
 					this.roundcoins += 100;
 					PlayerPrefs.SetInt("coins", this.coins);
-					bool flag33 = this.donitsit > 1;
-					if (flag33)
+					if (this.donitsit > 1)
 					{
 						GameObject.Find("bikespawn").GetComponent<bikespawn>().donitsit = this.donitsit;
 						GameObject.Find("bikespawn").GetComponent<bikespawn>().spawncoinsdonitsi2();
@@ -1234,53 +1100,45 @@ public class BikeControl : MonoBehaviour
 		// unchanged, between 0.2 and 0.4 it is doubled, and beyond 0.4 it is pinned to ±1.
 		// Example: 0.3 becomes 0.6.
 		this.kallistusarvo = this.cameraa.GetComponent<gyro>().gyropower;
-		bool flag34 = this.kallistusarvo > 0.4f;
-		if (flag34)
+		if (this.kallistusarvo > 0.4f)
 		{
 			this.steer = 1f;
-			bool flag36 = this.accelBack != 0f && this.speed > 20f;
-			if (flag36)
+			if (this.accelBack != 0f && this.speed > 20f)
 			{
 				this.myRigidbody.AddTorque(0f, this.kallistusarvo * 40000f, 0f);
 			}
 		}
 		else
 		{
-			bool flag37 = this.kallistusarvo > 0.2f;
-			if (flag37)
+			if (this.kallistusarvo > 0.2f)
 			{
 				this.steer = this.kallistusarvo * 2f;
 			}
 			else
 			{
-				bool flag38 = this.kallistusarvo > 0.03f;
-				if (flag38)
+				if (this.kallistusarvo > 0.03f)
 				{
 					this.steer = this.kallistusarvo;
 				}
 				else
 				{
-					bool flag39 = this.kallistusarvo < -0.4f;
-					if (flag39)
+					if (this.kallistusarvo < -0.4f)
 					{
 						this.steer = -1f;
-						bool flag41 = this.accelBack != 0f && this.speed > 20f;
-						if (flag41)
+						if (this.accelBack != 0f && this.speed > 20f)
 						{
 							this.myRigidbody.AddTorque(0f, this.kallistusarvo * 40000f, 0f);
 						}
 					}
 					else
 					{
-						bool flag42 = this.kallistusarvo < -0.2f;
-						if (flag42)
+						if (this.kallistusarvo < -0.2f)
 						{
 							this.steer = this.kallistusarvo * 2f;
 						}
 						else
 						{
-							bool flag43 = this.kallistusarvo < -0.03f;
-							if (flag43)
+							if (this.kallistusarvo < -0.03f)
 							{
 								this.steer = this.kallistusarvo;
 							}
@@ -1295,18 +1153,15 @@ public class BikeControl : MonoBehaviour
 		}
 		// Coasting with no input still pushes the bike forward, with a force that depends on mopo:
 		// 25000 for 0, 11000 for 4, and 15000 for the rest.
-		bool flag44 = this.speed > 5f && this.accelBack == 0f && this.speed < this.bikeSetting.LimitForwardSpeed - 15f && this.accelFwd == 0f;
-		if (flag44)
+		if (this.speed > 5f && this.accelBack == 0f && this.speed < this.bikeSetting.LimitForwardSpeed - 15f && this.accelFwd == 0f)
 		{
-			bool flag45 = this.mopo == 0;
-			if (flag45)
+			if (this.mopo == 0)
 			{
 				this.myRigidbody.AddRelativeForce(0f, 0f, 25000f);
 			}
 			else
 			{
-				bool flag46 = this.mopo == 4;
-				if (flag46)
+				if (this.mopo == 4)
 				{
 					this.myRigidbody.AddRelativeForce(0f, 0f, 11000f);
 				}
@@ -1316,16 +1171,14 @@ public class BikeControl : MonoBehaviour
 				}
 			}
 		}
-		bool flag47 = this.stunt == 1 && this.mytime4 < 10000;
-		if (flag47)
+		if (this.stunt == 1 && this.mytime4 < 10000)
 		{
 			this.mytime4++;
 		}
 		// Speed is velocity magnitude times 2.7. All speed thresholds in this class use that unit,
 		// not metres per second.
 		this.speed = this.myRigidbody.velocity.magnitude * 2.7f;
-		bool flag48 = this.Wheelie > 80f;
-		if (flag48)
+		if (this.Wheelie > 80f)
 		{
 			this.sound1.GetComponent<sound1>().soitalicence2();
 			this.tailtoground = 1;
@@ -1334,8 +1187,7 @@ public class BikeControl : MonoBehaviour
 		}
 		else
 		{
-			bool flag49 = this.tailtoground == 1;
-			if (flag49)
+			if (this.tailtoground == 1)
 			{
 				this.tailtoground = 0;
 				this.coins = PlayerPrefs.GetInt("coins");
@@ -1351,36 +1203,30 @@ public class BikeControl : MonoBehaviour
 		}
 		// A wheelie over 100 crashes the rider. It is skipped for 200 fixed steps after a pause
 		// (olipaussil) and after the finish.
-		bool flag50 = this.Wheelie > 100f && this.olipaussil == 0 && this.maalissa == 0;
-		if (flag50)
+		if (this.Wheelie > 100f && this.olipaussil == 0 && this.maalissa == 0)
 		{
 			GameObject.Find("Player").GetComponent<BikeAnimation>().kaatuunytt();
 		}
-		bool flag51 = this.Wheelie > 10f;
-		if (flag51)
+		if (this.Wheelie > 10f)
 		{
 			this.eturengasoliylhaal = 1;
 			this.mytime += this.speed * 0.005f;
-			bool flag52 = this.nitroon == 1 && this.nosmaara < 100f;
-			if (flag52)
+			if (this.nitroon == 1 && this.nosmaara < 100f)
 			{
 				this.nosmaara += 0.05f;
 			}
-			bool flag53 = this.stunt == 0 && this.tailtoground == 0;
-			if (flag53)
+			if (this.stunt == 0 && this.tailtoground == 0)
 			{
 				this.currentwheelie.GetComponent<Text>().text = "Wheelie : " + this.mytime.ToString("#") + " Meters.";
 			}
 			else
 			{
-				bool flag54 = this.stunt == 1;
-				if (flag54)
+				if (this.stunt == 1)
 				{
 					this.currentwheelie.GetComponent<Text>().text = "Stunt bonus : " + ((float)(this.mytime4 * 3) * (1f + (float)this.howmanytrick * 0.1f)).ToString("#");
 				}
 			}
-			bool flag55 = this.stunt == 0 && this.Wheelie > 30f;
-			if (flag55)
+			if (this.stunt == 0 && this.Wheelie > 30f)
 			{
 				this.stuntbutton.GetComponent<EventTrigger>().enabled = true;
 				this.stuntbutton.GetComponent<Image>().color = Color.green;
@@ -1388,8 +1234,7 @@ public class BikeControl : MonoBehaviour
 		}
 		else
 		{
-			bool flag56 = this.stunt == 0 && !this.crash;
-			if (flag56)
+			if (this.stunt == 0 && !this.crash)
 			{
 				try
 				{
@@ -1399,13 +1244,11 @@ public class BikeControl : MonoBehaviour
 				{
 				}
 			}
-			bool flag57 = this.stunt == 0 && this.suttaa == 0 && this.suttas == 0 && !this.shift2 && this.dura < 91f;
-			if (flag57)
+			if (this.stunt == 0 && this.suttaa == 0 && this.suttas == 0 && !this.shift2 && this.dura < 91f)
 			{
 				this.currentwheelie.GetComponent<Text>().text = string.Empty;
 			}
-			bool flag58 = this.eturengasoliylhaal == 1 && this.stunt == 0 && this.mytime < 500000f;
-			if (flag58)
+			if (this.eturengasoliylhaal == 1 && this.stunt == 0 && this.mytime < 500000f)
 			{
 				this.eturengasoliylhaal = 0;
 				this.howmanytrick = 0;
@@ -1423,15 +1266,13 @@ public class BikeControl : MonoBehaviour
 				PlayerPrefs.SetInt("coins", this.coins);
 				this.bikespawn.GetComponent<bikespawn>().coins = this.mytime * 3.9f;
 				this.bikespawn.GetComponent<bikespawn>().spawncoins();
-				bool flag59 = this.mytime > this.mydailyrecord;
-				if (flag59)
+				if (this.mytime > this.mydailyrecord)
 				{
 					PlayerPrefs.SetFloat("dailyrecord", this.mytime);
 					this.mydailyrecord = this.mytime;
 					this.sound1.GetComponent<sound1>().soitaennatys();
 				}
-				bool flag60 = this.mytime > this.myrecord;
-				if (flag60)
+				if (this.mytime > this.myrecord)
 				{
 					PlayerPrefs.SetFloat("myrecord", this.mytime);
 					this.myrecord = this.mytime;
@@ -1439,11 +1280,9 @@ public class BikeControl : MonoBehaviour
 				}
 				this.mytime = 0f;
 			}
-			bool flag61 = this.stunt == 1 && this.wheels[0].collider.isGrounded && this.wheels[1].collider.isGrounded;
-			if (flag61)
+			if (this.stunt == 1 && this.wheels[0].collider.isGrounded && this.wheels[1].collider.isGrounded)
 			{
-				bool flag62 = this.maalissa == 0;
-				if (flag62)
+				if (this.maalissa == 0)
 				{
 					this.playerr.GetComponent<BikeAnimation>().kaatuunytt();
 					Debug.Log("vittu stunt1");
@@ -1451,22 +1290,19 @@ public class BikeControl : MonoBehaviour
 				this.stunt = 0;
 			}
 		}
-		bool flag63 = this.crash;
-		if (flag63)
+		if (this.crash)
 		{
 			this.myRigidbody.constraints = RigidbodyConstraints.None;
 			this.myRigidbody.centerOfMass = Vector3.zero;
 		}
 		else
 		{
-			bool flag64 = this.maa != 3007;
-			if (flag64)
+			if (this.maa != 3007)
 			{
 				this.myRigidbody.constraints = RigidbodyConstraints.FreezeRotationZ;
 			}
 		}
-		bool flag65 = this.accelFwd != 0f;
-		if (flag65)
+		if (this.accelFwd != 0f)
 		{
 			this.accel = this.accelFwd;
 		}
@@ -1476,8 +1312,7 @@ public class BikeControl : MonoBehaviour
 		}
 		// In automatic mode, reverse is engaged only near standstill (speed under 1) and first
 		// gear again below speed 5. Upshifts need speed over 10 and no brake.
-		bool flag66 = this.bikeSetting.automaticGear && this.currentGear == 1 && this.accel < 0f;
-		if (flag66)
+		if (this.bikeSetting.automaticGear && this.currentGear == 1 && this.accel < 0f)
 		{
 			if (this.speed < 1f)
 			{
@@ -1486,8 +1321,7 @@ public class BikeControl : MonoBehaviour
 		}
 		else
 		{
-			bool flag67 = this.bikeSetting.automaticGear && this.currentGear == 0 && this.accel > 0f;
-			if (flag67)
+			if (this.bikeSetting.automaticGear && this.currentGear == 0 && this.accel > 0f)
 			{
 				if (this.speed < 5f)
 				{
@@ -1496,33 +1330,28 @@ public class BikeControl : MonoBehaviour
 			}
 			else
 			{
-				bool flag68 = this.bikeSetting.automaticGear && this.motorRPM > this.bikeSetting.shiftUpRPM && this.accel > 0f && this.speed > 10f && !this.brake;
-				if (flag68)
+				if (this.bikeSetting.automaticGear && this.motorRPM > this.bikeSetting.shiftUpRPM && this.accel > 0f && this.speed > 10f && !this.brake)
 				{
 					this.ShiftUp();
 				}
 				else
 				{
-					bool flag69 = this.bikeSetting.automaticGear && this.motorRPM < this.bikeSetting.shiftDownRPM && this.currentGear > 1;
-					if (flag69)
+					if (this.bikeSetting.automaticGear && this.motorRPM < this.bikeSetting.shiftDownRPM && this.currentGear > 1)
 					{
 						this.ShiftDown();
 					}
 				}
 			}
 		}
-		bool flag70 = this.speed < 1f;
-		if (flag70)
+		if (this.speed < 1f)
 		{
 			this.Backward = true;
 		}
-		bool flag71 = this.currentGear == 0 && this.Backward;
-		if (flag71)
+		if (this.currentGear == 0 && this.Backward)
 		{
 			// gears[0] is -10, so the threshold is +100. In reverse at speeds under 100 the
 			// throttle sign is flipped, so forward throttle drives backwards.
-			bool flag72 = this.speed < this.bikeSetting.gears[0] * -10f;
-			if (flag72)
+			if (this.speed < this.bikeSetting.gears[0] * -10f)
 			{
 				this.accel = -this.accel;
 			}
@@ -1541,21 +1370,18 @@ public class BikeControl : MonoBehaviour
 		for (int i = 0; i < wheelComponents.Length; i++)
 		{
 			WheelCollider collider = wheelComponents[i].collider;
-			bool drive = wheelComponents[i].drive;
-			if (drive)
+			if (wheelComponents[i].drive)
 			{
 				// Braking in reverse, neutral or first gear takes RPM from idle times throttle
 				// instead of wheel rpm, so the engine sound does not fall to zero while the wheel
 				// is locked.
-				bool flag74 = !this.NeutralGear && this.brake && this.currentGear < 2;
-				if (flag74)
+				if (!this.NeutralGear && this.brake && this.currentGear < 2)
 				{
 					rpmSum += this.accel * this.bikeSetting.idleRPM;
 				}
 				else
 				{
-					bool flag75 = !this.NeutralGear;
-					if (flag75)
+					if (!this.NeutralGear)
 					{
 						rpmSum += collider.rpm;
 					}
@@ -1566,8 +1392,7 @@ public class BikeControl : MonoBehaviour
 				}
 				driveWheelCount++;
 			}
-			bool crash = this.crash;
-			if (crash)
+			if (this.crash)
 			{
 				wheelComponents[i].collider.enabled = false;
 				wheelComponents[i].wheel.GetComponent<Collider>().enabled = true;
@@ -1577,17 +1402,14 @@ public class BikeControl : MonoBehaviour
 				wheelComponents[i].collider.enabled = true;
 				wheelComponents[i].wheel.GetComponent<Collider>().enabled = false;
 			}
-			bool flag76 = this.brake || this.accel < 0f;
-			if (flag76)
+			if (this.brake || this.accel < 0f)
 			{
 				// The && binds tighter than ||. Reversing brakes both wheels, while the brake flag
 				// alone only brakes the rear wheel (index 1).
-				bool flag77 = this.accel < 0f || this.brake && i == 1;
-				if (flag77)
+				if (this.accel < 0f || this.brake && i == 1)
 				{
 					BikeControl.WheelComponent wheelComponent = wheelComponents[i];
-					bool flag78 = this.brake && this.accel > 0f;
-					if (flag78)
+					if (this.brake && this.accel > 0f)
 					{
 						// Slip moves toward slipBrake by only 1% of throttle per step. With accel
 						// 1 that takes many steps, which softens how fast grip fades under brake.
@@ -1595,8 +1417,7 @@ public class BikeControl : MonoBehaviour
 					}
 					else
 					{
-						bool flag79 = this.speed > 1f;
-						if (flag79)
+						if (this.speed > 1f)
 						{
 							this.slip = Mathf.Lerp(this.slip, 1f, 0.002f);
 						}
@@ -1608,8 +1429,7 @@ public class BikeControl : MonoBehaviour
 					this.wantedRPM = 0f;
 					collider.brakeTorque = this.bikeSetting.brakePower;
 					wheelComponent.rotation = this.w_rotate;
-					bool flag80 = this.speed > 50f;
-					if (flag80)
+					if (this.speed > 50f)
 					{
 						this.myRigidbody.AddRelativeForce(0f, 0f, -(this.bikeSetting.brakePower / 2f));
 					}
@@ -1624,8 +1444,7 @@ public class BikeControl : MonoBehaviour
 				this.w_rotate = wheelComponents[i].rotation;
 			}
 			WheelFrictionCurve forwardFriction = collider.forwardFriction;
-			bool flag81 = i == 1;
-			if (flag81)
+			if (i == 1)
 			{
 				// Rear grip is stiffness divided by slip. Slip is set to 0 while airborne (1853),
 				// which makes this an infinite stiffness until landing sets slip back to 1.
@@ -1635,12 +1454,10 @@ public class BikeControl : MonoBehaviour
 				forwardFriction.stiffness = this.bikeSetting.stiffness / this.slip;
 				collider.sidewaysFriction = forwardFriction;
 			}
-			bool flag82 = this.shift && this.speed > 3f;
-			if (flag82)
+			if (this.shift && this.speed > 3f)
 			{
 				this.shifting = true;
-				bool flag83 = this.powerShift == 0f;
-				if (flag83)
+				if (this.powerShift == 0f)
 				{
 					this.shifmotor = false;
 				}
@@ -1649,39 +1466,33 @@ public class BikeControl : MonoBehaviour
 			else
 			{
 				this.shifting = false;
-				bool flag84 = this.powerShift > 20f;
-				if (flag84)
+				if (this.powerShift > 20f)
 				{
 					this.shifmotor = true;
 				}
 				this.curTorque = this.bikeSetting.bikePower;
 			}
-			bool flag85 = !this.brake;
-			if (flag85)
+			if (!this.brake)
 			{
 				// The visual wheel angle advances by rpm*360/60 degrees per second and wraps into
 				// 0..360. Example: 60 rpm at dt 0.02 adds 7.2 degrees.
 				wheelComponents[i].rotation = Mathf.Repeat(wheelComponents[i].rotation + Time.deltaTime * collider.rpm * 360f / 60f, 360f);
 				wheelComponents[i].wheel.localRotation = Quaternion.Euler(wheelComponents[i].rotation, 0f, 0f);
 			}
-			bool flag86 = this.speed > 10f && this.speed < this.bikeSetting.LimitForwardSpeed - 20f && this.accelFwd == 1f;
-			if (flag86)
+			if (this.speed > 10f && this.speed < this.bikeSetting.LimitForwardSpeed - 20f && this.accelFwd == 1f)
 			{
 				this.myRigidbody.AddRelativeForce(0f, 0f, this.bikeSetting.bikePower * 10f);
 			}
 			Vector3 localPosition = wheelComponents[i].axle.localPosition;
 			WheelHit wheelHit;
-			bool flag87 = collider.GetGroundHit(out wheelHit) && (i == 1 || (i == 0 && this.Wheelie == 0f));
-			if (flag87)
+			if (collider.GetGroundHit(out wheelHit) && (i == 1 || (i == 0 && this.Wheelie == 0f)))
 			{
-				bool flag89 = this.bikeParticles.brakeParticlePrefab;
-				if (flag89)
+				if (this.bikeParticles.brakeParticlePrefab)
 				{
 					// Particle holds four slots, but only wheel indices 0 and 1 are used. Each
 					// wheel creates its emitter once on first ground contact and reuses it
 					// afterwards.
-					bool flag90 = this.Particle[particleIndex] == null;
-					if (flag90)
+					if (this.Particle[particleIndex] == null)
 					{
 						this.Particle[particleIndex] = UnityEngine.Object.Instantiate<GameObject>(this.bikeParticles.brakeParticlePrefab, wheelComponents[i].wheel.position, Quaternion.identity);
 						this.Particle[particleIndex].name = "WheelParticle";
@@ -1693,52 +1504,43 @@ public class BikeControl : MonoBehaviour
 					// emission share one emitter.
 					ParticleSystem driftParticles = this.Particle[particleIndex].GetComponent<ParticleSystem>();
 					bool surfaceGrounded = false;
-					bool flag92 = this.speed < 10f && this.suttaa == 1;
-					if (flag92)
+					if (this.speed < 10f && this.suttaa == 1)
 					{
 						this.suttaa = 0;
 					}
-					bool flag93 = this.shift2 && this.accelFwd > 0f && this.speed < 100f && this.Wheelie < 10f && this.speed > 9f;
-					if (flag93)
+					if (this.shift2 && this.accelFwd > 0f && this.speed < 100f && this.Wheelie < 10f && this.speed > 9f)
 					{
 						this.suttaa = 1;
 						this.Wheelie = 0f;
 					}
-					bool flag94 = this.accelFwd > 0f && this.speed < 100f && this.speed > 9f && this.suttaa == 1;
-					if (flag94)
+					if (this.accelFwd > 0f && this.speed < 100f && this.speed > 9f && this.suttaa == 1)
 					{
 						this.suttauslopetuslaskuri = 0f;
 					}
 					// Drift ends once throttle stays below 0.1 for 30 or more fixed steps. Any
 					// throttle while drifting between speed 9 and 100 resets that countdown
 					// (1577).
-					bool flag95 = this.accelFwd < 0.1f && this.suttaa == 1;
-					if (flag95)
+					if (this.accelFwd < 0.1f && this.suttaa == 1)
 					{
 						this.suttauslopetuslaskuri += 1f;
 						this.slip = 0.9f;
-						bool flag96 = this.suttauslopetuslaskuri > 30f;
-						if (flag96)
+						if (this.suttauslopetuslaskuri > 30f)
 						{
 							this.suttaa = 0;
 							this.suttauslopetuslaskuri = 0f;
 						}
 					}
-					bool flag97 = this.suttaa == 1;
-					if (flag97)
+					if (this.suttaa == 1)
 					{
 						this.suttas = 1;
 						this.Particle[particleIndex].GetComponent<AudioSource>().volume = 0.5f;
-						bool flag98 = !this.Particle[particleIndex].GetComponent<AudioSource>().isPlaying;
-						if (flag98)
+						if (!this.Particle[particleIndex].GetComponent<AudioSource>().isPlaying)
 						{
 							this.Particle[particleIndex].GetComponent<AudioSource>().Play();
 						}
-						bool flag99 = i == 1;
-						if (flag99)
+						if (i == 1)
 						{
-							bool flag100 = this.driftauskerroin > 1;
-							if (flag100)
+							if (this.driftauskerroin > 1)
 							{
 								this.currentwheelie.GetComponent<Text>().text = string.Concat(new object[]
 								{
@@ -1754,26 +1556,22 @@ public class BikeControl : MonoBehaviour
 								this.currentwheelie.GetComponent<Text>().text = "Drifting! " + this.suttauslaskuri2.ToString("#") + " M.";
 							}
 							driftParticles.enableEmission = true;
-							bool flag101 = this.shadow == 1 || this.shadow == 3;
-							if (flag101)
+							if (this.shadow == 1 || this.shadow == 3)
 							{
 								wheelComponents[i].collider.GetComponent<WheelSkidmarks>().enabled = true;
 							}
-							bool flag102 = this.kallistusarvo < -0.4f || this.kallistusarvo > 0.4f;
-							if (flag102)
+							if (this.kallistusarvo < -0.4f || this.kallistusarvo > 0.4f)
 							{
 								this.myRigidbody.AddRelativeTorque(0f, this.kallistusarvo * 15000f, 0f);
 								// The multiplier steps up by one for each left-then-right lean
 								// cycle, to at most 5. kallistukunnol latches after a hard left
 								// lean and is only cleared by a hard right lean.
-								bool flag103 = this.driftauskerroin < 5 && this.kallistusarvo < -0.4f && this.kallistukunnol == 0;
-								if (flag103)
+								if (this.driftauskerroin < 5 && this.kallistusarvo < -0.4f && this.kallistukunnol == 0)
 								{
 									this.driftauskerroin++;
 									this.kallistukunnol = 1;
 								}
-								bool flag104 = this.kallistusarvo > 0.4f;
-								if (flag104)
+								if (this.kallistusarvo > 0.4f)
 								{
 									this.kallistukunnol = 0;
 								}
@@ -1790,8 +1588,7 @@ public class BikeControl : MonoBehaviour
 						// When a drift ends (suttas still 1), the payout, donut total and record
 						// are settled once, and then the counters are cleared. Example:
 						// suttauslaskuri 25 pays 100 coins.
-						bool flag105 = this.suttas == 1;
-						if (flag105)
+						if (this.suttas == 1)
 						{
 							this.driftausaika = 0f;
 							this.driftauskerroin = 1;
@@ -1811,8 +1608,7 @@ public class BikeControl : MonoBehaviour
 							PlayerPrefs.SetInt("coins", this.coins);
 							GameObject.Find("bikespawn").GetComponent<bikespawn>().coins = this.suttauslaskuri * 4f;
 							GameObject.Find("bikespawn").GetComponent<bikespawn>().spawncoins();
-							bool flag106 = this.suttauslaskuri2 > (float)this.driftausmeterrecord;
-							if (flag106)
+							if (this.suttauslaskuri2 > (float)this.driftausmeterrecord)
 							{
 								this.driftausmeterrecord = Mathf.RoundToInt(this.suttauslaskuri2);
 								PlayerPrefs.SetInt("driftmeter", this.driftausmeterrecord);
@@ -1825,33 +1621,27 @@ public class BikeControl : MonoBehaviour
 					// This relies on the generated collider name from SetWheelComponent: wheel
 					// name + "WheelCollider". Renaming the front wheel transform breaks lava
 					// detection.
-					bool flag107 = wheelHit.collider.tag.ToString() == "lava" && wheelComponents[i].collider.gameObject.name.ToString() == "WheelFrontWheelCollider" && this.maalissa == 0;
-					if (flag107)
+					if (wheelHit.collider.tag.ToString() == "lava" && wheelComponents[i].collider.gameObject.name.ToString() == "WheelFrontWheelCollider" && this.maalissa == 0)
 					{
 						GameObject.Find("Player").GetComponent<BikeAnimation>().kaatuunytt();
 						this.currentwheelie.GetComponent<Text>().text = "Try to wheelie over lava";
 						Debug.Log("vittu laava1");
 					}
-					bool flag108 = wheelHit.collider.tag.ToString() == "este" && this.maalissa == 0;
-					if (flag108)
+					if (wheelHit.collider.tag.ToString() == "este" && this.maalissa == 0)
 					{
 						GameObject.Find("Player").GetComponent<BikeAnimation>().kaatuunytt();
 						Debug.Log("vittu este22");
 					}
 					for (int j = 0; j < this.bikeSetting.hitGround.Length; j++)
 					{
-						bool flag109 = wheelHit.collider.CompareTag(this.bikeSetting.hitGround[j].tag);
-						if (flag109)
+						if (wheelHit.collider.CompareTag(this.bikeSetting.hitGround[j].tag))
 						{
-							bool flag110 = this.bikeSetting.hitGround[j].tag != "Street";
-							if (flag110)
+							if (this.bikeSetting.hitGround[j].tag != "Street")
 							{
-								bool flag111 = this.mopo != 0 && this.mopo != 1 && this.mopo != 4;
-								if (flag111)
+								if (this.mopo != 0 && this.mopo != 1 && this.mopo != 4)
 								{
 									this.luistaa = 1;
-									bool flag112 = this.suttaa == 0;
-									if (flag112)
+									if (this.suttaa == 0)
 									{
 										this.slip = 1.5f;
 									}
@@ -1865,11 +1655,9 @@ public class BikeControl : MonoBehaviour
 							// The ground-roll sound is used unless the wheel is braking or sliding
 							// sideways above 0.5 at speed over 1. The clip is only swapped while
 							// the source is silent, to avoid cutting a playing clip.
-							bool flag113 = !(this.brake || Mathf.Abs(wheelHit.sidewaysSlip) > 0.5f) || !(this.speed > 1f);
-							if (flag113)
+							if (!(this.brake || Mathf.Abs(wheelHit.sidewaysSlip) > 0.5f) || !(this.speed > 1f))
 							{
-								bool flag114 = this.Particle[particleIndex].GetComponent<AudioSource>().clip != this.bikeSetting.hitGround[j].groundSound && !this.Particle[particleIndex].GetComponent<AudioSource>().isPlaying;
-								if (flag114)
+								if (this.Particle[particleIndex].GetComponent<AudioSource>().clip != this.bikeSetting.hitGround[j].groundSound && !this.Particle[particleIndex].GetComponent<AudioSource>().isPlaying)
 								{
 									this.Particle[particleIndex].GetComponent<AudioSource>().clip = this.bikeSetting.hitGround[j].groundSound;
 								}
@@ -1878,49 +1666,40 @@ public class BikeControl : MonoBehaviour
 							{
 								this.Particle[particleIndex].GetComponent<AudioSource>().clip = this.bikeSetting.hitGround[j].brakeSound;
 							}
-							bool flag115 = this.shadow == 1 || this.shadow == 3;
-							if (flag115)
+							if (this.shadow == 1 || this.shadow == 3)
 							{
 								this.Particle[particleIndex].GetComponent<ParticleSystem>().startColor = this.bikeSetting.hitGround[j].brakeColor;
 							}
 						}
 					}
-					bool flag116 = this.brake && i == 1;
-					if (flag116)
+					if (this.brake && i == 1)
 					{
 						wheelComponents[i].wheel.Rotate(-30f, 0f, 0f);
 						dustParticles.enableEmission = true;
 					}
-					bool flag117 = surfaceGrounded && this.speed > 5f && !this.brake;
-					if (flag117)
+					if (surfaceGrounded && this.speed > 5f && !this.brake)
 					{
-						bool flag118 = this.suttaa == 0;
-						if (flag118)
+						if (this.suttaa == 0)
 						{
 							dustParticles.enableEmission = true;
 						}
 						this.Particle[particleIndex].GetComponent<AudioSource>().volume = 0.5f;
-						bool flag119 = !this.Particle[particleIndex].GetComponent<AudioSource>().isPlaying;
-						if (flag119)
+						if (!this.Particle[particleIndex].GetComponent<AudioSource>().isPlaying)
 						{
 							this.Particle[particleIndex].GetComponent<AudioSource>().Play();
 						}
 					}
 					else
 					{
-						bool flag120 = (this.brake || Mathf.Abs(wheelHit.sidewaysSlip) > 0.6f) && this.speed > 1f;
-						if (flag120)
+						if ((this.brake || Mathf.Abs(wheelHit.sidewaysSlip) > 0.6f) && this.speed > 1f)
 						{
-							bool flag121 = this.accel < 0f || ((this.brake || Mathf.Abs(wheelHit.sidewaysSlip) > 0.6f) && i == 1);
-							if (flag121)
+							if (this.accel < 0f || ((this.brake || Mathf.Abs(wheelHit.sidewaysSlip) > 0.6f) && i == 1))
 							{
-								bool flag122 = !this.Particle[particleIndex].GetComponent<AudioSource>().isPlaying;
-								if (flag122)
+								if (!this.Particle[particleIndex].GetComponent<AudioSource>().isPlaying)
 								{
 									this.Particle[particleIndex].GetComponent<AudioSource>().Play();
 								}
-								bool flag123 = this.suttaa == 0;
-								if (flag123)
+								if (this.suttaa == 0)
 								{
 									dustParticles.enableEmission = true;
 								}
@@ -1929,8 +1708,7 @@ public class BikeControl : MonoBehaviour
 						}
 						else
 						{
-							bool flag124 = this.accelFwd > 0f;
-							if (!flag124)
+							if (this.accelFwd <= 0f)
 							{
 								dustParticles.enableEmission = false;
 								this.Particle[particleIndex].GetComponent<AudioSource>().volume = Mathf.Lerp(this.Particle[particleIndex].GetComponent<AudioSource>().volume, 0f, Time.deltaTime * 10f);
@@ -1943,8 +1721,7 @@ public class BikeControl : MonoBehaviour
 				// to startPos ± suspension distance.
 				localPosition.y -= Vector3.Dot(wheelComponents[i].wheel.position - wheelHit.point, base.transform.TransformDirection(0f, 1f, 0f)) - collider.radius;
 				localPosition.y = Mathf.Clamp(localPosition.y, wheelComponents[i].startPos.y - this.bikeWheels.setting.Distance, wheelComponents[i].startPos.y + this.bikeWheels.setting.Distance);
-				bool flag125 = !this.crash;
-				if (flag125)
+				if (!this.crash)
 				{
 					this.myRigidbody.angularDrag = 10f;
 				}
@@ -1953,14 +1730,11 @@ public class BikeControl : MonoBehaviour
 					this.myRigidbody.angularDrag = 0f;
 				}
 				this.grounded = true;
-				bool flag126 = this.suttaa == 0 && wheelHit.collider.tag.ToString() != "Grass";
-				if (flag126)
+				if (this.suttaa == 0 && wheelHit.collider.tag.ToString() != "Grass")
 				{
-					bool flag127 = this.shadow == 1 || this.shadow == 3;
-					if (flag127)
+					if (this.shadow == 1 || this.shadow == 3)
 					{
-						bool flag128 = wheelComponents[i].collider.GetComponent<WheelSkidmarks>();
-						if (flag128)
+						if (wheelComponents[i].collider.GetComponent<WheelSkidmarks>())
 						{
 							wheelComponents[i].collider.GetComponent<WheelSkidmarks>().enabled = true;
 						}
@@ -1970,36 +1744,30 @@ public class BikeControl : MonoBehaviour
 			else
 			{
 				this.grounded = false;
-				bool flag129 = this.suttaa == 0;
-				if (flag129)
+				if (this.suttaa == 0)
 				{
-					bool flag130 = this.shadow == 1 || this.shadow == 3;
-					if (flag130)
+					if (this.shadow == 1 || this.shadow == 3)
 					{
-						bool flag131 = wheelComponents[i].collider.GetComponent<WheelSkidmarks>();
-						if (flag131)
+						if (wheelComponents[i].collider.GetComponent<WheelSkidmarks>())
 						{
 							wheelComponents[i].collider.GetComponent<WheelSkidmarks>().enabled = false;
 						}
 					}
 				}
-				bool flag132 = this.Particle[particleIndex] != null;
-				if (flag132)
+				if (this.Particle[particleIndex] != null)
 				{
 					ParticleSystem particles = this.Particle[particleIndex].GetComponent<ParticleSystem>();
 					particles.enableEmission = false;
 				}
 				localPosition.y = wheelComponents[i].startPos.y - this.bikeWheels.setting.Distance;
-				bool flag133 = !this.wheels[0].collider.isGrounded && !this.wheels[1].collider.isGrounded;
-				if (flag133)
+				if (!this.wheels[0].collider.isGrounded && !this.wheels[1].collider.isGrounded)
 				{
 					this.hyppylaskurii += 1f;
 					this.hyppylaskurii2 = 0f;
 					// Slip drops to zero only after more than 20 fixed steps with both wheels off
 					// the ground. Short hops keep their grip. The landing side waits another 20
 					// grounded steps before restoring slip to 1.
-					bool flag134 = this.hyppylaskurii > 20f;
-					if (flag134)
+					if (this.hyppylaskurii > 20f)
 					{
 						this.slip = 0f;
 						this.hyppas = 1;
@@ -2012,8 +1780,7 @@ public class BikeControl : MonoBehaviour
 				{
 					this.hyppylaskurii = 0f;
 					this.hyppylaskurii2 += 1f;
-					bool flag135 = this.hyppylaskurii2 > 20f && this.hyppas == 1;
-					if (flag135)
+					if (this.hyppylaskurii2 > 20f && this.hyppas == 1)
 					{
 						this.hyppas = 0;
 						this.slip = 1f;
@@ -2027,27 +1794,22 @@ public class BikeControl : MonoBehaviour
 		}
 		// A front-only contact with no wheelie counts as an endo. It adds distance and refills
 		// nitro at 0.1 per step while it lasts. Below 5 metres it is neither shown nor paid.
-		bool flag137 = this.wheels[0].collider.isGrounded && !this.wheels[1].collider.isGrounded && this.Wheelie == 0f;
-		if (flag137)
+		if (this.wheels[0].collider.isGrounded && !this.wheels[1].collider.isGrounded && this.Wheelie == 0f)
 		{
 			this.mytime2 += this.speed * 0.005f;
-			bool flag138 = this.nitroon == 1 && this.nosmaara < 100f;
-			if (flag138)
+			if (this.nitroon == 1 && this.nosmaara < 100f)
 			{
 				this.nosmaara += 0.1f;
 			}
-			bool flag139 = this.stunt == 0;
-			if (flag139)
+			if (this.stunt == 0)
 			{
 				this.stuntbutton.GetComponent<EventTrigger>().enabled = true;
 				this.stuntbutton.GetComponent<Image>().color = Color.green;
 			}
-			bool flag140 = this.mytime2 > 5f;
-			if (flag140)
+			if (this.mytime2 > 5f)
 			{
 				this.takaengasoliylhaal = 1;
-				bool flag141 = this.stunt == 0;
-				if (flag141)
+				if (this.stunt == 0)
 				{
 					this.currentwheelie.GetComponent<Text>().text = "Endo : " + this.mytime2.ToString("#") + " Meters.";
 				}
@@ -2059,15 +1821,13 @@ public class BikeControl : MonoBehaviour
 		}
 		else
 		{
-			bool flag142 = this.wheels[0].collider.isGrounded && this.wheels[1].collider.isGrounded && this.takaengasoliylhaal == 1;
-			if (flag142)
+			if (this.wheels[0].collider.isGrounded && this.wheels[1].collider.isGrounded && this.takaengasoliylhaal == 1)
 			{
 				this.takaengasoliylhaal = 0;
 				this.stuntbutton.GetComponent<EventTrigger>().enabled = false;
 				this.stuntbutton.GetComponent<Image>().color = Color.white;
 				this.currentwheelie.GetComponent<Text>().text = string.Empty;
-				bool flag143 = this.stunt == 0;
-				if (flag143)
+				if (this.stunt == 0)
 				{
 					this.coins = PlayerPrefs.GetInt("coins");
 					// Endo pays 13.9 coins per metre. Example: 20 m pays 278. It is only paid when
@@ -2077,8 +1837,7 @@ public class BikeControl : MonoBehaviour
 					PlayerPrefs.SetInt("coins", this.coins);
 					this.bikespawn.GetComponent<bikespawn>().coins = (float)Mathf.RoundToInt(this.mytime2 * 13.9f);
 					this.bikespawn.GetComponent<bikespawn>().spawncoins();
-					bool flag144 = this.mytime2 > this.myrecord2;
-					if (flag144)
+					if (this.mytime2 > this.myrecord2)
 					{
 						PlayerPrefs.SetFloat("myrecord2", this.mytime2);
 						this.myrecord2 = this.mytime2;
@@ -2086,11 +1845,9 @@ public class BikeControl : MonoBehaviour
 					}
 					this.mytime2 = 0f;
 				}
-				bool flag145 = this.stunt == 1;
-				if (flag145)
+				if (this.stunt == 1)
 				{
-					bool flag146 = this.maalissa == 0;
-					if (flag146)
+					if (this.maalissa == 0)
 					{
 						GameObject.Find("Player").GetComponent<BikeAnimation>().kaatuunytt();
 						Debug.Log("vittu stunt23");
@@ -2100,12 +1857,10 @@ public class BikeControl : MonoBehaviour
 			}
 			else
 			{
-				bool flag147 = this.wheels[0].collider.isGrounded && this.wheels[1].collider.isGrounded;
-				if (flag147)
+				if (this.wheels[0].collider.isGrounded && this.wheels[1].collider.isGrounded)
 				{
 					this.ilmalaskurii = 0f;
-					bool flag148 = this.flips == 1;
-					if (flag148)
+					if (this.flips == 1)
 					{
 						this.coins = PlayerPrefs.GetInt("coins");
 						this.coins += 200;
@@ -2115,8 +1870,7 @@ public class BikeControl : MonoBehaviour
 					}
 					else
 					{
-						bool flag149 = this.flips > 1;
-						if (flag149)
+						if (this.flips > 1)
 						{
 							this.coins = PlayerPrefs.GetInt("coins");
 							// Multiple flips pay 200 each. Example: 3 flips pay 600 and add 3 to
@@ -2138,8 +1892,7 @@ public class BikeControl : MonoBehaviour
 		}
 		// Only the rear wheel is flagged as drive, so this average never divides. The sum is
 		// already the single wheel's value.
-		bool flag150 = driveWheelCount > 1;
-		if (flag150)
+		if (driveWheelCount > 1)
 		{
 			rpmSum /= (float)driveWheelCount;
 		}
@@ -2149,8 +1902,7 @@ public class BikeControl : MonoBehaviour
 		this.motorRPM = 0.95f * this.motorRPM + 0.05f * Mathf.Abs(rpmSum * this.bikeSetting.gears[this.currentGear]);
 		// Above 5500 the RPM is set to 5200, not to 5500. It then sits below the 4900 overheat and
 		// thrust thresholds only after further smoothing, so the cap causes a small audible drop.
-		bool flag151 = this.motorRPM > 5500f;
-		if (flag151)
+		if (this.motorRPM > 5500f)
 		{
 			this.motorRPM = 5200f;
 		}
@@ -2158,13 +1910,11 @@ public class BikeControl : MonoBehaviour
 		// 1), and 5200 RPM gives index 20 (value 0.1). The index is clamped to the table bounds,
 		// so any RPM is valid input.
 		int tableIndex = (int)(this.motorRPM / this.efficiencyTableStep);
-		bool flag152 = tableIndex >= this.efficiencyTable.Length;
-		if (flag152)
+		if (tableIndex >= this.efficiencyTable.Length)
 		{
 			tableIndex = this.efficiencyTable.Length - 1;
 		}
-		bool flag153 = tableIndex < 0;
-		if (flag153)
+		if (tableIndex < 0)
 		{
 			tableIndex = 0;
 		}
@@ -2175,25 +1925,21 @@ public class BikeControl : MonoBehaviour
 		for (int k = 0; k < torqueWheels.Length; k++)
 		{
 			WheelCollider collider2 = torqueWheels[k].collider;
-			bool drive2 = torqueWheels[k].drive;
-			if (drive2)
+			if (torqueWheels[k].drive)
 			{
 				// Once the wheel spins faster than wantedRPM, drive torque is cut to zero.
 				// wantedRPM is zeroed while braking, which removes drive torque whenever the brake
 				// is applied.
-				bool flag154 = Mathf.Abs(collider2.rpm) > Mathf.Abs(this.wantedRPM);
-				if (flag154)
+				if (Mathf.Abs(collider2.rpm) > Mathf.Abs(this.wantedRPM))
 				{
 					collider2.motorTorque = 0f;
 				}
 				else
 				{
 					float motorTorque = collider2.motorTorque;
-					bool flag155 = !this.brake && !float.Equals(this.accel, 0f) && !this.NeutralGear;
-					if (flag155)
+					if (!this.brake && !float.Equals(this.accel, 0f) && !this.NeutralGear)
 					{
-						bool flag156 = (this.speed < this.bikeSetting.LimitForwardSpeed && this.currentGear > 0) || (this.speed < this.bikeSetting.LimitBackwardSpeed && this.currentGear == 0);
-						if (flag156)
+						if ((this.speed < this.bikeSetting.LimitForwardSpeed && this.currentGear > 0) || (this.speed < this.bikeSetting.LimitBackwardSpeed && this.currentGear == 0))
 						{
 							// Torque builds up as 90% of the previous value plus the new torque,
 							// so it does not jump to its full value in one step.
@@ -2217,11 +1963,9 @@ public class BikeControl : MonoBehaviour
 			float steerFactor = Mathf.Clamp(this.speed / this.bikeSetting.maxSteerAngle, 1f, this.bikeSetting.maxSteerAngle);
 			collider2.steerAngle = this.steer * (torqueWheels[k].maxSteer / steerFactor);
 		}
-		bool flag157 = this.ready == 1;
-		if (flag157)
+		if (this.ready == 1)
 		{
-			bool flag158 = this.mopo == 11;
-			if (flag158)
+			if (this.mopo == 11)
 			{
 				// Pitch maps idle RPM to 1.2 and shiftUpRPM to 2.2, clamped to 1..10, then scaled
 				// per bike. Example: 4000 RPM with idle 700 gives 2.2; at idle it gives 1.2. mopo
@@ -2230,22 +1974,19 @@ public class BikeControl : MonoBehaviour
 			}
 			else
 			{
-				bool flag159 = this.mopo == 8 || this.mopo == 13;
-				if (flag159)
+				if (this.mopo == 8 || this.mopo == 13)
 				{
 					this.Pitch = Mathf.Clamp(1.2f + (this.motorRPM - this.bikeSetting.idleRPM) / (this.bikeSetting.shiftUpRPM - this.bikeSetting.idleRPM), 1f, 10f) * 0.8f;
 				}
 				else
 				{
-					bool flag160 = this.mopo == 12;
-					if (flag160)
+					if (this.mopo == 12)
 					{
 						this.Pitch = Mathf.Clamp(1.2f + (this.motorRPM - this.bikeSetting.idleRPM) / (this.bikeSetting.shiftUpRPM - this.bikeSetting.idleRPM), 1f, 10f) * 1.6f;
 					}
 					else
 					{
-						bool flag161 = this.mopo != 9;
-						if (flag161)
+						if (this.mopo != 9)
 						{
 							this.Pitch = Mathf.Clamp(1.2f + (this.motorRPM - this.bikeSetting.idleRPM) / (this.bikeSetting.shiftUpRPM - this.bikeSetting.idleRPM), 1f, 10f);
 						}
@@ -2253,8 +1994,7 @@ public class BikeControl : MonoBehaviour
 				}
 			}
 			this.shiftTime = Mathf.MoveTowards(this.shiftTime, 0f, 0.1f);
-			bool flag162 = this.mopo == 99;
-			if (flag162)
+			if (this.mopo == 99)
 			{
 				this.bikeSounds.HighEngine.volume = 0f;
 				this.bikeSounds.IdleEngine.volume = 0f;
@@ -2264,8 +2004,7 @@ public class BikeControl : MonoBehaviour
 			}
 			else
 			{
-				bool flag163 = this.mopo == 9;
-				if (flag163)
+				if (this.mopo == 9)
 				{
 					this.bikeSounds.IdleEngine.volume = 0.2f + this.speed * 0.005f;
 				}
@@ -2274,8 +2013,7 @@ public class BikeControl : MonoBehaviour
 					this.bikeSounds.IdleEngine.volume = Mathf.Lerp(this.bikeSounds.IdleEngine.volume, 1.8f - this.Pitch, 0.1f);
 					// The high-engine loop fades in only after shiftTime has reached exactly zero.
 					// It steps down 0.1 per tick, so a shift of 1 mutes it for about ten ticks.
-					bool flag164 = (this.Pitch > this.PitchDelay || this.accel > 0f) && float.Equals(this.shiftTime, 0f);
-					if (flag164)
+					if ((this.Pitch > this.PitchDelay || this.accel > 0f) && float.Equals(this.shiftTime, 0f))
 					{
 						this.bikeSounds.LowEngine.volume = Mathf.Lerp(this.bikeSounds.LowEngine.volume, 0f, 0.2f);
 						this.bikeSounds.HighEngine.volume = Mathf.Lerp(this.bikeSounds.HighEngine.volume, 1f, 0.2f);
@@ -2299,11 +2037,9 @@ public class BikeControl : MonoBehaviour
 	/// </summary>
 	public void createstunt()
 	{
-		bool flag = this.howmanytrick < 50;
-		if (flag)
+		if (this.howmanytrick < 50)
 		{
-			bool flag2 = this.shift2;
-			if (flag2)
+			if (this.shift2)
 			{
 				this.randomstunt = UnityEngine.Random.Range(0, 3);
 			}
@@ -2314,8 +2050,7 @@ public class BikeControl : MonoBehaviour
 			this.sound1.GetComponent<sound1>().soitaennatys();
 			this.stunt = 1;
 			this.playerr.GetComponent<Animator>().enabled = false;
-			bool flag3 = this.howmanytrick > 0;
-			if (flag3)
+			if (this.howmanytrick > 0)
 			{
 				this.bikespawn.GetComponent<bikespawn>().tricks = this.howmanytrick + 1;
 				this.bikespawn.GetComponent<bikespawn>().spawncoinstuntti();
@@ -2325,8 +2060,7 @@ public class BikeControl : MonoBehaviour
 
 	public void createstunt2()
 	{
-		bool flag = this.howmanytrick < 50;
-		if (flag)
+		if (this.howmanytrick < 50)
 		{
 			this.stunt = 0;
 			this.coins = PlayerPrefs.GetInt("coins");
@@ -2339,8 +2073,7 @@ public class BikeControl : MonoBehaviour
 			this.bikespawn.GetComponent<bikespawn>().spawnstuntcoins();
 			// A trick only counts towards the multiplier and the record if it was held over 50
 			// steps.
-			bool flag2 = this.mytime4 > 50;
-			if (flag2)
+			if (this.mytime4 > 50)
 			{
 				this.howmanytrick++;
 				this.stuntsrecord = PlayerPrefs.GetInt("stuntsrecord");
@@ -2348,8 +2081,7 @@ public class BikeControl : MonoBehaviour
 				PlayerPrefs.SetInt("stuntsrecord", this.stuntsrecord);
 			}
 			this.mytime4 = 0;
-			bool flag3 = !this.crash;
-			if (flag3)
+			if (!this.crash)
 			{
 				GameObject.Find("Player").GetComponent<Animator>().enabled = true;
 			}
@@ -2358,11 +2090,9 @@ public class BikeControl : MonoBehaviour
 
 	private void OnTriggerEnter(Collider other)
 	{
-		bool flag = other.tag == "maali" && this.ready == 1;
-		if (flag)
+		if (other.tag == "maali" && this.ready == 1)
 		{
-			bool flag2 = this.maa == 3007;
-			if (flag2)
+			if (this.maa == 3007)
 			{
 				GameObject.Find("dragsss").GetComponent<draglogic>().itsemaaliin();
 				GameObject.Find("endlesslaskuri").GetComponent<endlessghostlaskuri>().startrace2();
@@ -2388,8 +2118,7 @@ public class BikeControl : MonoBehaviour
 				// Finishing the highest unlocked level unlocks level maa+1-100 and advances
 				// progress. Once progress has reached 200 it is pinned at 199. Replaying an
 				// earlier level only moves to the next one.
-				bool flag3 = this.maa == PlayerPrefs.GetInt("maxlavalevel") || PlayerPrefs.GetInt("maxlavalevel") < this.maa;
-				if (flag3)
+				if (this.maa == PlayerPrefs.GetInt("maxlavalevel") || PlayerPrefs.GetInt("maxlavalevel") < this.maa)
 				{
 					int maxLavaLevel = PlayerPrefs.GetInt("maxlavalevel");
 					this.challengeopened = PlayerPrefs.GetInt("challengeopened");
@@ -2397,8 +2126,7 @@ public class BikeControl : MonoBehaviour
 					PlayerPrefs.SetInt("challengeopened", this.challengeopened);
 					Debug.Log("avataan" + (this.maa + 1 - 100).ToString());
 					PlayerPrefs.SetInt("maaunlocked" + (this.maa + 1 - 100).ToString(), 1);
-					bool flag4 = maxLavaLevel < 200;
-					if (flag4)
+					if (maxLavaLevel < 200)
 					{
 						PlayerPrefs.SetInt("maxlavalevel", this.maa + 1);
 						PlayerPrefs.SetInt("maa", this.maa + 1);
@@ -2422,8 +2150,7 @@ public class BikeControl : MonoBehaviour
 		}
 		else
 		{
-			bool flag5 = other.tag == "painopiste";
-			if (flag5)
+			if (other.tag == "painopiste")
 			{
 				// Triggers tagged "painopiste" get "kaantyy" sent to their parent, so the trigger
 				// must have a parent transform.
@@ -2431,8 +2158,7 @@ public class BikeControl : MonoBehaviour
 			}
 			else
 			{
-				bool flag6 = other.tag == "crate";
-				if (flag6)
+				if (other.tag == "crate")
 				{
 					other.gameObject.GetComponent<crate>().crash();
 					this.roundcoins += 100;
@@ -2444,8 +2170,7 @@ public class BikeControl : MonoBehaviour
 	private void OnDrawGizmos()
 	{
 		// Gizmos are drawn only in the editor when not playing and the flag is set.
-		bool flag = !this.bikeSetting.showNormalGizmos || Application.isPlaying;
-		if (!flag)
+		if (this.bikeSetting.showNormalGizmos && !Application.isPlaying)
 		{
 			Matrix4x4 matrix = Matrix4x4.TRS(base.transform.position, base.transform.rotation, Vector3.one);
 			Gizmos.matrix = matrix;
