@@ -68,8 +68,8 @@ public class BikeControl : MonoBehaviour
 				this.bikeSetting.speedWheelie += 10f;
 			}
 		}
-		this.bikeSetting.bikePower = (float)this.acc;
-		this.bikeSetting.shiftPower = (float)this.acc;
+		this.bikeSetting.bikePower = this.acc;
+		this.bikeSetting.shiftPower = this.acc;
 		this.maxspeed = PlayerPrefs.GetInt("maxspeed");
 		this.airamount = PlayerPrefs.GetFloat(this.mopo + "airamount");
 		this.nossuutin = PlayerPrefs.GetFloat(this.mopo + "nitroamount");
@@ -126,9 +126,9 @@ public class BikeControl : MonoBehaviour
 		this.suspensionuppi = PlayerPrefs.GetInt("mopo" + this.mopo + "suspension");
 		this.kierrosuppi = PlayerPrefs.GetInt("mopo" + this.mopo + "rpm");
 		this.turbouppi = PlayerPrefs.GetInt("mopo" + this.mopo + "turbo");
-		this.bikeSetting.LimitForwardSpeed = (float)this.speedarvo;
+		this.bikeSetting.LimitForwardSpeed = this.speedarvo;
 		// Every rpm upgrade level adds 3000 brake torque on top of the inspector value.
-		this.bikeSetting.brakePower += (float)(3000 * this.kierrosuppi);
+		this.bikeSetting.brakePower += 3000 * this.kierrosuppi;
 		this.shadow = PlayerPrefs.GetInt("shadow");
 		this.cameraa = GameObject.Find("Main Camera");
 		this.coins = PlayerPrefs.GetInt("coins");
@@ -854,7 +854,7 @@ public class BikeControl : MonoBehaviour
 			this.bikeSetting.MainBody.localRotation = Quaternion.identity;
 			this.Wheelie = 0f;
 		}
-		if (this.speed > (float)this.fastestspeed && this.Wheelie > 30f)
+		if (this.speed > this.fastestspeed && this.Wheelie > 30f)
 		{
 			// The record goes through ToString("#") and int.Parse, which rounds to a whole number.
 			// Speed is above fastestspeed here, so it is never zero and the format never yields an
@@ -906,19 +906,19 @@ public class BikeControl : MonoBehaviour
 		// acc 50 it is 6000.
 		if (this.speed > 5f && this.accelBack == 0f && this.speed < this.bikeSetting.LimitForwardSpeed - 15f && this.motorRPM < 4000f && this.mopo != 9 && this.accelFwd == 1f && this.ismanual == 1)
 		{
-			this.myRigidbody.AddRelativeForce(0f, 0f, (float)(this.acc * 120));
+			this.myRigidbody.AddRelativeForce(0f, 0f, this.acc * 120);
 		}
 		else
 		{
 			if (this.speed > 5f && this.accelBack == 0f && this.speed < this.bikeSetting.LimitForwardSpeed - 15f && this.mopo != 9 && this.accelFwd == 1f && this.ismanual == 0)
 			{
-				this.myRigidbody.AddRelativeForce(0f, 0f, (float)(this.acc * 120));
+				this.myRigidbody.AddRelativeForce(0f, 0f, this.acc * 120);
 			}
 			else
 			{
 				if (this.speed > 5f && this.accelBack == 0f && this.speed < this.bikeSetting.LimitForwardSpeed - 15f && this.accelFwd == 1f && this.mopo == 9)
 				{
-					this.myRigidbody.AddRelativeForce(0f, 0f, (float)(this.acc * 120));
+					this.myRigidbody.AddRelativeForce(0f, 0f, this.acc * 120);
 				}
 			}
 		}
@@ -1055,7 +1055,7 @@ public class BikeControl : MonoBehaviour
 			this.suttauslaskuri2 += this.speed * 0.005f;
 			if (this.suttauslaskuri < 50000f)
 			{
-				this.suttauslaskuri += (float)this.driftauskerroin * 0.1f;
+				this.suttauslaskuri += this.driftauskerroin * 0.1f;
 			}
 			if (this.donitsialotettu == 0)
 			{
@@ -1196,7 +1196,7 @@ public class BikeControl : MonoBehaviour
 				this.coins += Mathf.RoundToInt(this.mytimetail * 10f);
 				this.roundcoins += Mathf.RoundToInt(this.mytimetail * 10f);
 				PlayerPrefs.SetInt("coins", this.coins);
-				GameObject.Find("bikespawn").GetComponent<bikespawn>().coins = (float)Mathf.RoundToInt(this.mytimetail * 10f);
+				GameObject.Find("bikespawn").GetComponent<bikespawn>().coins = Mathf.RoundToInt(this.mytimetail * 10f);
 				GameObject.Find("bikespawn").GetComponent<bikespawn>().spawnstuntcoins5();
 				this.mytimetail = 0f;
 			}
@@ -1223,7 +1223,7 @@ public class BikeControl : MonoBehaviour
 			{
 				if (this.stunt == 1)
 				{
-					this.currentwheelie.GetComponent<Text>().text = "Stunt bonus : " + ((float)(this.mytime4 * 3) * (1f + (float)this.howmanytrick * 0.1f)).ToString("#");
+					this.currentwheelie.GetComponent<Text>().text = "Stunt bonus : " + (this.mytime4 * 3 * (1f + this.howmanytrick * 0.1f)).ToString("#");
 				}
 			}
 			if (this.stunt == 0 && this.Wheelie > 30f)
@@ -1608,7 +1608,7 @@ public class BikeControl : MonoBehaviour
 							PlayerPrefs.SetInt("coins", this.coins);
 							GameObject.Find("bikespawn").GetComponent<bikespawn>().coins = this.suttauslaskuri * 4f;
 							GameObject.Find("bikespawn").GetComponent<bikespawn>().spawncoins();
-							if (this.suttauslaskuri2 > (float)this.driftausmeterrecord)
+							if (this.suttauslaskuri2 > this.driftausmeterrecord)
 							{
 								this.driftausmeterrecord = Mathf.RoundToInt(this.suttauslaskuri2);
 								PlayerPrefs.SetInt("driftmeter", this.driftausmeterrecord);
@@ -1815,7 +1815,7 @@ public class BikeControl : MonoBehaviour
 				}
 				else
 				{
-					this.currentwheelie.GetComponent<Text>().text = "Stunt bonus : " + ((float)(this.mytime4 * 3) * (1f + (float)this.howmanytrick * 0.1f)).ToString("#");
+					this.currentwheelie.GetComponent<Text>().text = "Stunt bonus : " + (this.mytime4 * 3 * (1f + this.howmanytrick * 0.1f)).ToString("#");
 				}
 			}
 		}
@@ -1835,7 +1835,7 @@ public class BikeControl : MonoBehaviour
 					this.coins += Mathf.RoundToInt(this.mytime2 * 13.9f);
 					this.roundcoins += Mathf.RoundToInt(this.mytime2 * 13.9f);
 					PlayerPrefs.SetInt("coins", this.coins);
-					this.bikespawn.GetComponent<bikespawn>().coins = (float)Mathf.RoundToInt(this.mytime2 * 13.9f);
+					this.bikespawn.GetComponent<bikespawn>().coins = Mathf.RoundToInt(this.mytime2 * 13.9f);
 					this.bikespawn.GetComponent<bikespawn>().spawncoins();
 					if (this.mytime2 > this.myrecord2)
 					{
@@ -1894,7 +1894,7 @@ public class BikeControl : MonoBehaviour
 		// already the single wheel's value.
 		if (driveWheelCount > 1)
 		{
-			rpmSum /= (float)driveWheelCount;
+			rpmSum /= driveWheelCount;
 		}
 		// Engine RPM is smoothed 95/5 toward the drive-wheel rpm times the current gear ratio, so
 		// it lags wheel speed. Example: motorRPM 2000, wheel rpm 400 in gear 1 (ratio 9) gives
@@ -2066,10 +2066,10 @@ public class BikeControl : MonoBehaviour
 			this.coins = PlayerPrefs.GetInt("coins");
 			// Each counted trick adds 10% to the bonus, which is rounded once, as the HUD shows it.
 			// Example: 4 tricks give 1.4 times.
-			this.coins += Mathf.RoundToInt((float)(this.mytime4 * 3) * (1f + (float)this.howmanytrick * 0.1f));
-			this.roundcoins += Mathf.RoundToInt((float)(this.mytime4 * 3) * (1f + (float)this.howmanytrick * 0.1f));
+			this.coins += Mathf.RoundToInt(this.mytime4 * 3 * (1f + this.howmanytrick * 0.1f));
+			this.roundcoins += Mathf.RoundToInt(this.mytime4 * 3 * (1f + this.howmanytrick * 0.1f));
 			PlayerPrefs.SetInt("coins", this.coins);
-			this.bikespawn.GetComponent<bikespawn>().coins = (float)Mathf.RoundToInt((float)(this.mytime4 * 3) * (1f + (float)this.howmanytrick * 0.1f));
+			this.bikespawn.GetComponent<bikespawn>().coins = Mathf.RoundToInt(this.mytime4 * 3 * (1f + this.howmanytrick * 0.1f));
 			this.bikespawn.GetComponent<bikespawn>().spawnstuntcoins();
 			// A trick only counts towards the multiplier and the record if it was held over 50
 			// steps.

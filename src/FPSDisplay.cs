@@ -15,7 +15,7 @@ public class FPSDisplay : MonoBehaviour
         GUIStyle gUIStyle = new GUIStyle();
         // The label sits a third of the way down the screen. The font is 1/20 of the screen
         // height, so 1080 gives 54.
-        Rect rect = new Rect(0f, (float)(Screen.height / 3), (float)width, (float)(height * 2 / 100));
+        Rect rect = new Rect(0f, Screen.height / 3, width, height * 2 / 100);
         gUIStyle.alignment = TextAnchor.UpperLeft;
         gUIStyle.fontSize = height * 2 / 40;
         gUIStyle.normal.textColor = Color.red;

@@ -8,7 +8,7 @@ public class RenderTextureFree {
 
 	public static Texture Capture() {
 
-		return RenderTextureFree.Capture(new Rect(0f, 0f, (float)Screen.width, (float)Screen.height), 0, 0);
+		return RenderTextureFree.Capture(new Rect(0f, 0f, Screen.width, Screen.height), 0, 0);
 
 	}
 

@@ -16,7 +16,7 @@ public class TextureAnimator : MonoBehaviour
 
     private void Update()
     {
-        int num = (int)this.textures.Length;
+        int num = this.textures.Length;
         // An empty array is skipped, which also avoids a modulo by zero.
         if (num != 0)
         {

@@ -32,15 +32,15 @@ public class imagechange : MonoBehaviour
     private void FixedUpdate()
     {
         this.mytime += 1f;
-        if (this.mytime <= (float)(this.laskurr * 15))
+        if (this.mytime <= this.laskurr * 15)
         {
-            if (this.mytime <= (float)(this.laskurr * 4))
+            if (this.mytime <= this.laskurr * 4)
             {
-                if (this.mytime <= (float)(this.laskurr * 3))
+                if (this.mytime <= this.laskurr * 3)
                 {
-                    if (this.mytime <= (float)(this.laskurr * 2))
+                    if (this.mytime <= this.laskurr * 2)
                     {
-                        if (this.mytime <= (float)this.laskurr)
+                        if (this.mytime <= this.laskurr)
                         {
                             return;
                         }

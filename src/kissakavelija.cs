@@ -92,7 +92,7 @@ public class kissakavelija : MonoBehaviour
         {
             touched = 1;
             GameObject.Find("sound1").GetComponent<sound1>().soitakissa();
-            GameObject spawnable = Instantiate(rigidbodyhahmo, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+            GameObject spawnable = Instantiate(rigidbodyhahmo, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
             // It spawns 1 unit up only, without the backward offset that kavelija uses.
             spawnable.transform.position = transform.position + new Vector3(0, 1, 0);
             spawnable.transform.localEulerAngles = transform.localEulerAngles;

@@ -117,7 +117,7 @@ public class polkija : MonoBehaviour {
 
 			GameObject.Find ("sound1").GetComponent<sound1> ().soitaennatys ();
 
-			GameObject asd = (GameObject)Instantiate (rigidbodyhahmo, GameObject.Find ("Canvas").transform.position, GameObject.Find ("Canvas").transform.rotation);
+			GameObject asd = Instantiate (rigidbodyhahmo, GameObject.Find ("Canvas").transform.position, GameObject.Find ("Canvas").transform.rotation);
 
 			asd.transform.position = transform.position + new Vector3 (0, 1.0f, 0);
 
