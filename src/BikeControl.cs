@@ -223,17 +223,17 @@ public class BikeControl : MonoBehaviour
 	private BikeControl.WheelComponent SetWheelComponent(Transform wheel, Transform axle, bool drive, float maxSteer, float pos_y)
 	{
 		BikeControl.WheelComponent wheelComponent = new BikeControl.WheelComponent();
-		GameObject gameObject = new GameObject(wheel.name + "WheelCollider");
-		gameObject.transform.parent = base.transform;
-		gameObject.transform.position = wheel.position;
-		gameObject.transform.eulerAngles = base.transform.eulerAngles;
-		pos_y = gameObject.transform.localPosition.y;
-		gameObject.AddComponent(typeof(WheelCollider));
-		gameObject.AddComponent<WheelSkidmarks>().enabled = false;
+		GameObject wheelColliderObject = new GameObject(wheel.name + "WheelCollider");
+		wheelColliderObject.transform.parent = base.transform;
+		wheelColliderObject.transform.position = wheel.position;
+		wheelColliderObject.transform.eulerAngles = base.transform.eulerAngles;
+		pos_y = wheelColliderObject.transform.localPosition.y;
+		wheelColliderObject.AddComponent(typeof(WheelCollider));
+		wheelColliderObject.AddComponent<WheelSkidmarks>().enabled = false;
 		wheelComponent.drive = drive;
 		wheelComponent.wheel = wheel;
 		wheelComponent.axle = axle;
-		wheelComponent.collider = gameObject.GetComponent<WheelCollider>();
+		wheelComponent.collider = wheelColliderObject.GetComponent<WheelCollider>();
 		wheelComponent.pos_y = pos_y;
 		wheelComponent.maxSteer = maxSteer;
 		wheelComponent.startPos = wheelComponent.axle.localPosition;
@@ -266,8 +266,7 @@ public class BikeControl : MonoBehaviour
 			this.currentGear = 1;
 			this.ismanual = 1;
 		}
-		BikeControl.WheelComponent[] wheelComponents = this.wheels;
-		foreach (BikeControl.WheelComponent wheelComponent in wheelComponents)
+		foreach (BikeControl.WheelComponent wheelComponent in this.wheels)
 		{
 			WheelCollider collider = wheelComponent.collider;
 			collider.suspensionDistance = this.bikeWheels.setting.Distance;

@@ -16,14 +16,14 @@ public class TextureAnimator : MonoBehaviour
 
     private void Update()
     {
-        int num = this.textures.Length;
+        int count = this.textures.Length;
         // An empty array is skipped, which also avoids a modulo by zero.
-        if (num != 0)
+        if (count != 0)
         {
             this.frameTime += Time.deltaTime * this.speed;
             // The frame index is floor(|frameTime|) mod count. For example, 7.6 with 3 textures
             // gives index 1. Abs keeps the index non-negative when speed is negative.
-            this.material.mainTexture = this.textures[(int)Mathf.Abs(this.frameTime) % num];
+            this.material.mainTexture = this.textures[(int)Mathf.Abs(this.frameTime) % count];
         }
     }
 }

@@ -22,14 +22,12 @@ public partial class sykkii3 : MonoBehaviour
 		sykkiii = 0;
 		mytime = 0;
 		suunta = 1;
-		int num = 1;
 		// Only x and y are reset to 1; z is left unchanged.
 		Vector3 localScale = base.transform.localScale;
-		localScale.x = (float)num;
+		localScale.x = 1f;
 		base.transform.localScale = localScale;
-		int num2 = 1;
 		localScale = base.transform.localScale;
-		localScale.y = (float)num2;
+		localScale.y = 1f;
 		base.transform.localScale = localScale;
 	}
 
@@ -42,13 +40,11 @@ public partial class sykkii3 : MonoBehaviour
 				// Grow phase runs 51 frames (mytime 1..51) before the check below flips direction,
 				// adding 0.01 per frame: scale 1 goes to about 1.51.
 				mytime++;
-				float num = base.transform.localScale.x + 0.01f;
 				Vector3 localScale = base.transform.localScale;
-				localScale.x = num;
+				localScale.x += 0.01f;
 				base.transform.localScale = localScale;
-				float num2 = base.transform.localScale.y + 0.01f;
 				localScale = base.transform.localScale;
-				localScale.y = num2;
+				localScale.y += 0.01f;
 				base.transform.localScale = localScale;
 			}
 			if (mytime > 50 && suunta == 1)
@@ -61,13 +57,11 @@ public partial class sykkii3 : MonoBehaviour
 				mytime++;
 				// Shrink phase also runs 51 frames, so one full pulse returns scale to its start;
 				// drift from float rounding can build up over many cycles.
-				float num3 = base.transform.localScale.x - 0.01f;
 				Vector3 localScale = base.transform.localScale;
-				localScale.x = num3;
+				localScale.x -= 0.01f;
 				base.transform.localScale = localScale;
-				float num4 = base.transform.localScale.y - 0.01f;
 				localScale = base.transform.localScale;
-				localScale.y = num4;
+				localScale.y -= 0.01f;
 				base.transform.localScale = localScale;
 				if (mytime > 50 && suunta == 2)
 				{
