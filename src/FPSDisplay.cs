@@ -4,10 +4,6 @@ public class FPSDisplay : MonoBehaviour
 {
     private float deltaTime;
 
-    public FPSDisplay()
-    {
-    }
-
     private void OnGUI()
     {
         int width = Screen.width;

@@ -25,10 +25,6 @@ public class ImageEffectBase : MonoBehaviour
         }
     }
 
-    public ImageEffectBase()
-    {
-    }
-
     protected virtual void OnDisable()
     {
         // After DestroyImmediate, Unity's null check reports the material as null, so the getter

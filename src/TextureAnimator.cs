@@ -10,10 +10,6 @@ public class TextureAnimator : MonoBehaviour
 
     private float frameTime;
 
-    public TextureAnimator()
-    {
-    }
-
     private void Update()
     {
         int count = this.textures.Length;

@@ -9,10 +9,6 @@ using UnityEngine.Analytics;
 /// </summary>
 public class eventtracker : MonoBehaviour
 {
-    public eventtracker()
-    {
-    }
-
     private void Start()
     {
     }

@@ -7,10 +7,6 @@ public class expertmodee : MonoBehaviour
 
     public int ready;
 
-    public expertmodee()
-    {
-    }
-
     private void Start()
     {
         paalla = PlayerPrefs.GetInt("expertmode");

@@ -4,10 +4,6 @@ public class explosion : MonoBehaviour
 {
     public float mytimer;
 
-    public explosion()
-    {
-    }
-
     private void Start()
     {
     }

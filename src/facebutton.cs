@@ -5,10 +5,6 @@ public class facebutton : MonoBehaviour
 {
     public int coins;
 
-    public facebutton()
-    {
-    }
-
     private void Start()
     {
     }

@@ -6,10 +6,6 @@ public class flarekoodi : MonoBehaviour
 
     public float paalla;
 
-    public flarekoodi()
-    {
-    }
-
     private void Start()
     {
     }

@@ -16,10 +16,6 @@ public class gamemenu : MonoBehaviour
 
     public int isnewplayer;
 
-    public gamemenu()
-    {
-    }
-
     private void Start()
     {
         this.buttons = PlayerPrefs.GetInt("buttons");

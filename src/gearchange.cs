@@ -4,10 +4,6 @@ public class gearchange : MonoBehaviour
 {
     public int isup;
 
-    public gearchange()
-    {
-    }
-
     private void Start()
     {
     }

@@ -4,10 +4,6 @@ public class gyro : MonoBehaviour
 {
     public float gyropower;
 
-    public gyro()
-    {
-    }
-
     private void Start()
     {
         // The gyroscope is enabled, but gyropower is read from the accelerometer's x axis instead.

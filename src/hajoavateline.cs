@@ -15,10 +15,6 @@ public class hajoavateline : MonoBehaviour
 
     public GameObject brokenwood;
 
-    public hajoavateline()
-    {
-    }
-
     private void Start()
     {
     }

@@ -15,10 +15,6 @@ public class imagechange : MonoBehaviour
 
     public int laskurr = 10;
 
-    public imagechange()
-    {
-    }
-
     private void Start()
     {
     }
