@@ -147,7 +147,7 @@ public class BikeControl : MonoBehaviour
 		this.mytime2 = 0f;
 		// findparts2 is a coroutine, so it needs SendMessage or StartCoroutine to run. Rider bones
 		// and sound are looked up one second later, and ready stays 0 until then.
-		base.gameObject.SendMessage("findparts2");
+		this.gameObject.SendMessage("findparts2");
 		PlayerPrefs.SetInt("playedthegame", 1);
 		// The first launch seeds the level progress to 101, which the finish trigger treats as the
 		// first lava level.
@@ -224,9 +224,9 @@ public class BikeControl : MonoBehaviour
 	{
 		BikeControl.WheelComponent wheelComponent = new BikeControl.WheelComponent();
 		GameObject wheelColliderObject = new GameObject(wheel.name + "WheelCollider");
-		wheelColliderObject.transform.parent = base.transform;
+		wheelColliderObject.transform.parent = this.transform;
 		wheelColliderObject.transform.position = wheel.position;
-		wheelColliderObject.transform.eulerAngles = base.transform.eulerAngles;
+		wheelColliderObject.transform.eulerAngles = this.transform.eulerAngles;
 		pos_y = wheelColliderObject.transform.localPosition.y;
 		wheelColliderObject.AddComponent(typeof(WheelCollider));
 		wheelColliderObject.AddComponent<WheelSkidmarks>().enabled = false;
@@ -251,7 +251,7 @@ public class BikeControl : MonoBehaviour
 		{
 			this.NeutralGear = false;
 		}
-		this.myRigidbody = base.transform.GetComponent<Rigidbody>();
+		this.myRigidbody = this.transform.GetComponent<Rigidbody>();
 		this.SteerRotation = this.bikeSetting.bikeSteer.localRotation;
 		this.wheels = new BikeControl.WheelComponent[2];
 		this.wheels[0] = this.SetWheelComponent(this.bikeWheels.wheels.wheelFront, this.bikeWheels.wheels.AxleFront, false, this.bikeSetting.maxSteerAngle, this.bikeWheels.wheels.AxleFront.localPosition.y);
@@ -690,7 +690,7 @@ public class BikeControl : MonoBehaviour
 		{
 			// flipRotate is 180 while the bike's z roll is between 90 and 270, so the upright
 			// correction keeps an upside-down bike upside down instead of rolling it back.
-			this.flipRotate = ((base.transform.eulerAngles.z <= 90f || base.transform.eulerAngles.z >= 270f) ? 0f : 180f);
+			this.flipRotate = ((this.transform.eulerAngles.z <= 90f || this.transform.eulerAngles.z >= 270f) ? 0f : 180f);
 			this.Wheelie = Mathf.Clamp(this.Wheelie, 0f, this.bikeSetting.maxWheelie);
 			if (this.shifting)
 			{
@@ -843,8 +843,8 @@ public class BikeControl : MonoBehaviour
 			}
 			// MainBody gets the wheelie pitch and the visual lean. The rigidbody only gets the
 			// roll correction, so wheelies are cosmetic and do not change the physics pose.
-			this.deltaRotation1 = Quaternion.Euler(-this.Wheelie, 0f, this.flipRotate - base.transform.localEulerAngles.z + this.MotorRotation);
-			this.deltaRotation2 = Quaternion.Euler(0f, 0f, this.flipRotate - base.transform.localEulerAngles.z);
+			this.deltaRotation1 = Quaternion.Euler(-this.Wheelie, 0f, this.flipRotate - this.transform.localEulerAngles.z + this.MotorRotation);
+			this.deltaRotation2 = Quaternion.Euler(0f, 0f, this.flipRotate - this.transform.localEulerAngles.z);
 			this.myRigidbody.MoveRotation(this.myRigidbody.rotation * this.deltaRotation2);
 			this.bikeSetting.MainBody.localRotation = this.deltaRotation1;
 		}
@@ -1059,7 +1059,7 @@ public class BikeControl : MonoBehaviour
 			if (this.donitsialotettu == 0)
 			{
 				this.donitsialotettu = 1;
-				this.alkudonitsisuunta = base.transform.localEulerAngles.y;
+				this.alkudonitsisuunta = this.transform.localEulerAngles.y;
 			}
 			if (this.donitsialotettu == 1)
 			{
@@ -1068,13 +1068,13 @@ public class BikeControl : MonoBehaviour
 					// A donut counts after two half turns. The first ±177° yaw change from the
 					// start heading sets pyoriiok and rebases the heading; the second pays 100
 					// coins.
-					if (Mathf.DeltaAngle(this.alkudonitsisuunta, base.transform.localEulerAngles.y) < -177f || Mathf.DeltaAngle(this.alkudonitsisuunta, base.transform.localEulerAngles.y) > 177f)
+					if (Mathf.DeltaAngle(this.alkudonitsisuunta, this.transform.localEulerAngles.y) < -177f || Mathf.DeltaAngle(this.alkudonitsisuunta, this.transform.localEulerAngles.y) > 177f)
 					{
 						this.pyoriiok = 1;
-						this.alkudonitsisuunta = base.transform.localEulerAngles.y;
+						this.alkudonitsisuunta = this.transform.localEulerAngles.y;
 					}
 				}
-				if ((Mathf.DeltaAngle(this.alkudonitsisuunta, base.transform.localEulerAngles.y) < -177f && this.pyoriiok == 1) || (Mathf.DeltaAngle(this.alkudonitsisuunta, base.transform.localEulerAngles.y) > 177f && this.pyoriiok == 1))
+				if ((Mathf.DeltaAngle(this.alkudonitsisuunta, this.transform.localEulerAngles.y) < -177f && this.pyoriiok == 1) || (Mathf.DeltaAngle(this.alkudonitsisuunta, this.transform.localEulerAngles.y) > 177f && this.pyoriiok == 1))
 				{
 					this.donitsialotettu = 0;
 					this.pyoriiok = 0;
@@ -1495,7 +1495,7 @@ public class BikeControl : MonoBehaviour
 					{
 						this.Particle[particleIndex] = UnityEngine.Object.Instantiate<GameObject>(this.bikeParticles.brakeParticlePrefab, wheelComponents[i].wheel.position, Quaternion.identity);
 						this.Particle[particleIndex].name = "WheelParticle";
-						this.Particle[particleIndex].transform.parent = base.transform;
+						this.Particle[particleIndex].transform.parent = this.transform;
 						this.Particle[particleIndex].AddComponent<AudioSource>();
 					}
 					ParticleSystem dustParticles = this.Particle[particleIndex].GetComponent<ParticleSystem>();
@@ -1718,7 +1718,7 @@ public class BikeControl : MonoBehaviour
 				// This moves the visual axle to the contact point. It uses the distance from the
 				// wheel centre to the hit point along the bike's up axis minus the radius, clamped
 				// to startPos ± suspension distance.
-				localPosition.y -= Vector3.Dot(wheelComponents[i].wheel.position - wheelHit.point, base.transform.TransformDirection(0f, 1f, 0f)) - collider.radius;
+				localPosition.y -= Vector3.Dot(wheelComponents[i].wheel.position - wheelHit.point, this.transform.TransformDirection(0f, 1f, 0f)) - collider.radius;
 				localPosition.y = Mathf.Clamp(localPosition.y, wheelComponents[i].startPos.y - this.bikeWheels.setting.Distance, wheelComponents[i].startPos.y + this.bikeWheels.setting.Distance);
 				if (!this.crash)
 				{
@@ -2171,7 +2171,7 @@ public class BikeControl : MonoBehaviour
 		// Gizmos are drawn only in the editor when not playing and the flag is set.
 		if (this.bikeSetting.showNormalGizmos && !Application.isPlaying)
 		{
-			Matrix4x4 matrix = Matrix4x4.TRS(base.transform.position, base.transform.rotation, Vector3.one);
+			Matrix4x4 matrix = Matrix4x4.TRS(this.transform.position, this.transform.rotation, Vector3.one);
 			Gizmos.matrix = matrix;
 			Gizmos.color = new Color(1f, 0f, 0f, 0.5f);
 			Gizmos.DrawCube(Vector3.up / 1.6f, new Vector3(0.5f, 1f, 2.5f));

@@ -44,11 +44,11 @@ public class ImageEffectBase : MonoBehaviour
     {
         if (!SystemInfo.supportsImageEffects)
         {
-            base.enabled = false;
+            this.enabled = false;
         }
         else if (!this.shader || !this.shader.isSupported)
         {
-            base.enabled = false;
+            this.enabled = false;
         }
     }
 }

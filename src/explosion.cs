@@ -17,7 +17,7 @@ public class explosion : MonoBehaviour
         this.mytimer += 1f;
         if (this.mytimer > 200f)
         {
-            Destroy(base.gameObject);
+            Destroy(this.gameObject);
         }
     }
 }

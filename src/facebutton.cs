@@ -57,6 +57,6 @@ public class facebutton : MonoBehaviour
             GameObject.Find("coins").GetComponent<Text>().text = this.coins.ToString("#").Insert(5, " ").Insert(2, " ");
         }
         // Destroying the button limits the grant to one press of this instance.
-        Destroy(base.gameObject);
+        Destroy(this.gameObject);
     }
 }

@@ -22,13 +22,13 @@ public class flarekoodi : MonoBehaviour
             if (this.paalla != 0f)
             {
                 this.paalla = 0f;
-                base.GetComponent<MeshRenderer>().enabled = false;
+                this.GetComponent<MeshRenderer>().enabled = false;
                 this.mytime = 0f;
             }
             else
             {
                 this.paalla = 1f;
-                base.GetComponent<MeshRenderer>().enabled = true;
+                this.GetComponent<MeshRenderer>().enabled = true;
                 this.mytime = 0f;
             }
         }

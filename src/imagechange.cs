@@ -40,26 +40,26 @@ public class imagechange : MonoBehaviour
                         {
                             return;
                         }
-                        base.GetComponent<Image>().sprite = this.kuva2;
+                        this.GetComponent<Image>().sprite = this.kuva2;
                     }
                     else
                     {
-                        base.GetComponent<Image>().sprite = this.kuva4;
+                        this.GetComponent<Image>().sprite = this.kuva4;
                     }
                 }
                 else
                 {
-                    base.GetComponent<Image>().sprite = this.kuva3;
+                    this.GetComponent<Image>().sprite = this.kuva3;
                 }
             }
             else
             {
-                base.GetComponent<Image>().sprite = this.kuva2;
+                this.GetComponent<Image>().sprite = this.kuva2;
             }
         }
         else
         {
-            base.GetComponent<Image>().sprite = this.kuva1;
+            this.GetComponent<Image>().sprite = this.kuva1;
             this.mytime = 0f;
         }
     }

@@ -238,7 +238,7 @@ public class showoptions2 : MonoBehaviour {
 			// This is set from this component's own enabled flag. That flag is true whenever the
 			// handler runs through a UI event on an active component, which freezes the bike
 			// physics.
-			GameObject.Find("mopo").GetComponent<Rigidbody>().isKinematic=base.enabled;
+			GameObject.Find("mopo").GetComponent<Rigidbody>().isKinematic=this.enabled;
 			GameObject.Find("sound1").GetComponent<AudioSource>().volume =0;
 			// timeScale 0 stops physics and scaled time for the pause. hideoptions 11 restores it
 			// to 1 unless ischangedd is 1.

@@ -23,12 +23,12 @@ public partial class sykkii3 : MonoBehaviour
 		mytime = 0;
 		suunta = 1;
 		// Only x and y are reset to 1; z is left unchanged.
-		Vector3 localScale = base.transform.localScale;
+		Vector3 localScale = transform.localScale;
 		localScale.x = 1f;
-		base.transform.localScale = localScale;
-		localScale = base.transform.localScale;
+		transform.localScale = localScale;
+		localScale = transform.localScale;
 		localScale.y = 1f;
-		base.transform.localScale = localScale;
+		transform.localScale = localScale;
 	}
 
 	public void Update()
@@ -40,12 +40,12 @@ public partial class sykkii3 : MonoBehaviour
 				// Grow phase runs 51 frames (mytime 1..51) before the check below flips direction,
 				// adding 0.01 per frame: scale 1 goes to about 1.51.
 				mytime++;
-				Vector3 localScale = base.transform.localScale;
+				Vector3 localScale = transform.localScale;
 				localScale.x += 0.01f;
-				base.transform.localScale = localScale;
-				localScale = base.transform.localScale;
+				transform.localScale = localScale;
+				localScale = transform.localScale;
 				localScale.y += 0.01f;
-				base.transform.localScale = localScale;
+				transform.localScale = localScale;
 			}
 			if (mytime > 50 && suunta == 1)
 			{
@@ -57,12 +57,12 @@ public partial class sykkii3 : MonoBehaviour
 				mytime++;
 				// Shrink phase also runs 51 frames, so one full pulse returns scale to its start;
 				// drift from float rounding can build up over many cycles.
-				Vector3 localScale = base.transform.localScale;
+				Vector3 localScale = transform.localScale;
 				localScale.x -= 0.01f;
-				base.transform.localScale = localScale;
-				localScale = base.transform.localScale;
+				transform.localScale = localScale;
+				localScale = transform.localScale;
 				localScale.y -= 0.01f;
-				base.transform.localScale = localScale;
+				transform.localScale = localScale;
 				if (mytime > 50 && suunta == 2)
 				{
 					mytime = 0;
