@@ -8,17 +8,17 @@ public class FPSDisplay : MonoBehaviour
     {
         int width = Screen.width;
         int height = Screen.height;
-        GUIStyle gUIStyle = new GUIStyle();
+        GUIStyle style = new GUIStyle();
         // The label sits a third of the way down the screen. The font is 1/20 of the screen
         // height, so 1080 gives 54.
         Rect rect = new Rect(0f, Screen.height / 3, width, height * 2 / 100);
-        gUIStyle.alignment = TextAnchor.UpperLeft;
-        gUIStyle.fontSize = height * 2 / 40;
-        gUIStyle.normal.textColor = Color.red;
+        style.alignment = TextAnchor.UpperLeft;
+        style.fontSize = height * 2 / 40;
+        style.normal.textColor = Color.red;
         float milliseconds = this.deltaTime * 1000f;
         float fps = 1f / this.deltaTime;
-        string str = string.Format("{0:0.0} ms ({1:0.} fps)", milliseconds, fps);
-        GUI.Label(rect, str, gUIStyle);
+        string label = string.Format("{0:0.0} ms ({1:0.} fps)", milliseconds, fps);
+        GUI.Label(rect, label, style);
     }
 
     private void Update()

@@ -352,15 +352,15 @@ public class bikespawn : MonoBehaviour
 			// not stack copies.
 			Destroy(GameObject.Find("levels"));
 
-			GameObject difficult1montro = Instantiate(Resources.Load("lava/challengelevel" + (maa - 100)), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = new Vector3(0, 0, 0);
-			difficult1montro.gameObject.name = "levels";
+			GameObject level = Instantiate(Resources.Load("lava/challengelevel" + (maa - 100)), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			level.transform.localPosition = new Vector3(0, 0, 0);
+			level.gameObject.name = "levels";
 
 			respawns = GameObject.FindGameObjectsWithTag("lava");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.GetComponent<Renderer>().material = lavatexture;
+				respawn.GetComponent<Renderer>().material = lavatexture;
 
 			}
 
@@ -370,10 +370,10 @@ public class bikespawn : MonoBehaviour
 
 		}
 		respawns = GameObject.FindGameObjectsWithTag("seisoja");
-		foreach (var var in respawns)
+		foreach (var respawn in respawns)
 		{
 
-			var.SendMessage("findparts2");
+			respawn.SendMessage("findparts2");
 
 
 		}
@@ -404,76 +404,76 @@ public class bikespawn : MonoBehaviour
 		if (moponumero == 0)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("mopo1manki"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-			difficult1montro.transform.localEulerAngles = new Vector3(0, 90f, 0);
-			difficult1montro.gameObject.name = "mopo";
+			GameObject bike = Instantiate(Resources.Load("mopo1manki"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			bike.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+			bike.transform.localEulerAngles = new Vector3(0, 90f, 0);
+			bike.gameObject.name = "mopo";
 
 			GameObject.Find("Tachometer").GetComponent<Image>().sprite = mittarihidas;
 		}
 		else if (moponumero == 1)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("mopo2isorengasmopo"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-			difficult1montro.transform.localEulerAngles = new Vector3(0, 90f, 0);
-			difficult1montro.gameObject.name = "mopo";
+			GameObject bike = Instantiate(Resources.Load("mopo2isorengasmopo"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			bike.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+			bike.transform.localEulerAngles = new Vector3(0, 90f, 0);
+			bike.gameObject.name = "mopo";
 
 			GameObject.Find("Tachometer").GetComponent<Image>().sprite = mittarihidas;
 		}
 		else if (moponumero == 2)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("mopo3kevari"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-			difficult1montro.transform.localEulerAngles = new Vector3(0, 90f, 0);
-			difficult1montro.gameObject.name = "mopo";
+			GameObject bike = Instantiate(Resources.Load("mopo3kevari"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			bike.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+			bike.transform.localEulerAngles = new Vector3(0, 90f, 0);
+			bike.gameObject.name = "mopo";
 
 			GameObject.Find("Tachometer").GetComponent<Image>().sprite = mittarihidas;
 		}
 		else if (moponumero == 3)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("mopo4street600"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-			difficult1montro.transform.localEulerAngles = new Vector3(0, 90f, 0);
-			difficult1montro.gameObject.name = "mopo";
+			GameObject bike = Instantiate(Resources.Load("mopo4street600"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			bike.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+			bike.transform.localEulerAngles = new Vector3(0, 90f, 0);
+			bike.gameObject.name = "mopo";
 
 
 		}
 		else if (moponumero == 4)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("mopo5cross"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-			difficult1montro.transform.localEulerAngles = new Vector3(0, 90f, 0);
-			difficult1montro.gameObject.name = "mopo";
+			GameObject bike = Instantiate(Resources.Load("mopo5cross"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			bike.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+			bike.transform.localEulerAngles = new Vector3(0, 90f, 0);
+			bike.gameObject.name = "mopo";
 
 		}
 		else if (moponumero == 5)
 		{
-			GameObject difficult1montro = Instantiate(Resources.Load("mopo6fighter"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-			difficult1montro.transform.localEulerAngles = new Vector3(0, 90f, 0);
-			difficult1montro.gameObject.name = "mopo";
+			GameObject bike = Instantiate(Resources.Load("mopo6fighter"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			bike.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+			bike.transform.localEulerAngles = new Vector3(0, 90f, 0);
+			bike.gameObject.name = "mopo";
 
 		}
 		else if (moponumero == 6)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("mopo7r1"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-			difficult1montro.transform.localEulerAngles = new Vector3(0, 90f, 0);
-			difficult1montro.gameObject.name = "mopo";
+			GameObject bike = Instantiate(Resources.Load("mopo7r1"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			bike.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+			bike.transform.localEulerAngles = new Vector3(0, 90f, 0);
+			bike.gameObject.name = "mopo";
 
 		}
 		else if (moponumero == 7)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("mopo8harley"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-			difficult1montro.transform.localEulerAngles = new Vector3(0, 90f, 0);
-			difficult1montro.gameObject.name = "mopo";
+			GameObject bike = Instantiate(Resources.Load("mopo8harley"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			bike.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+			bike.transform.localEulerAngles = new Vector3(0, 90f, 0);
+			bike.gameObject.name = "mopo";
 
 
 			GameObject.Find("Tachometer").GetComponent<Image>().sprite = mittarihidas;
@@ -481,56 +481,56 @@ public class bikespawn : MonoBehaviour
 		else if (moponumero == 8)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("mopo9busa"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-			difficult1montro.transform.localEulerAngles = new Vector3(0, 90f, 0);
-			difficult1montro.gameObject.name = "mopo";
+			GameObject bike = Instantiate(Resources.Load("mopo9busa"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			bike.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+			bike.transform.localEulerAngles = new Vector3(0, 90f, 0);
+			bike.gameObject.name = "mopo";
 
 		}
 		else if (moponumero == 9)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("mopo10turbine"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-			difficult1montro.transform.localEulerAngles = new Vector3(0, 90f, 0);
-			difficult1montro.gameObject.name = "mopo";
+			GameObject bike = Instantiate(Resources.Load("mopo10turbine"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			bike.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+			bike.transform.localEulerAngles = new Vector3(0, 90f, 0);
+			bike.gameObject.name = "mopo";
 
 			GameObject.Find("Tachometer").GetComponent<Image>().sprite = mittarihidas2;
 		}
 		else if (moponumero == 10)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("mopo11k8"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-			difficult1montro.transform.localEulerAngles = new Vector3(0, 90f, 0);
-			difficult1montro.gameObject.name = "mopo";
+			GameObject bike = Instantiate(Resources.Load("mopo11k8"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			bike.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+			bike.transform.localEulerAngles = new Vector3(0, 90f, 0);
+			bike.gameObject.name = "mopo";
 
 		}
 		else if (moponumero == 11)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("mopo12h2"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-			difficult1montro.transform.localEulerAngles = new Vector3(0, 90f, 0);
-			difficult1montro.gameObject.name = "mopo";
+			GameObject bike = Instantiate(Resources.Load("mopo12h2"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			bike.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+			bike.transform.localEulerAngles = new Vector3(0, 90f, 0);
+			bike.gameObject.name = "mopo";
 
 		}
 		else if (moponumero == 12)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("mopo13cbr"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-			difficult1montro.transform.localEulerAngles = new Vector3(0, 90f, 0);
-			difficult1montro.gameObject.name = "mopo";
+			GameObject bike = Instantiate(Resources.Load("mopo13cbr"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			bike.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+			bike.transform.localEulerAngles = new Vector3(0, 90f, 0);
+			bike.gameObject.name = "mopo";
 
 		}
 		else if (moponumero == 13)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("mopo14bking"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-			difficult1montro.transform.localEulerAngles = new Vector3(0, 90f, 0);
-			difficult1montro.gameObject.name = "mopo";
+			GameObject bike = Instantiate(Resources.Load("mopo14bking"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			bike.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+			bike.transform.localEulerAngles = new Vector3(0, 90f, 0);
+			bike.gameObject.name = "mopo";
 
 		}
 
@@ -544,10 +544,10 @@ public class bikespawn : MonoBehaviour
 
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint1;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint1;
 
 
 			}
@@ -563,10 +563,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint2;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint2;
 
 
 			}
@@ -580,10 +580,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint3;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint3;
 
 
 			}
@@ -596,10 +596,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint4;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint4;
 
 
 			}
@@ -612,10 +612,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint5;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint5;
 
 
 			}
@@ -628,10 +628,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint6;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint6;
 
 
 			}
@@ -644,10 +644,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint7;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint7;
 
 
 			}
@@ -660,10 +660,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint8;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint8;
 
 
 			}
@@ -676,10 +676,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint9;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint9;
 
 
 			}
@@ -692,10 +692,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint10;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint10;
 
 
 			}
@@ -708,10 +708,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint11;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint11;
 
 
 			}
@@ -724,10 +724,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint12;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint12;
 
 
 			}
@@ -740,10 +740,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint13;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint13;
 
 
 			}
@@ -756,10 +756,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint14;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint14;
 
 
 			}
@@ -772,10 +772,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint15;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint15;
 
 
 			}
@@ -788,10 +788,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint16;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint16;
 
 
 			}
@@ -921,10 +921,10 @@ public class bikespawn : MonoBehaviour
 
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint1;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint1;
 
 
 			}
@@ -938,10 +938,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint2;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint2;
 
 
 			}
@@ -955,10 +955,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint3;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint3;
 
 
 			}
@@ -971,10 +971,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint4;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint4;
 
 
 			}
@@ -987,10 +987,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint5;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint5;
 
 
 			}
@@ -1003,10 +1003,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint6;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint6;
 
 
 			}
@@ -1019,10 +1019,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint7;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint7;
 
 
 			}
@@ -1035,10 +1035,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint8;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint8;
 
 
 			}
@@ -1051,10 +1051,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint9;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint9;
 
 
 			}
@@ -1067,10 +1067,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint10;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint10;
 
 
 			}
@@ -1083,10 +1083,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint11;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint11;
 
 
 			}
@@ -1099,10 +1099,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint12;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint12;
 
 
 			}
@@ -1115,10 +1115,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint13;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint13;
 
 
 			}
@@ -1131,10 +1131,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint14;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint14;
 
 
 			}
@@ -1147,10 +1147,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint15;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint15;
 
 
 			}
@@ -1163,10 +1163,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint16;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint16;
 
 
 			}
@@ -1194,36 +1194,36 @@ public class bikespawn : MonoBehaviour
 
 			
 
-			GameObject difficult1montro = Instantiate(Resources.Load("CityPrefabWithColliders2"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = new Vector3(527, 1.53f, 89);
+			GameObject city = Instantiate(Resources.Load("CityPrefabWithColliders2"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			city.transform.localPosition = new Vector3(527, 1.53f, 89);
 		}
 		
 		if(maa == 3000)
 		{
-			GameObject difficult1montro = Instantiate(Resources.Load("CityPrefabWithColliders2f"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = new Vector3(0, 0, 0);
+			GameObject city = Instantiate(Resources.Load("CityPrefabWithColliders2f"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			city.transform.localPosition = new Vector3(0, 0, 0);
 		
 
 		}
 		else if (maa == 3001)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("city"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = new Vector3(527, 1.53f, 89);
+			GameObject city = Instantiate(Resources.Load("city"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			city.transform.localPosition = new Vector3(527, 1.53f, 89);
 
-			GameObject difficult1montro2 = Instantiate(Resources.Load("cityroads"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro2.transform.localPosition = new Vector3(0, 0, 0);
+			GameObject roads = Instantiate(Resources.Load("cityroads"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			roads.transform.localPosition = new Vector3(0, 0, 0);
 
 		}
 		else if (maa == 30011)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("city"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = new Vector3(527, 1.53f, 89);
+			GameObject city = Instantiate(Resources.Load("city"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			city.transform.localPosition = new Vector3(527, 1.53f, 89);
 
 
-			GameObject difficult1montro2 = Instantiate(Resources.Load("cityroads"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro2.transform.localPosition = new Vector3(0, 0, 0);
+			GameObject roads = Instantiate(Resources.Load("cityroads"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			roads.transform.localPosition = new Vector3(0, 0, 0);
 
 			
 
@@ -1267,12 +1267,12 @@ public class bikespawn : MonoBehaviour
 		else if (maa == 3005)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("city"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = new Vector3(527, 1.53f, 89);
+			GameObject city = Instantiate(Resources.Load("city"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			city.transform.localPosition = new Vector3(527, 1.53f, 89);
 
 
-			GameObject difficult1montro2 = Instantiate(Resources.Load("cityroads"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro2.transform.localPosition = new Vector3(0, 0, 0);
+			GameObject roads = Instantiate(Resources.Load("cityroads"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			roads.transform.localPosition = new Vector3(0, 0, 0);
 
 			// Mode 3005 uses the city without the police car. Destroying it here means later
 			// Find("policecar") calls return null, and the calls in restartmopo are only guarded
@@ -1283,16 +1283,16 @@ public class bikespawn : MonoBehaviour
 		else if (maa == 3006)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("country"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = new Vector3(-649.1f, -56f, -703.7f);
+			GameObject country = Instantiate(Resources.Load("country"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			country.transform.localPosition = new Vector3(-649.1f, -56f, -703.7f);
 
 		}
 		else if (maa == 3007)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("dragsss"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = new Vector3(-6f, -0.66f, 2f);
-			difficult1montro.gameObject.name = "dragsss";
+			GameObject drag = Instantiate(Resources.Load("dragsss"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			drag.transform.localPosition = new Vector3(-6f, -0.66f, 2f);
+			drag.gameObject.name = "dragsss";
 
 			// The drag ghost is placed 3 units to the left of the Canvas position, beside the
 			// player's start.
@@ -1326,15 +1326,15 @@ public class bikespawn : MonoBehaviour
 		if (maa > 99 && maa < 999)
 		{
 
-			GameObject difficult1montro2 = Instantiate(Resources.Load("lava/challengelevel" + ( maa - 100) ), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro2.transform.localPosition = new Vector3(0, 0, 0);
-			difficult1montro2.gameObject.name = "levels";
+			GameObject level = Instantiate(Resources.Load("lava/challengelevel" + ( maa - 100) ), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			level.transform.localPosition = new Vector3(0, 0, 0);
+			level.gameObject.name = "levels";
 
 			respawns = GameObject.FindGameObjectsWithTag("lava");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.GetComponent<Renderer>().material = lavatexture;
+				respawn.GetComponent<Renderer>().material = lavatexture;
 
 			}
 
@@ -1357,76 +1357,76 @@ public class bikespawn : MonoBehaviour
 		if (moponumero == 0)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("mopo1manki"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-			difficult1montro.transform.localEulerAngles = new Vector3(0, 90f, 0);
-			difficult1montro.gameObject.name = "mopo";
+			GameObject bike = Instantiate(Resources.Load("mopo1manki"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			bike.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+			bike.transform.localEulerAngles = new Vector3(0, 90f, 0);
+			bike.gameObject.name = "mopo";
 
 			GameObject.Find("Tachometer").GetComponent<Image>().sprite = mittarihidas;
 		}
 		else if (moponumero == 1)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("mopo2isorengasmopo"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-			difficult1montro.transform.localEulerAngles = new Vector3(0, 90f, 0);
-			difficult1montro.gameObject.name = "mopo";
+			GameObject bike = Instantiate(Resources.Load("mopo2isorengasmopo"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			bike.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+			bike.transform.localEulerAngles = new Vector3(0, 90f, 0);
+			bike.gameObject.name = "mopo";
 
 			GameObject.Find("Tachometer").GetComponent<Image>().sprite = mittarihidas;
 		}
 		else if (moponumero == 2)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("mopo3kevari"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-			difficult1montro.transform.localEulerAngles = new Vector3(0, 90f, 0);
-			difficult1montro.gameObject.name = "mopo";
+			GameObject bike = Instantiate(Resources.Load("mopo3kevari"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			bike.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+			bike.transform.localEulerAngles = new Vector3(0, 90f, 0);
+			bike.gameObject.name = "mopo";
 
 			GameObject.Find("Tachometer").GetComponent<Image>().sprite = mittarihidas;
 		}
 		else if (moponumero == 3)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("mopo4street600"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-			difficult1montro.transform.localEulerAngles = new Vector3(0, 90f, 0);
-			difficult1montro.gameObject.name = "mopo";
+			GameObject bike = Instantiate(Resources.Load("mopo4street600"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			bike.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+			bike.transform.localEulerAngles = new Vector3(0, 90f, 0);
+			bike.gameObject.name = "mopo";
 
 
 		}
 		else if (moponumero == 4)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("mopo5cross"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-			difficult1montro.transform.localEulerAngles = new Vector3(0, 90f, 0);
-			difficult1montro.gameObject.name = "mopo";
+			GameObject bike = Instantiate(Resources.Load("mopo5cross"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			bike.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+			bike.transform.localEulerAngles = new Vector3(0, 90f, 0);
+			bike.gameObject.name = "mopo";
 
 		}
 		else if (moponumero == 5)
 		{
-			GameObject difficult1montro = Instantiate(Resources.Load("mopo6fighter"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-			difficult1montro.transform.localEulerAngles = new Vector3(0, 90f, 0);
-			difficult1montro.gameObject.name = "mopo";
+			GameObject bike = Instantiate(Resources.Load("mopo6fighter"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			bike.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+			bike.transform.localEulerAngles = new Vector3(0, 90f, 0);
+			bike.gameObject.name = "mopo";
 
 		}
 		else if (moponumero == 6)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("mopo7r1"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-			difficult1montro.transform.localEulerAngles = new Vector3(0, 90f, 0);
-			difficult1montro.gameObject.name = "mopo";
+			GameObject bike = Instantiate(Resources.Load("mopo7r1"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			bike.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+			bike.transform.localEulerAngles = new Vector3(0, 90f, 0);
+			bike.gameObject.name = "mopo";
 
 		}
 		else if (moponumero == 7)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("mopo8harley"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-			difficult1montro.transform.localEulerAngles = new Vector3(0, 90f, 0);
-			difficult1montro.gameObject.name = "mopo";
+			GameObject bike = Instantiate(Resources.Load("mopo8harley"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			bike.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+			bike.transform.localEulerAngles = new Vector3(0, 90f, 0);
+			bike.gameObject.name = "mopo";
 
 
 			GameObject.Find("Tachometer").GetComponent<Image>().sprite = mittarihidas;
@@ -1434,56 +1434,56 @@ public class bikespawn : MonoBehaviour
 		else if (moponumero == 8)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("mopo9busa"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-			difficult1montro.transform.localEulerAngles = new Vector3(0, 90f, 0);
-			difficult1montro.gameObject.name = "mopo";
+			GameObject bike = Instantiate(Resources.Load("mopo9busa"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			bike.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+			bike.transform.localEulerAngles = new Vector3(0, 90f, 0);
+			bike.gameObject.name = "mopo";
 
 		}
 		else if (moponumero == 9)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("mopo10turbine"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-			difficult1montro.transform.localEulerAngles = new Vector3(0, 90f, 0);
-			difficult1montro.gameObject.name = "mopo";
+			GameObject bike = Instantiate(Resources.Load("mopo10turbine"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			bike.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+			bike.transform.localEulerAngles = new Vector3(0, 90f, 0);
+			bike.gameObject.name = "mopo";
 
 			GameObject.Find("Tachometer").GetComponent<Image>().sprite = mittarihidas2;
 		}
 		else if (moponumero == 10)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("mopo11k8"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-			difficult1montro.transform.localEulerAngles = new Vector3(0, 90f, 0);
-			difficult1montro.gameObject.name = "mopo";
+			GameObject bike = Instantiate(Resources.Load("mopo11k8"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			bike.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+			bike.transform.localEulerAngles = new Vector3(0, 90f, 0);
+			bike.gameObject.name = "mopo";
 
 		}
 		else if (moponumero == 11)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("mopo12h2"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-			difficult1montro.transform.localEulerAngles = new Vector3(0, 90f, 0);
-			difficult1montro.gameObject.name = "mopo";
+			GameObject bike = Instantiate(Resources.Load("mopo12h2"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			bike.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+			bike.transform.localEulerAngles = new Vector3(0, 90f, 0);
+			bike.gameObject.name = "mopo";
 
 		}
 		else if (moponumero == 12)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("mopo13cbr"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-			difficult1montro.transform.localEulerAngles = new Vector3(0, 90f, 0);
-			difficult1montro.gameObject.name = "mopo";
+			GameObject bike = Instantiate(Resources.Load("mopo13cbr"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			bike.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+			bike.transform.localEulerAngles = new Vector3(0, 90f, 0);
+			bike.gameObject.name = "mopo";
 
 		}
 		else if (moponumero == 13)
 		{
 
-			GameObject difficult1montro = Instantiate(Resources.Load("mopo14bking"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
-			difficult1montro.transform.localPosition = GameObject.Find("spawnplace").transform.position;
-			difficult1montro.transform.localEulerAngles = new Vector3(0, 90f, 0);
-			difficult1montro.gameObject.name = "mopo";
+			GameObject bike = Instantiate(Resources.Load("mopo14bking"), GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation) as GameObject;
+			bike.transform.localPosition = GameObject.Find("spawnplace").transform.position;
+			bike.transform.localEulerAngles = new Vector3(0, 90f, 0);
+			bike.gameObject.name = "mopo";
 
 		}
 
@@ -1497,10 +1497,10 @@ public class bikespawn : MonoBehaviour
 
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint1;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint1;
 
 
 			}
@@ -1514,10 +1514,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint2;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint2;
 
 
 			}
@@ -1531,10 +1531,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint3;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint3;
 
 
 			}
@@ -1547,10 +1547,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint4;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint4;
 
 
 			}
@@ -1563,10 +1563,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint5;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint5;
 
 
 			}
@@ -1579,10 +1579,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint6;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint6;
 
 
 			}
@@ -1595,10 +1595,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint7;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint7;
 
 
 			}
@@ -1611,10 +1611,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint8;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint8;
 
 
 			}
@@ -1627,10 +1627,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint9;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint9;
 
 
 			}
@@ -1643,10 +1643,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint10;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint10;
 
 
 			}
@@ -1659,10 +1659,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint11;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint11;
 
 
 			}
@@ -1675,10 +1675,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint12;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint12;
 
 
 			}
@@ -1691,10 +1691,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint13;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint13;
 
 
 			}
@@ -1707,10 +1707,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint14;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint14;
 
 
 			}
@@ -1723,10 +1723,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint15;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint15;
 
 
 			}
@@ -1739,10 +1739,10 @@ public class bikespawn : MonoBehaviour
 		{
 
 			respawns = GameObject.FindGameObjectsWithTag("body");
-			foreach (var var in respawns)
+			foreach (var respawn in respawns)
 			{
 
-				var.gameObject.GetComponent<Renderer>().material = specialpaint16;
+				respawn.gameObject.GetComponent<Renderer>().material = specialpaint16;
 
 
 			}
@@ -1818,18 +1818,18 @@ public class bikespawn : MonoBehaviour
 	{
 		yield return new WaitForSeconds(0.2f);
 		respawns = GameObject.FindGameObjectsWithTag("lava");
-		foreach (var var in respawns)
+		foreach (var respawn in respawns)
 		{
 
-			var.GetComponent<Renderer>().material = lavatexture;
+			respawn.GetComponent<Renderer>().material = lavatexture;
 
 		}
 		yield return new WaitForSeconds(1f);
 		respawns = GameObject.FindGameObjectsWithTag("lava");
-		foreach (var var in respawns)
+		foreach (var respawn in respawns)
 		{
 
-			var.GetComponent<Renderer>().material = lavatexture;
+			respawn.GetComponent<Renderer>().material = lavatexture;
 
 		}
 
@@ -1841,11 +1841,11 @@ public class bikespawn : MonoBehaviour
 	/// </summary>
 	public void makeloading()
 	{
-		GameObject coinchenge = Instantiate(loadingicon, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+		GameObject loading = Instantiate(loadingicon, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
 
-		coinchenge.transform.SetParent(GameObject.Find("Canvas").transform, false);
+		loading.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
-		coinchenge.transform.localPosition = new Vector3(0, 0, 0);
+		loading.transform.localPosition = new Vector3(0, 0, 0);
 
 	}
 	/// <summary>
@@ -2656,14 +2656,14 @@ public class bikespawn : MonoBehaviour
 	public void spawncoins()
 	{
 
-		GameObject coinchenge = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+		GameObject coinpopup = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
 
-		coinchenge.transform.SetParent(GameObject.Find("Canvas").transform, false);
+		coinpopup.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
-		coinchenge.transform.localPosition = new Vector3(0, -100, 0);
+		coinpopup.transform.localPosition = new Vector3(0, -100, 0);
 		// "#" drops the fraction and prints nothing for 0. For example, coins 0 shows "+ Coins"
 		// and coins 12.6 shows "+13 Coins".
-		coinchenge.GetComponent<Text>().text = "+" + coins.ToString("#") + " Coins";
+		coinpopup.GetComponent<Text>().text = "+" + coins.ToString("#") + " Coins";
 
 
 	}
@@ -2671,38 +2671,38 @@ public class bikespawn : MonoBehaviour
 	public void spawnexp()
 	{
 
-		GameObject coinchenge = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+		GameObject coinpopup = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
 
-		coinchenge.transform.SetParent(GameObject.Find("Canvas").transform, false);
+		coinpopup.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
-		coinchenge.transform.localPosition = new Vector3(0, -140, 0);
+		coinpopup.transform.localPosition = new Vector3(0, -140, 0);
 		// Shows the multiplier itself as the exp gained. With expkerroin 2, this reads "+2 exp".
 		// spawnexp2 and spawnexp3 show 3x and 5x, giving 6 and 10.
-		coinchenge.GetComponent<Text>().text = "+" + expkerroin + " exp";
+		coinpopup.GetComponent<Text>().text = "+" + expkerroin + " exp";
 
 
 	}
 	public void spawnexp2()
 	{
 
-		GameObject coinchenge = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+		GameObject coinpopup = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
 
-		coinchenge.transform.SetParent(GameObject.Find("Canvas").transform, false);
+		coinpopup.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
-		coinchenge.transform.localPosition = new Vector3(0, -140, 0);
-		coinchenge.GetComponent<Text>().text = "+" + (3 * expkerroin) + " exp";
+		coinpopup.transform.localPosition = new Vector3(0, -140, 0);
+		coinpopup.GetComponent<Text>().text = "+" + (3 * expkerroin) + " exp";
 
 
 	}
 	public void spawnexp3()
 	{
 
-		GameObject coinchenge = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+		GameObject coinpopup = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
 
-		coinchenge.transform.SetParent(GameObject.Find("Canvas").transform, false);
+		coinpopup.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
-		coinchenge.transform.localPosition = new Vector3(0, -140, 0);
-		coinchenge.GetComponent<Text>().text = "+" + (5 * expkerroin) + " exp";
+		coinpopup.transform.localPosition = new Vector3(0, -140, 0);
+		coinpopup.GetComponent<Text>().text = "+" + (5 * expkerroin) + " exp";
 
 
 	}
@@ -2711,11 +2711,11 @@ public class bikespawn : MonoBehaviour
 	{
 
 
-		GameObject coinchenge = Instantiate(newplayerhelper, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+		GameObject helper = Instantiate(newplayerhelper, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
 
-		coinchenge.transform.SetParent(GameObject.Find("Canvas").transform, false);
+		helper.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
-		coinchenge.transform.localPosition = new Vector3(0, 0, 0);
+		helper.transform.localPosition = new Vector3(0, 0, 0);
 
 
 
@@ -2745,11 +2745,11 @@ public class bikespawn : MonoBehaviour
 		GameObject.Find("InputFieldname").GetComponent<InputField>().text = name;
 		PlayerPrefs.SetString("myname", name);
 
-		GameObject coinchenge = Instantiate(testdrivee, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+		GameObject testdrive = Instantiate(testdrivee, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
 
-		coinchenge.transform.SetParent(GameObject.Find("Canvas").transform, false);
+		testdrive.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
-		coinchenge.transform.localPosition = new Vector3(0, 0, 0);
+		testdrive.transform.localPosition = new Vector3(0, 0, 0);
 
 
 
@@ -2757,101 +2757,101 @@ public class bikespawn : MonoBehaviour
 	public void spawncoinslap()
 	{
 
-		GameObject coinchenge = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+		GameObject coinpopup = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
 
-		coinchenge.transform.SetParent(GameObject.Find("Canvas").transform, false);
+		coinpopup.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
-		coinchenge.transform.localPosition = new Vector3(0, 220, 0);
-		coinchenge.GetComponent<Text>().text = "Laptime: " + laptime.ToString("#") + " S.\n+20k coins";
+		coinpopup.transform.localPosition = new Vector3(0, 220, 0);
+		coinpopup.GetComponent<Text>().text = "Laptime: " + laptime.ToString("#") + " S.\n+20k coins";
 		// The lap message is placed high on screen and given a longer maxtime on its coinprefab so
 		// it stays up longer than the default.
-		coinchenge.GetComponent<coinprefab>().maxtime = 200;
+		coinpopup.GetComponent<coinprefab>().maxtime = 200;
 
 
 	}
 	public void spawncoinsvoltti()
 	{
 
-		GameObject coinchenge = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+		GameObject coinpopup = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
 
-		coinchenge.transform.SetParent(GameObject.Find("Canvas").transform, false);
+		coinpopup.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
-		coinchenge.transform.localPosition = new Vector3(0, -200, 0);
-		coinchenge.GetComponent<Text>().text = "+200 Flip Coins";
+		coinpopup.transform.localPosition = new Vector3(0, -200, 0);
+		coinpopup.GetComponent<Text>().text = "+200 Flip Coins";
 
 
 	}
 	public void spawncoinsdonitsi()
 	{
 
-		GameObject coinchenge = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+		GameObject coinpopup = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
 
-		coinchenge.transform.SetParent(GameObject.Find("Canvas").transform, false);
+		coinpopup.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
-		coinchenge.transform.localPosition = new Vector3(0, -200, 0);
-		coinchenge.GetComponent<Text>().text = "+100 Donuts Coins";
+		coinpopup.transform.localPosition = new Vector3(0, -200, 0);
+		coinpopup.GetComponent<Text>().text = "+100 Donuts Coins";
 
 
 	}
 	public void spawncoinsdonitsi2()
 	{
 
-		GameObject coinchenge = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+		GameObject coinpopup = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
 
-		coinchenge.transform.SetParent(GameObject.Find("Canvas").transform, false);
+		coinpopup.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
-		coinchenge.transform.localPosition = new Vector3(0, -200, 0);
-		coinchenge.GetComponent<Text>().text = donitsit + "x Donuts" + " +100 Coins";
+		coinpopup.transform.localPosition = new Vector3(0, -200, 0);
+		coinpopup.GetComponent<Text>().text = donitsit + "x Donuts" + " +100 Coins";
 
 
 	}
 	public void spawncoinsvoltti2()
 	{
 
-		GameObject coinchenge = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+		GameObject coinpopup = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
 
-		coinchenge.transform.SetParent(GameObject.Find("Canvas").transform, false);
+		coinpopup.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
-		coinchenge.transform.localPosition = new Vector3(0, -200, 0);
+		coinpopup.transform.localPosition = new Vector3(0, -200, 0);
 		// The shown total is flips times 200. For example, 3 flips read "3 Flips 600+ Coins". Only
 		// the text changes here, not the coin balance.
-		coinchenge.GetComponent<Text>().text = flips.ToString() + " Flips " + (flips * 200).ToString() + "+ Coins";
+		coinpopup.GetComponent<Text>().text = flips.ToString() + " Flips " + (flips * 200).ToString() + "+ Coins";
 
 
 	}
 	public void spawncoinsvoltti3()
 	{
 
-		GameObject coinchenge = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+		GameObject coinpopup = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
 
-		coinchenge.transform.SetParent(GameObject.Find("Canvas").transform, false);
+		coinpopup.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
-		coinchenge.transform.localPosition = new Vector3(0, -200, 0);
-		coinchenge.GetComponent<Text>().text = flips.ToString() + " Flips";
+		coinpopup.transform.localPosition = new Vector3(0, -200, 0);
+		coinpopup.GetComponent<Text>().text = flips.ToString() + " Flips";
 
 
 	}
 	public void spawncoinstuntti()
 	{
 
-		GameObject coinchenge = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+		GameObject coinpopup = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
 
-		coinchenge.transform.SetParent(GameObject.Find("Canvas").transform, false);
+		coinpopup.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
-		coinchenge.transform.localPosition = new Vector3(0, -200, 0);
-		coinchenge.GetComponent<Text>().text = tricks.ToString() + "x Combo stunt";
+		coinpopup.transform.localPosition = new Vector3(0, -200, 0);
+		coinpopup.GetComponent<Text>().text = tricks.ToString() + "x Combo stunt";
 
 
 	}
 	public void spawncoinswheelie()
 	{
 
-		GameObject coinchenge = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+		GameObject coinpopup = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
 
-		coinchenge.transform.SetParent(GameObject.Find("Canvas").transform, false);
+		coinpopup.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
-		coinchenge.transform.localPosition = new Vector3(0, -220, 0);
-		coinchenge.GetComponent<Text>().text = "+200 Near wheelie Coins";
+		coinpopup.transform.localPosition = new Vector3(0, -220, 0);
+		coinpopup.GetComponent<Text>().text = "+200 Near wheelie Coins";
 
 
 	}
@@ -2863,14 +2863,14 @@ public class bikespawn : MonoBehaviour
 	public void spawncoinswheelie2()
 	{
 
-		GameObject coinchenge = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+		GameObject coinpopup = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
 
-		coinchenge.transform.SetParent(GameObject.Find("Canvas").transform, false);
+		coinpopup.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
-		coinchenge.transform.localPosition = new Vector3(0, -220, 0);
+		coinpopup.transform.localPosition = new Vector3(0, -220, 0);
 		if (ollaankodailys == 0)
 		{
-			coinchenge.GetComponent<Text>().text = "+200  Bowling Coins!";
+			coinpopup.GetComponent<Text>().text = "+200  Bowling Coins!";
 			coins = PlayerPrefs.GetInt("coins");
 			coins = coins + 200f;
 			GameObject.Find("mopo").GetComponent<BikeControl>().roundcoins = GameObject.Find("mopo").GetComponent<BikeControl>().roundcoins + 200;
@@ -2879,7 +2879,7 @@ public class bikespawn : MonoBehaviour
 		}
 		else
 		{
-			coinchenge.GetComponent<Text>().text = "+1000  Bowling Coins!";
+			coinpopup.GetComponent<Text>().text = "+1000  Bowling Coins!";
 			coins = PlayerPrefs.GetInt("coins");
 			coins = coins + 1000f;
 			GameObject.Find("mopo").GetComponent<BikeControl>().roundcoins = GameObject.Find("mopo").GetComponent<BikeControl>().roundcoins + 1000;
@@ -2895,12 +2895,12 @@ public class bikespawn : MonoBehaviour
 	public void spawnloopcoins()
 	{
 
-		GameObject coinchenge = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+		GameObject coinpopup = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
 
-		coinchenge.transform.SetParent(GameObject.Find("Canvas").transform, false);
+		coinpopup.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
-		coinchenge.transform.localPosition = new Vector3(0, -160, 0);
-		coinchenge.GetComponent<Text>().text = "+500 loop bonus!";
+		coinpopup.transform.localPosition = new Vector3(0, -160, 0);
+		coinpopup.GetComponent<Text>().text = "+500 loop bonus!";
 
 
 
@@ -2909,12 +2909,12 @@ public class bikespawn : MonoBehaviour
 	public void spawnshiftcoins()
 	{
 
-		GameObject coinchenge = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+		GameObject coinpopup = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
 
-		coinchenge.transform.SetParent(GameObject.Find("Canvas").transform, false);
+		coinpopup.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
-		coinchenge.transform.localPosition = new Vector3(0, -210, 0);
-		coinchenge.GetComponent<Text>().text = "+100 Wheelie Shift bonus!";
+		coinpopup.transform.localPosition = new Vector3(0, -210, 0);
+		coinpopup.GetComponent<Text>().text = "+100 Wheelie Shift bonus!";
 
 
 
@@ -2922,12 +2922,12 @@ public class bikespawn : MonoBehaviour
 	public void spawnstuntcoins()
 	{
 
-		GameObject coinchenge = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+		GameObject coinpopup = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
 
-		coinchenge.transform.SetParent(GameObject.Find("Canvas").transform, false);
+		coinpopup.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
-		coinchenge.transform.localPosition = new Vector3(0, -160, 0);
-		coinchenge.GetComponent<Text>().text = coins.ToString("#") + "+ Stunt bonus!";
+		coinpopup.transform.localPosition = new Vector3(0, -160, 0);
+		coinpopup.GetComponent<Text>().text = coins.ToString("#") + "+ Stunt bonus!";
 
 
 	}
@@ -2935,24 +2935,24 @@ public class bikespawn : MonoBehaviour
 	public void spawnstuntcoins2()
 	{
 
-		GameObject coinchenge = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+		GameObject coinpopup = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
 
-		coinchenge.transform.SetParent(GameObject.Find("Canvas").transform, false);
+		coinpopup.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
-		coinchenge.transform.localPosition = new Vector3(0, -160, 0);
-		coinchenge.GetComponent<Text>().text = "+300 Combo Stunt bonus!";
+		coinpopup.transform.localPosition = new Vector3(0, -160, 0);
+		coinpopup.GetComponent<Text>().text = "+300 Combo Stunt bonus!";
 
 
 	}
 	public void spawnstuntcoins3()
 	{
 
-		GameObject coinchenge = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+		GameObject coinpopup = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
 
-		coinchenge.transform.SetParent(GameObject.Find("Canvas").transform, false);
+		coinpopup.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
-		coinchenge.transform.localPosition = new Vector3(0, -160, 0);
-		coinchenge.GetComponent<Text>().text = "+50 Clutch bomb!";
+		coinpopup.transform.localPosition = new Vector3(0, -160, 0);
+		coinpopup.GetComponent<Text>().text = "+50 Clutch bomb!";
 
 
 	}
@@ -2964,63 +2964,63 @@ public class bikespawn : MonoBehaviour
 		dood.transform.position = GameObject.Find("mopo").transform.position;
 		dood.transform.localEulerAngles = new Vector3(0, 0f, 0);
 
-		GameObject coinchenge = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+		GameObject coinpopup = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
 
-		coinchenge.transform.SetParent(GameObject.Find("Canvas").transform, false);
+		coinpopup.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
-		coinchenge.transform.localPosition = new Vector3(0, 0, 0);
-		coinchenge.GetComponent<Text>().text = "Engine overheat!";
-		coinchenge.GetComponent<Text>().color = Color.red;
+		coinpopup.transform.localPosition = new Vector3(0, 0, 0);
+		coinpopup.GetComponent<Text>().text = "Engine overheat!";
+		coinpopup.GetComponent<Text>().color = Color.red;
 		// A negative starting mytime on the coinprefab lengthens how long this warning stays
 		// before that component's timer expires.
-		coinchenge.GetComponent<coinprefab>().mytime = -300;
+		coinpopup.GetComponent<coinprefab>().mytime = -300;
 
 	}
 	public void spawnstuntcoins4()
 	{
 
-		GameObject coinchenge = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+		GameObject coinpopup = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
 
-		coinchenge.transform.SetParent(GameObject.Find("Canvas").transform, false);
+		coinpopup.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
-		coinchenge.transform.localPosition = new Vector3(0, -160, 0);
-		coinchenge.GetComponent<Text>().text = "+100 Plate destroyed!";
+		coinpopup.transform.localPosition = new Vector3(0, -160, 0);
+		coinpopup.GetComponent<Text>().text = "+100 Plate destroyed!";
 
 
 	}
 	public void spawncratecoins()
 	{
 
-		GameObject coinchenge = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+		GameObject coinpopup = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
 
-		coinchenge.transform.SetParent(GameObject.Find("Canvas").transform, false);
+		coinpopup.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
-		coinchenge.transform.localPosition = new Vector3(0, -160, 0);
-		coinchenge.GetComponent<Text>().text = "+100 Crate destroyed!";
+		coinpopup.transform.localPosition = new Vector3(0, -160, 0);
+		coinpopup.GetComponent<Text>().text = "+100 Crate destroyed!";
 
 
 	}
 	public void spawnstuntcoins5()
 	{
 
-		GameObject coinchenge = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+		GameObject coinpopup = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
 
-		coinchenge.transform.SetParent(GameObject.Find("Canvas").transform, false);
+		coinpopup.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
-		coinchenge.transform.localPosition = new Vector3(0, -100, 0);
-		coinchenge.GetComponent<Text>().text = coins + "+ Tail to ground!";
+		coinpopup.transform.localPosition = new Vector3(0, -100, 0);
+		coinpopup.GetComponent<Text>().text = coins + "+ Tail to ground!";
 
 
 	}
 	public void spawncoinspoltto()
 	{
 
-		GameObject coinchenge = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+		GameObject coinpopup = Instantiate(coinprefab, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
 
-		coinchenge.transform.SetParent(GameObject.Find("Canvas").transform, false);
+		coinpopup.transform.SetParent(GameObject.Find("Canvas").transform, false);
 
-		coinchenge.transform.localPosition = new Vector3(0, -160, 0);
-		coinchenge.GetComponent<Text>().text = "+" + coins.ToString("#") + " Coins";
+		coinpopup.transform.localPosition = new Vector3(0, -160, 0);
+		coinpopup.GetComponent<Text>().text = "+" + coins.ToString("#") + " Coins";
 
 
 	}
@@ -3059,10 +3059,10 @@ public void ispaint1(){
 
 
 		respawns = GameObject.FindGameObjectsWithTag("body1");
-		foreach (var var in respawns)
+		foreach (var respawn in respawns)
 		{
 
-			var.gameObject.GetComponent<Renderer>().material = specialpaint1;
+			respawn.gameObject.GetComponent<Renderer>().material = specialpaint1;
 
 
 		}
@@ -3091,10 +3091,10 @@ var materialss = new Material[] { specialpaint2, specialpaint2, specialpaint2 };
 		
 
 		respawns = GameObject.FindGameObjectsWithTag("body1");
-		foreach (var var in respawns)
+		foreach (var respawn in respawns)
 		{
 
-			var.gameObject.GetComponent<Renderer>().material = specialpaint2;
+			respawn.gameObject.GetComponent<Renderer>().material = specialpaint2;
 
 
 		}
@@ -3120,10 +3120,10 @@ var materialss = new Material[] { specialpaint3, specialpaint3, specialpaint3 };
 		
 
 		respawns = GameObject.FindGameObjectsWithTag("body1");
-		foreach (var var in respawns)
+		foreach (var respawn in respawns)
 		{
 
-			var.gameObject.GetComponent<Renderer>().material = specialpaint3;
+			respawn.gameObject.GetComponent<Renderer>().material = specialpaint3;
 
 
 		}
@@ -3148,10 +3148,10 @@ var materialss = new Material[] { specialpaint4, specialpaint4, specialpaint4 };
 		GameObject.Find("ksk ninj00").GetComponent<Renderer>().materials = materialss3;
 
 		respawns = GameObject.FindGameObjectsWithTag("body1");
-		foreach (var var in respawns)
+		foreach (var respawn in respawns)
 		{
 
-			var.gameObject.GetComponent<Renderer>().material = specialpaint4;
+			respawn.gameObject.GetComponent<Renderer>().material = specialpaint4;
 
 
 		}
@@ -3175,10 +3175,10 @@ var materialss = new Material[] { specialpaint5, specialpaint5, specialpaint5 };
 		GameObject.Find("ksk ninj00").GetComponent<Renderer>().materials = materialss3;
 
 		respawns = GameObject.FindGameObjectsWithTag("body1");
-		foreach (var var in respawns)
+		foreach (var respawn in respawns)
 		{
 
-			var.gameObject.GetComponent<Renderer>().material = specialpaint5;
+			respawn.gameObject.GetComponent<Renderer>().material = specialpaint5;
 
 
 		}
@@ -3202,10 +3202,10 @@ var materialss = new Material[] { specialpaint6, specialpaint6, specialpaint6 };
 		GameObject.Find("ksk ninj00").GetComponent<Renderer>().materials = materialss3;
 
 		respawns = GameObject.FindGameObjectsWithTag("body1");
-		foreach (var var in respawns)
+		foreach (var respawn in respawns)
 		{
 
-			var.gameObject.GetComponent<Renderer>().material = specialpaint6;
+			respawn.gameObject.GetComponent<Renderer>().material = specialpaint6;
 
 
 		}
@@ -3229,10 +3229,10 @@ var materialss = new Material[] { specialpaint7, specialpaint7, specialpaint7 };
 		GameObject.Find("ksk ninj00").GetComponent<Renderer>().materials = materialss3;
 
 		respawns = GameObject.FindGameObjectsWithTag("body1");
-		foreach (var var in respawns)
+		foreach (var respawn in respawns)
 		{
 
-			var.gameObject.GetComponent<Renderer>().material = specialpaint7;
+			respawn.gameObject.GetComponent<Renderer>().material = specialpaint7;
 
 
 		}
@@ -3256,10 +3256,10 @@ var materialss = new Material[] { specialpaint8, specialpaint8, specialpaint8 };
 		GameObject.Find("ksk ninj00").GetComponent<Renderer>().materials = materialss3;
 
 		respawns = GameObject.FindGameObjectsWithTag("body1");
-		foreach (var var in respawns)
+		foreach (var respawn in respawns)
 		{
 
-			var.gameObject.GetComponent<Renderer>().material = specialpaint8;
+			respawn.gameObject.GetComponent<Renderer>().material = specialpaint8;
 
 
 		}
@@ -3283,10 +3283,10 @@ var materialss = new Material[] { specialpaint9, specialpaint9, specialpaint9 };
 		GameObject.Find("ksk ninj00").GetComponent<Renderer>().materials = materialss3;
 
 		respawns = GameObject.FindGameObjectsWithTag("body1");
-		foreach (var var in respawns)
+		foreach (var respawn in respawns)
 		{
 
-			var.gameObject.GetComponent<Renderer>().material = specialpaint9;
+			respawn.gameObject.GetComponent<Renderer>().material = specialpaint9;
 
 
 		}
@@ -3310,10 +3310,10 @@ var materialss = new Material[] { specialpaint10, specialpaint10, specialpaint10
 		GameObject.Find("ksk ninj00").GetComponent<Renderer>().materials = materialss3;
 
 		respawns = GameObject.FindGameObjectsWithTag("body1");
-		foreach (var var in respawns)
+		foreach (var respawn in respawns)
 		{
 
-			var.gameObject.GetComponent<Renderer>().material = specialpaint10;
+			respawn.gameObject.GetComponent<Renderer>().material = specialpaint10;
 
 
 		}
@@ -3338,10 +3338,10 @@ var materialss = new Material[] { specialpaint11, specialpaint11, specialpaint11
 		GameObject.Find("ksk ninj00").GetComponent<Renderer>().materials = materialss3;
 
 		respawns = GameObject.FindGameObjectsWithTag("body1");
-		foreach (var var in respawns)
+		foreach (var respawn in respawns)
 		{
 
-			var.gameObject.GetComponent<Renderer>().material = specialpaint11;
+			respawn.gameObject.GetComponent<Renderer>().material = specialpaint11;
 
 
 		}
@@ -3365,10 +3365,10 @@ var materialss = new Material[] { specialpaint12, specialpaint12, specialpaint12
 		GameObject.Find("ksk ninj00").GetComponent<Renderer>().materials = materialss3;
 
 		respawns = GameObject.FindGameObjectsWithTag("body1");
-		foreach (var var in respawns)
+		foreach (var respawn in respawns)
 		{
 
-			var.gameObject.GetComponent<Renderer>().material = specialpaint12;
+			respawn.gameObject.GetComponent<Renderer>().material = specialpaint12;
 
 
 		}
@@ -3392,10 +3392,10 @@ var materialss = new Material[] { specialpaint13, specialpaint13, specialpaint13
 		GameObject.Find("ksk ninj00").GetComponent<Renderer>().materials = materialss3;
 
 		respawns = GameObject.FindGameObjectsWithTag("body1");
-		foreach (var var in respawns)
+		foreach (var respawn in respawns)
 		{
 
-			var.gameObject.GetComponent<Renderer>().material = specialpaint13;
+			respawn.gameObject.GetComponent<Renderer>().material = specialpaint13;
 
 
 		}
@@ -3420,10 +3420,10 @@ var materialss = new Material[] { specialpaint14, specialpaint14, specialpaint14
 		GameObject.Find("ksk ninj00").GetComponent<Renderer>().materials = materialss3;
 
 		respawns = GameObject.FindGameObjectsWithTag("body1");
-		foreach (var var in respawns)
+		foreach (var respawn in respawns)
 		{
 
-			var.gameObject.GetComponent<Renderer>().material = specialpaint14;
+			respawn.gameObject.GetComponent<Renderer>().material = specialpaint14;
 
 
 		}
@@ -3446,10 +3446,10 @@ var materialss = new Material[] { specialpaint15, specialpaint15, specialpaint15
 		GameObject.Find("ksk ninj00").GetComponent<Renderer>().materials = materialss3;
 
 		respawns = GameObject.FindGameObjectsWithTag("body1");
-		foreach (var var in respawns)
+		foreach (var respawn in respawns)
 		{
 
-			var.gameObject.GetComponent<Renderer>().material = specialpaint15;
+			respawn.gameObject.GetComponent<Renderer>().material = specialpaint15;
 
 
 		}
@@ -3473,10 +3473,10 @@ public void ispaint16(){
 		GameObject.Find("ksk ninj00").GetComponent<Renderer>().materials = materialss3;
 
 		respawns = GameObject.FindGameObjectsWithTag("body1");
-		foreach (var var in respawns)
+		foreach (var respawn in respawns)
 		{
 
-			var.gameObject.GetComponent<Renderer>().material = specialpaint16;
+			respawn.gameObject.GetComponent<Renderer>().material = specialpaint16;
 
 
 		}

@@ -117,11 +117,11 @@ public class polkija : MonoBehaviour {
 
 			GameObject.Find ("sound1").GetComponent<sound1> ().soitaennatys ();
 
-			GameObject asd = Instantiate (rigidbodyhahmo, GameObject.Find ("Canvas").transform.position, GameObject.Find ("Canvas").transform.rotation);
+			GameObject ragdoll = Instantiate (rigidbodyhahmo, GameObject.Find ("Canvas").transform.position, GameObject.Find ("Canvas").transform.rotation);
 
-			asd.transform.position = transform.position + new Vector3 (0, 1.0f, 0);
+			ragdoll.transform.position = transform.position + new Vector3 (0, 1.0f, 0);
 
-			asd.transform.localEulerAngles = transform.localEulerAngles;
+			ragdoll.transform.localEulerAngles = transform.localEulerAngles;
 
 			GameObject.Find ("bikespawn").GetComponent<bikespawn> ().spawncoinswheelie2 ();
 

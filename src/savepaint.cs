@@ -83,86 +83,86 @@ public class savepaint : MonoBehaviour {
     /// index. Example: mopo 7 with paint 9 costs 40000. Indexes above 11 leave the previous price
     /// unchanged.
     /// </summary>
-    public void paint1(int prizee)
+    public void paint1(int paintnumber)
     {
-        savedbody = prizee;
+        savedbody = paintnumber;
         if (GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo < 6)
         {
-            if (prizee < 7)
+            if (paintnumber < 7)
             {
                 hinta = 5000;
             }
-            else if (prizee == 7)
+            else if (paintnumber == 7)
             {
                 hinta = 10000;
             }
-            else if (prizee == 8)
+            else if (paintnumber == 8)
             {
                 hinta = 15000;
             }
-            else if (prizee == 9)
+            else if (paintnumber == 9)
             {
                 hinta = 20000;
             }
-            else if (prizee == 10)
+            else if (paintnumber == 10)
             {
                 hinta = 30000;
             }
-            else if (prizee == 11)
+            else if (paintnumber == 11)
             {
                 hinta = 40000;
             }
         }
         else if (GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo < 10)
         {
-            if (prizee < 7)
+            if (paintnumber < 7)
             {
                 hinta = 10000;
             }
-            else if (prizee == 7)
+            else if (paintnumber == 7)
             {
                 hinta = 20000;
             }
-            else if (prizee == 8)
+            else if (paintnumber == 8)
             {
                 hinta = 30000;
             }
-            else if (prizee == 9)
+            else if (paintnumber == 9)
             {
                 hinta = 40000;
             }
-            else if (prizee == 10)
+            else if (paintnumber == 10)
             {
                 hinta = 50000;
             }
-            else if (prizee == 11)
+            else if (paintnumber == 11)
             {
                 hinta = 60000;
             }
         }
         else
         {
-            if (prizee < 7)
+            if (paintnumber < 7)
             {
                 hinta = 20000;
             }
-            else if (prizee == 7)
+            else if (paintnumber == 7)
             {
                 hinta = 40000;
             }
-            else if (prizee == 8)
+            else if (paintnumber == 8)
             {
                 hinta = 50000;
             }
-            else if (prizee == 9)
+            else if (paintnumber == 9)
             {
                 hinta = 60000;
             }
-            else if (prizee == 10)
+            else if (paintnumber == 10)
             {
                 hinta = 80000;
             }
-            else if (prizee == 11)
+            else if (paintnumber == 11)
             {
                 hinta = 100000;
             }
@@ -175,86 +175,86 @@ public class savepaint : MonoBehaviour {
     /// <summary>
     /// Rim price uses the same tier table as the body.
     /// </summary>
-    public void paint2(int prizee)
+    public void paint2(int paintnumber)
     {
-        savedrim = prizee;
+        savedrim = paintnumber;
         if (GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo < 6)
         {
-            if (prizee < 7)
+            if (paintnumber < 7)
             {
                 hinta2 = 5000;
             }
-            else if (prizee == 7)
+            else if (paintnumber == 7)
             {
                 hinta2 = 10000;
             }
-            else if (prizee == 8)
+            else if (paintnumber == 8)
             {
                 hinta2 = 15000;
             }
-            else if (prizee == 9)
+            else if (paintnumber == 9)
             {
                 hinta2 = 20000;
             }
-            else if (prizee == 10)
+            else if (paintnumber == 10)
             {
                 hinta2 = 30000;
             }
-            else if (prizee == 11)
+            else if (paintnumber == 11)
             {
                 hinta2 = 40000;
             }
         }
         else if (GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo < 10)
         {
-            if (prizee < 7)
+            if (paintnumber < 7)
             {
                 hinta2 = 10000;
             }
-            else if (prizee == 7)
+            else if (paintnumber == 7)
             {
                 hinta2 = 20000;
             }
-            else if (prizee == 8)
+            else if (paintnumber == 8)
             {
                 hinta2 = 30000;
             }
-            else if (prizee == 9)
+            else if (paintnumber == 9)
             {
                 hinta2 = 40000;
             }
-            else if (prizee == 10)
+            else if (paintnumber == 10)
             {
                 hinta2 = 50000;
             }
-            else if (prizee == 11)
+            else if (paintnumber == 11)
             {
                 hinta2 = 60000;
             }
         }
         else
         {
-            if (prizee < 7)
+            if (paintnumber < 7)
             {
                 hinta2 = 20000;
             }
-            else if (prizee == 7)
+            else if (paintnumber == 7)
             {
                 hinta2 = 40000;
             }
-            else if (prizee == 8)
+            else if (paintnumber == 8)
             {
                 hinta2 = 50000;
             }
-            else if (prizee == 9)
+            else if (paintnumber == 9)
             {
                 hinta2 = 60000;
             }
-            else if (prizee == 10)
+            else if (paintnumber == 10)
             {
                 hinta2 = 80000;
             }
-            else if (prizee == 11)
+            else if (paintnumber == 11)
             {
                 hinta2 = 100000;
             }
@@ -266,86 +266,86 @@ public class savepaint : MonoBehaviour {
     /// <summary>
     /// Chassis price uses the same tier table as the body.
     /// </summary>
-    public void paint3(int prizee)
+    public void paint3(int paintnumber)
     {
-        savedchassis = prizee;
+        savedchassis = paintnumber;
         if (GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo < 6)
         {
-            if (prizee < 7)
+            if (paintnumber < 7)
             {
                 hinta3 = 5000;
             }
-            else if (prizee == 7)
+            else if (paintnumber == 7)
             {
                 hinta3 = 10000;
             }
-            else if (prizee == 8)
+            else if (paintnumber == 8)
             {
                 hinta3 = 15000;
             }
-            else if (prizee == 9)
+            else if (paintnumber == 9)
             {
                 hinta3 = 20000;
             }
-            else if (prizee == 10)
+            else if (paintnumber == 10)
             {
                 hinta3 = 30000;
             }
-            else if (prizee == 11)
+            else if (paintnumber == 11)
             {
                 hinta3 = 40000;
             }
         }
         else if (GameObject.Find("rendercamera").GetComponent<rendercamera>().mopo < 10)
         {
-            if (prizee < 7)
+            if (paintnumber < 7)
             {
                 hinta3 = 10000;
             }
-            else if (prizee == 7)
+            else if (paintnumber == 7)
             {
                 hinta3 = 20000;
             }
-            else if (prizee == 8)
+            else if (paintnumber == 8)
             {
                 hinta3 = 30000;
             }
-            else if (prizee == 9)
+            else if (paintnumber == 9)
             {
                 hinta3 = 40000;
             }
-            else if (prizee == 10)
+            else if (paintnumber == 10)
             {
                 hinta3 = 50000;
             }
-            else if (prizee == 11)
+            else if (paintnumber == 11)
             {
                 hinta3 = 60000;
             }
         }
         else
         {
-            if (prizee < 7)
+            if (paintnumber < 7)
             {
                 hinta3 = 20000;
             }
-            else if (prizee == 7)
+            else if (paintnumber == 7)
             {
                 hinta3 = 40000;
             }
-            else if (prizee == 8)
+            else if (paintnumber == 8)
             {
                 hinta3 = 50000;
             }
-            else if (prizee == 9)
+            else if (paintnumber == 9)
             {
                 hinta3 = 60000;
             }
-            else if (prizee == 10)
+            else if (paintnumber == 10)
             {
                 hinta3 = 80000;
             }
-            else if (prizee == 11)
+            else if (paintnumber == 11)
             {
                 hinta3 = 100000;
             }

@@ -92,11 +92,11 @@ public class seisovakissa : MonoBehaviour
         if(touched == 0){
             touched = 1;
             GameObject.Find("sound1").GetComponent<sound1>().soitakissa();
-            GameObject obj1 = Instantiate(rigidbodyhahmo, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+            GameObject ragdoll = Instantiate(rigidbodyhahmo, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
             // The replacement physics body is placed 1 unit up and 1 unit behind the animal's
             // facing.
-            obj1.transform.position = transform.position + new Vector3(0, 1, 0) + transform.forward * -1;
-            obj1.transform.localEulerAngles = transform.localEulerAngles;
+            ragdoll.transform.position = transform.position + new Vector3(0, 1, 0) + transform.forward * -1;
+            ragdoll.transform.localEulerAngles = transform.localEulerAngles;
             GameObject.Find("bikespawn").GetComponent<bikespawn>().spawncoinswheelie2();
             Destroy(gameObject);
 

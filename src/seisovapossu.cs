@@ -104,10 +104,10 @@ public class seisovapossu : MonoBehaviour
         {
             touched = 1;
             GameObject.Find("sound1").GetComponent<sound1>().soitapossu();
-            GameObject obj1 = Instantiate(rigidbodyhahmo, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+            GameObject ragdoll = Instantiate(rigidbodyhahmo, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
             // Spawned 1 unit above and 1 unit behind the pig so it starts clear of the ground.
-            obj1.transform.position = transform.position + new Vector3(0, 1, 0) + transform.forward * -1;
-            obj1.transform.localEulerAngles = transform.localEulerAngles;
+            ragdoll.transform.position = transform.position + new Vector3(0, 1, 0) + transform.forward * -1;
+            ragdoll.transform.localEulerAngles = transform.localEulerAngles;
             GameObject.Find("bikespawn").GetComponent<bikespawn>().spawncoinswheelie2();
             Destroy(gameObject);
 

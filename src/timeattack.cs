@@ -180,15 +180,15 @@ GameObject.Find("Player").GetComponent<BikeAnimation>().isgoal = 2;
             
             
         }
-        GameObject ghosttt = Instantiate(ghostt, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+        GameObject newghost = Instantiate(ghostt, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
         
-        ghosttt.transform.position = new Vector3 (11340.8f ,4.12f, 108.3f);
-        ghosttt.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
-        ghosttt.gameObject.name = "ghost";
+        newghost.transform.position = new Vector3 (11340.8f ,4.12f, 108.3f);
+        newghost.transform.localEulerAngles = new Vector3(0f, 90f, 0f);
+        newghost.gameObject.name = "ghost";
 
 
         // The new instance replaces the template, so the next call clones this ghost.
-        ghostt = ghosttt;
+        ghostt = newghost;
 
         if (ennatyspaikat.Count > 0)
         {
