@@ -6,7 +6,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Garage jobs (scene 0), through the host's garage scene.</summary>
+/// <summary>What the garage (scene 0) does, through the host's garage scene.</summary>
 public class Garage
 {
 	static int Scene { get { return SceneManager.GetActiveScene().buildIndex; } }

@@ -3,7 +3,7 @@ using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>Ride jobs (scene 1), through the host's ride scene and the frame loop.</summary>
+/// <summary>What the ride (scene 1) does, through the host's ride scene and the frame loop.</summary>
 public class Ride
 {
 	static GameObject Find(string name) { return GameObject.Find(name); }
