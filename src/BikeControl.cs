@@ -1923,36 +1923,36 @@ public class BikeControl : MonoBehaviour
 		BikeControl.WheelComponent[] torqueWheels = this.wheels;
 		for (int k = 0; k < torqueWheels.Length; k++)
 		{
-			WheelCollider collider2 = torqueWheels[k].collider;
+			WheelCollider collider = torqueWheels[k].collider;
 			if (torqueWheels[k].drive)
 			{
 				// Once the wheel spins faster than wantedRPM, drive torque is cut to zero.
 				// wantedRPM is zeroed while braking, which removes drive torque whenever the brake
 				// is applied.
-				if (Mathf.Abs(collider2.rpm) > Mathf.Abs(this.wantedRPM))
+				if (Mathf.Abs(collider.rpm) > Mathf.Abs(this.wantedRPM))
 				{
-					collider2.motorTorque = 0f;
+					collider.motorTorque = 0f;
 				}
 				else
 				{
-					float motorTorque = collider2.motorTorque;
+					float motorTorque = collider.motorTorque;
 					if (!this.brake && !float.Equals(this.accel, 0f) && !this.NeutralGear)
 					{
 						if ((this.speed < this.bikeSetting.LimitForwardSpeed && this.currentGear > 0) || (this.speed < this.bikeSetting.LimitBackwardSpeed && this.currentGear == 0))
 						{
 							// Torque builds up as 90% of the previous value plus the new torque,
 							// so it does not jump to its full value in one step.
-							collider2.motorTorque = motorTorque * 0.9f + torque * 1f;
+							collider.motorTorque = motorTorque * 0.9f + torque * 1f;
 						}
 						else
 						{
-							collider2.motorTorque = 0f;
-							collider2.brakeTorque = 2000f;
+							collider.motorTorque = 0f;
+							collider.brakeTorque = 2000f;
 						}
 					}
 					else
 					{
-						collider2.motorTorque = 0f;
+						collider.motorTorque = 0f;
 					}
 				}
 			}
@@ -1960,7 +1960,7 @@ public class BikeControl : MonoBehaviour
 			// speed 30 and grows to 30 at speed 900. Example: at speed 90 the front wheel gets a
 			// third of its maxSteer.
 			float steerFactor = Mathf.Clamp(this.speed / this.bikeSetting.maxSteerAngle, 1f, this.bikeSetting.maxSteerAngle);
-			collider2.steerAngle = this.steer * (torqueWheels[k].maxSteer / steerFactor);
+			collider.steerAngle = this.steer * (torqueWheels[k].maxSteer / steerFactor);
 		}
 		if (this.ready == 1)
 		{

@@ -275,9 +275,9 @@ public class bikespawn : MonoBehaviour
 				Destroy(GameObject.Find("endlesslaskuri"));
 			}
 			// The drag counter is recreated on restart, but the ghost bike made in Start is kept.
-			GameObject var = Instantiate(endlessghost, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+			GameObject endlesslaskuri = Instantiate(endlessghost, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
 
-			var.gameObject.name = "endlesslaskuri";
+			endlesslaskuri.gameObject.name = "endlesslaskuri";
 
 		}
 
@@ -287,12 +287,12 @@ public class bikespawn : MonoBehaviour
 			// Removes the survival mode's spawned "tyhmaauto" cars before recreating the survival
 			// object.
 			respawns = GameObject.FindGameObjectsWithTag("este");
-			foreach (GameObject var in respawns)
+			foreach (GameObject respawn in respawns)
 			{
 
-				if (var.gameObject.name == "tyhmaauto")
+				if (respawn.gameObject.name == "tyhmaauto")
 				{
-					Destroy(var.gameObject);
+					Destroy(respawn.gameObject);
 				}
 
 
@@ -1296,13 +1296,13 @@ public class bikespawn : MonoBehaviour
 
 			// The drag ghost is placed 3 units to the left of the Canvas position, beside the
 			// player's start.
-			GameObject var = Instantiate(ghost, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
-			var.transform.localEulerAngles = new Vector3(0, 90, 0);
-			var.gameObject.name = "ghostii";
-			var.transform.position = GameObject.Find("Canvas").transform.position + Vector3.left * 3;
-			GameObject var2 = Instantiate(endlessghost, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+			GameObject newghost = Instantiate(ghost, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+			newghost.transform.localEulerAngles = new Vector3(0, 90, 0);
+			newghost.gameObject.name = "ghostii";
+			newghost.transform.position = GameObject.Find("Canvas").transform.position + Vector3.left * 3;
+			GameObject endlesslaskuri = Instantiate(endlessghost, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
 			
-			var2.gameObject.name = "endlesslaskuri";
+			endlesslaskuri.gameObject.name = "endlesslaskuri";
 		}
 		else if (maa == 3008)
 		{
