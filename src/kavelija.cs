@@ -94,11 +94,11 @@ public class kavelija : MonoBehaviour
         {
             touched = 1;
             GameObject.Find("sound1").GetComponent<sound1>().soitaennatys();
-            GameObject spawnable = Instantiate(rigidbodyhahmo, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+            GameObject ragdoll = Instantiate(rigidbodyhahmo, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
             // The ragdoll is placed 1 unit up and 2 units behind the walker, with the same
             // rotation.
-            spawnable.transform.position = transform.position + new Vector3(0, 1, 0) + transform.forward * -2;
-            spawnable.transform.localEulerAngles = transform.localEulerAngles;
+            ragdoll.transform.position = transform.position + new Vector3(0, 1, 0) + transform.forward * -2;
+            ragdoll.transform.localEulerAngles = transform.localEulerAngles;
             GameObject.Find("bikespawn").GetComponent<bikespawn>().spawncoinswheelie2();
             Destroy(gameObject);
         }

@@ -92,10 +92,10 @@ public class kissakavelija : MonoBehaviour
         {
             touched = 1;
             GameObject.Find("sound1").GetComponent<sound1>().soitakissa();
-            GameObject spawnable = Instantiate(rigidbodyhahmo, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
+            GameObject ragdoll = Instantiate(rigidbodyhahmo, GameObject.Find("Canvas").transform.position, GameObject.Find("Canvas").transform.rotation);
             // It spawns 1 unit up only, without the backward offset that kavelija uses.
-            spawnable.transform.position = transform.position + new Vector3(0, 1, 0);
-            spawnable.transform.localEulerAngles = transform.localEulerAngles;
+            ragdoll.transform.position = transform.position + new Vector3(0, 1, 0);
+            ragdoll.transform.localEulerAngles = transform.localEulerAngles;
             // The 200 coins go both to the saved PlayerPrefs "coins" total and to mopo's
             // roundcoins for the current round.
             coins = PlayerPrefs.GetInt("coins");
