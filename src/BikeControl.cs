@@ -1365,11 +1365,10 @@ public class BikeControl : MonoBehaviour
 		float rpmSum = 0f;
 		int driveWheelCount = 0;
 		int particleIndex = 0;
-		BikeControl.WheelComponent[] wheelComponents = this.wheels;
-		for (int i = 0; i < wheelComponents.Length; i++)
+		for (int i = 0; i < this.wheels.Length; i++)
 		{
-			WheelCollider collider = wheelComponents[i].collider;
-			if (wheelComponents[i].drive)
+			WheelCollider collider = this.wheels[i].collider;
+			if (this.wheels[i].drive)
 			{
 				// Braking in reverse, neutral or first gear takes RPM from idle times throttle
 				// instead of wheel rpm, so the engine sound does not fall to zero while the wheel
@@ -1393,13 +1392,13 @@ public class BikeControl : MonoBehaviour
 			}
 			if (this.crash)
 			{
-				wheelComponents[i].collider.enabled = false;
-				wheelComponents[i].wheel.GetComponent<Collider>().enabled = true;
+				this.wheels[i].collider.enabled = false;
+				this.wheels[i].wheel.GetComponent<Collider>().enabled = true;
 			}
 			else
 			{
-				wheelComponents[i].collider.enabled = true;
-				wheelComponents[i].wheel.GetComponent<Collider>().enabled = false;
+				this.wheels[i].collider.enabled = true;
+				this.wheels[i].wheel.GetComponent<Collider>().enabled = false;
 			}
 			if (this.brake || this.accel < 0f)
 			{
@@ -1407,7 +1406,7 @@ public class BikeControl : MonoBehaviour
 				// alone only brakes the rear wheel (index 1).
 				if (this.accel < 0f || this.brake && i == 1)
 				{
-					BikeControl.WheelComponent wheelComponent = wheelComponents[i];
+					BikeControl.WheelComponent wheelComponent = this.wheels[i];
 					if (this.brake && this.accel > 0f)
 					{
 						// Slip moves toward slipBrake by only 1% of throttle per step. With accel
@@ -1440,7 +1439,7 @@ public class BikeControl : MonoBehaviour
 				// 3000 coasting brake torque.
 				collider.brakeTorque = (float.Equals(this.accel, 0f) ? 3000f : 0f);
 				this.slip = Mathf.Lerp(this.slip, 1f, 0.02f);
-				this.w_rotate = wheelComponents[i].rotation;
+				this.w_rotate = this.wheels[i].rotation;
 			}
 			WheelFrictionCurve forwardFriction = collider.forwardFriction;
 			if (i == 1)
@@ -1475,14 +1474,14 @@ public class BikeControl : MonoBehaviour
 			{
 				// The visual wheel angle advances by rpm*360/60 degrees per second and wraps into
 				// 0..360. Example: 60 rpm at dt 0.02 adds 7.2 degrees.
-				wheelComponents[i].rotation = Mathf.Repeat(wheelComponents[i].rotation + Time.deltaTime * collider.rpm * 360f / 60f, 360f);
-				wheelComponents[i].wheel.localRotation = Quaternion.Euler(wheelComponents[i].rotation, 0f, 0f);
+				this.wheels[i].rotation = Mathf.Repeat(this.wheels[i].rotation + Time.deltaTime * collider.rpm * 360f / 60f, 360f);
+				this.wheels[i].wheel.localRotation = Quaternion.Euler(this.wheels[i].rotation, 0f, 0f);
 			}
 			if (this.speed > 10f && this.speed < this.bikeSetting.LimitForwardSpeed - 20f && this.accelFwd == 1f)
 			{
 				this.myRigidbody.AddRelativeForce(0f, 0f, this.bikeSetting.bikePower * 10f);
 			}
-			Vector3 localPosition = wheelComponents[i].axle.localPosition;
+			Vector3 localPosition = this.wheels[i].axle.localPosition;
 			WheelHit wheelHit;
 			if (collider.GetGroundHit(out wheelHit) && (i == 1 || (i == 0 && this.Wheelie == 0f)))
 			{
@@ -1493,7 +1492,7 @@ public class BikeControl : MonoBehaviour
 					// afterwards.
 					if (this.Particle[particleIndex] == null)
 					{
-						this.Particle[particleIndex] = UnityEngine.Object.Instantiate<GameObject>(this.bikeParticles.brakeParticlePrefab, wheelComponents[i].wheel.position, Quaternion.identity);
+						this.Particle[particleIndex] = UnityEngine.Object.Instantiate<GameObject>(this.bikeParticles.brakeParticlePrefab, this.wheels[i].wheel.position, Quaternion.identity);
 						this.Particle[particleIndex].name = "WheelParticle";
 						this.Particle[particleIndex].transform.parent = this.transform;
 						this.Particle[particleIndex].AddComponent<AudioSource>();
@@ -1557,7 +1556,7 @@ public class BikeControl : MonoBehaviour
 							driftParticles.enableEmission = true;
 							if (this.shadow == 1 || this.shadow == 3)
 							{
-								wheelComponents[i].collider.GetComponent<WheelSkidmarks>().enabled = true;
+								this.wheels[i].collider.GetComponent<WheelSkidmarks>().enabled = true;
 							}
 							if (this.kallistusarvo < -0.4f || this.kallistusarvo > 0.4f)
 							{
@@ -1620,7 +1619,7 @@ public class BikeControl : MonoBehaviour
 					// This relies on the generated collider name from SetWheelComponent: wheel
 					// name + "WheelCollider". Renaming the front wheel transform breaks lava
 					// detection.
-					if (wheelHit.collider.tag.ToString() == "lava" && wheelComponents[i].collider.gameObject.name.ToString() == "WheelFrontWheelCollider" && this.maalissa == 0)
+					if (wheelHit.collider.tag.ToString() == "lava" && this.wheels[i].collider.gameObject.name.ToString() == "WheelFrontWheelCollider" && this.maalissa == 0)
 					{
 						GameObject.Find("Player").GetComponent<BikeAnimation>().kaatuunytt();
 						this.currentwheelie.GetComponent<Text>().text = "Try to wheelie over lava";
@@ -1673,7 +1672,7 @@ public class BikeControl : MonoBehaviour
 					}
 					if (this.brake && i == 1)
 					{
-						wheelComponents[i].wheel.Rotate(-30f, 0f, 0f);
+						this.wheels[i].wheel.Rotate(-30f, 0f, 0f);
 						dustParticles.enableEmission = true;
 					}
 					if (surfaceGrounded && this.speed > 5f && !this.brake)
@@ -1718,8 +1717,8 @@ public class BikeControl : MonoBehaviour
 				// This moves the visual axle to the contact point. It uses the distance from the
 				// wheel centre to the hit point along the bike's up axis minus the radius, clamped
 				// to startPos ± suspension distance.
-				localPosition.y -= Vector3.Dot(wheelComponents[i].wheel.position - wheelHit.point, this.transform.TransformDirection(0f, 1f, 0f)) - collider.radius;
-				localPosition.y = Mathf.Clamp(localPosition.y, wheelComponents[i].startPos.y - this.bikeWheels.setting.Distance, wheelComponents[i].startPos.y + this.bikeWheels.setting.Distance);
+				localPosition.y -= Vector3.Dot(this.wheels[i].wheel.position - wheelHit.point, this.transform.TransformDirection(0f, 1f, 0f)) - collider.radius;
+				localPosition.y = Mathf.Clamp(localPosition.y, this.wheels[i].startPos.y - this.bikeWheels.setting.Distance, this.wheels[i].startPos.y + this.bikeWheels.setting.Distance);
 				if (!this.crash)
 				{
 					this.myRigidbody.angularDrag = 10f;
@@ -1733,9 +1732,9 @@ public class BikeControl : MonoBehaviour
 				{
 					if (this.shadow == 1 || this.shadow == 3)
 					{
-						if (wheelComponents[i].collider.GetComponent<WheelSkidmarks>())
+						if (this.wheels[i].collider.GetComponent<WheelSkidmarks>())
 						{
-							wheelComponents[i].collider.GetComponent<WheelSkidmarks>().enabled = true;
+							this.wheels[i].collider.GetComponent<WheelSkidmarks>().enabled = true;
 						}
 					}
 				}
@@ -1747,9 +1746,9 @@ public class BikeControl : MonoBehaviour
 				{
 					if (this.shadow == 1 || this.shadow == 3)
 					{
-						if (wheelComponents[i].collider.GetComponent<WheelSkidmarks>())
+						if (this.wheels[i].collider.GetComponent<WheelSkidmarks>())
 						{
-							wheelComponents[i].collider.GetComponent<WheelSkidmarks>().enabled = false;
+							this.wheels[i].collider.GetComponent<WheelSkidmarks>().enabled = false;
 						}
 					}
 				}
@@ -1758,7 +1757,7 @@ public class BikeControl : MonoBehaviour
 					ParticleSystem particles = this.Particle[particleIndex].GetComponent<ParticleSystem>();
 					particles.enableEmission = false;
 				}
-				localPosition.y = wheelComponents[i].startPos.y - this.bikeWheels.setting.Distance;
+				localPosition.y = this.wheels[i].startPos.y - this.bikeWheels.setting.Distance;
 				if (!this.wheels[0].collider.isGrounded && !this.wheels[1].collider.isGrounded)
 				{
 					this.hyppylaskurii += 1f;
@@ -1789,7 +1788,7 @@ public class BikeControl : MonoBehaviour
 				}
 			}
 			particleIndex++;
-			wheelComponents[i].axle.localPosition = localPosition;
+			this.wheels[i].axle.localPosition = localPosition;
 		}
 		// A front-only contact with no wheelie counts as an endo. It adds distance and refills
 		// nitro at 0.1 per step while it lasts. Below 5 metres it is neither shown nor paid.
@@ -1920,11 +1919,10 @@ public class BikeControl : MonoBehaviour
 		// Torque depends on currentGear being a valid index into gears. currentGear 0 is reverse
 		// with a ratio of -10, so reverse torque is negative.
 		float torque = this.curTorque * this.bikeSetting.gears[this.currentGear] * this.efficiencyTable[tableIndex];
-		BikeControl.WheelComponent[] torqueWheels = this.wheels;
-		for (int k = 0; k < torqueWheels.Length; k++)
+		for (int k = 0; k < this.wheels.Length; k++)
 		{
-			WheelCollider collider = torqueWheels[k].collider;
-			if (torqueWheels[k].drive)
+			WheelCollider collider = this.wheels[k].collider;
+			if (this.wheels[k].drive)
 			{
 				// Once the wheel spins faster than wantedRPM, drive torque is cut to zero.
 				// wantedRPM is zeroed while braking, which removes drive torque whenever the brake
@@ -1960,7 +1958,7 @@ public class BikeControl : MonoBehaviour
 			// speed 30 and grows to 30 at speed 900. Example: at speed 90 the front wheel gets a
 			// third of its maxSteer.
 			float steerFactor = Mathf.Clamp(this.speed / this.bikeSetting.maxSteerAngle, 1f, this.bikeSetting.maxSteerAngle);
-			collider.steerAngle = this.steer * (torqueWheels[k].maxSteer / steerFactor);
+			collider.steerAngle = this.steer * (this.wheels[k].maxSteer / steerFactor);
 		}
 		if (this.ready == 1)
 		{
